@@ -1,0 +1,1365 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Runtime.InteropServices;
+using System.Security;
+using Microsoft.Win32;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// Allocates a Normal GCHandle with no target and stores its IntPtr in *root as a 64-bit value.
+	/// The handle stays allocated until GCHandle.Free is called on it. Overwriting *root before
+	/// that leaves it allocated with nothing referring to it.
+	/// </summary>
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal static unsafe ManagedHandle* CreateEmptyHandle(ManagedHandle* root)
+	{
+		IntPtr pointer = GCHandle.ToIntPtr(GCHandle.Alloc(null));
+		*(long*)root = pointer.ToInt64();
+		return root;
+	}
+
+	/// <summary>
+	/// *root must hold a live handle from CreateHandle. Setting Target keeps the bitmap reachable
+	/// for the garbage collector for as long as the handle exists. After FreeHandle, *root is 0,
+	/// and converting a zero IntPtr to GCHandle throws InvalidOperationException.
+	/// </summary>
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe BitmapHandle* SetHandleTarget(BitmapHandle* root, Bitmap bitmap)
+	{
+		IntPtr intPtr = new IntPtr(*(long*)root);
+		GCHandle gcHandle = (GCHandle)intPtr;
+		gcHandle.Target = bitmap;
+		return root;
+	}
+
+	/// <summary>
+	/// Frees the handle, then writes 0 back. A second FreeHandle or SetHandleTarget on the same
+	/// root then throws at the conversion instead of reaching a freed handle.
+	/// </summary>
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe void FreeHandle(BitmapHandle* root)
+	{
+		IntPtr intPtr = new IntPtr(*(long*)root);
+		GCHandle gcHandle = (GCHandle)intPtr;
+		gcHandle.Free();
+		*(long*)root = 0L;
+	}
+
+	/// <summary>
+	/// Same as CreateEmptyHandle, for bitmap roots. Each call needs a matching FreeHandle.
+	/// </summary>
+	[DebuggerStepThrough]
+	[SecuritySafeCritical]
+	internal static unsafe BitmapHandle* CreateHandle(BitmapHandle* root)
+	{
+		IntPtr pointer = GCHandle.ToIntPtr(GCHandle.Alloc(null));
+		*(long*)root = pointer.ToInt64();
+		return root;
+	}
+
+	internal static unsafe void ClearCameraBuffer(CameraManager* manager)
+	{
+		bako((NativeLayouts.CameraVectorBase*)manager);
+	}
+
+	/// <summary>
+	/// Passes the camera to bajj, then frees its 32 bytes only when bit 0 of flags is set. With bit
+	/// 0 clear, the memory stays with the caller. The pointer is returned either way and must not
+	/// be dereferenced after a freeing call.
+	/// </summary>
+	internal static unsafe void* DisposeCamera(Camera* camera, uint flags)
+	{
+		bajj(camera);
+		if ((flags & 1) != 0)
+		{
+			delete((void*)camera, 32UL);
+		}
+		return camera;
+	}
+
+	/// <summary>
+	/// The vector's first 8 bytes hold the address of element 0, and the slot is at that address
+	/// plus index * 8. There is no bounds check, so index must be below the element count.
+	/// </summary>
+	internal static unsafe Camera** GetCameraSlot(NativeLayouts.CameraVectorBase* vector, ulong index)
+	{
+		return (Camera**)((long)(index * 8UL) + *(long*)vector);
+	}
+
+	internal static unsafe void SetCameraSlot(NativeLayouts.CameraVectorBase* vector, Camera** value)
+	{
+		bake(vector, value);
+	}
+
+	internal static unsafe void ResetCameraVector(NativeLayouts.CameraVectorBase* vector)
+	{
+		bako(vector);
+	}
+
+	internal static unsafe NativeLayouts.CameraAllocator* AllocatorBaseToAllocator(NativeLayouts.CameraAllocatorBase* allocatorBase)
+	{
+		return (NativeLayouts.CameraAllocator*)allocatorBase;
+	}
+
+	internal static unsafe Camera*** CastToCameraPtrPtr(NativeLayouts.CameraVectorCore* core)
+	{
+		return (Camera***)core;
+	}
+
+	internal static unsafe Camera*** CameraPtrPtrFromCore(NativeLayouts.CameraVectorCore* core)
+	{
+		return (Camera***)core;
+	}
+
+	internal static unsafe NativeLayouts.NativeBlock24_61* CoreToIteratorBase(NativeLayouts.CameraVectorCore* core)
+	{
+		return (NativeLayouts.NativeBlock24_61*)core;
+	}
+
+	internal static unsafe NativeLayouts.NativeBlock24_61* CoreToCameraStorage(NativeLayouts.CameraVectorCore* core)
+	{
+		return (NativeLayouts.NativeBlock24_61*)core;
+	}
+
+	internal static unsafe NativeLayouts.CameraAllocator* CoreToAllocator(NativeLayouts.CameraVectorCore* core)
+	{
+		return (NativeLayouts.CameraAllocator*)core;
+	}
+
+	internal static unsafe void ResetCameraCore(NativeLayouts.CameraVectorCore* core)
+	{
+	}
+
+	internal static unsafe void UninitCameraRange(NativeLayouts.CameraVectorBase* vector, Camera** first, Camera** last)
+	{
+	}
+
+	internal static unsafe void DestroyCameraRange(NativeLayouts.CameraVectorBase* vector, Camera** first, Camera** last)
+	{
+	}
+
+	internal static unsafe Camera** IdentityCameraPtr(Camera** pointer)
+	{
+		return pointer;
+	}
+
+	internal static unsafe NativeLayouts.NativeBlock24_61* AllocatorBaseToStorage(NativeLayouts.CameraAllocatorBase* allocatorBase)
+	{
+		return (NativeLayouts.NativeBlock24_61*)allocatorBase;
+	}
+
+	internal static unsafe NativeLayouts.NativeBlock24_61* AllocatorBaseToProxy(NativeLayouts.CameraAllocatorBase* allocatorBase)
+	{
+		return (NativeLayouts.NativeBlock24_61*)allocatorBase;
+	}
+
+	internal static unsafe Camera** PassThroughCameraPtr(Camera** pointer)
+	{
+		return pointer;
+	}
+
+	internal static unsafe void AssignCameraPtr(NativeLayouts.CameraAllocator* allocator, Camera** target, Camera** source)
+	{
+		*(long*)target = *(long*)source;
+	}
+
+	internal static unsafe void DeallocateCameraRange(Camera** first, Camera** last, NativeLayouts.CameraAllocator* allocator)
+	{
+	}
+
+	internal static unsafe void MoveCameraRange(NativeLayouts.CameraVectorBase* vector, Camera** first, Camera** last, Camera** dest)
+	{
+		balp(first, last, dest, (NativeLayouts.CameraAllocator*)vector);
+	}
+
+	internal static unsafe Camera** MoveCameraRangeResult(NativeLayouts.CameraVectorBase* vector, Camera** first, Camera** last, Camera** dest)
+	{
+		return balp(first, last, dest, (NativeLayouts.CameraAllocator*)vector);
+	}
+
+	/// <summary>
+	/// This is the same bound the allocator checks: the largest element count whose size in bytes,
+	/// count * 8, still fits in a ulong.
+	/// </summary>
+	internal static unsafe ulong CameraMaxSize(NativeLayouts.CameraVectorBase* vector)
+	{
+		return 2305843009213693951uL;
+	}
+
+	/// <summary>
+	/// Returns uninitialised storage for count camera pointers of 8 bytes each.
+	/// </summary>
+	internal static unsafe Camera** AllocateCameraArray(NativeLayouts.CameraAllocator* allocator, ulong count)
+	{
+		ulong size = count * 8;
+		// The limit 2305843009213693951 is ulong.MaxValue / 8. For a larger count, count * 8 would
+		// wrap around to a small byte size. The size is set to ulong.MaxValue instead, so such a
+		// request never turns into a short block.
+		if (2305843009213693951uL < count)
+		{
+			size = ulong.MaxValue;
+		}
+		void* result;
+		// Requests of 4096 bytes or more go to aklh and smaller ones to @new. A size of 0 returns
+		// null and allocates nothing. Example: 600 pointers are 4800 bytes and take the first
+		// path; 100 pointers are 800 bytes and take the second.
+		if (size >= 4096)
+		{
+			result = aklh(size);
+		}
+		else
+		{
+			result = ((size == 0) ? null : @new(size));
+		}
+		return (Camera**)result;
+	}
+
+	internal static unsafe NativeLayouts.CameraAllocator* GetCameraAllocator(NativeLayouts.CameraAllocator* allocator)
+	{
+		return allocator;
+	}
+
+	internal static unsafe ulong CameraAllocatorMaxSize(NativeLayouts.CameraAllocator* allocator)
+	{
+		return 2305843009213693951uL;
+	}
+
+	internal static unsafe NativeLayouts.CameraAllocator* CoreToCameraAllocator(NativeLayouts.CameraVectorCore* core)
+	{
+		return (NativeLayouts.CameraAllocator*)core;
+	}
+
+	internal static unsafe void MoveCameraRangeTagged(NativeLayouts.CameraVectorBase* vector, Camera** first, Camera** last, Camera** dest, NativeLayouts.AllocatorTag tag)
+	{
+		balp(first, last, dest, (NativeLayouts.CameraAllocator*)vector);
+	}
+
+	internal static unsafe NativeLayouts.CameraAllocator* AllocatorBaseToCameraAllocator(NativeLayouts.CameraAllocatorBase* allocatorBase)
+	{
+		return (NativeLayouts.CameraAllocator*)allocatorBase;
+	}
+
+	internal static unsafe void UninitCameraRangeTagged(Camera** first, Camera** last, NativeLayouts.CameraAllocator* allocator, NativeLayouts.AllocatorTag tag)
+	{
+	}
+
+	/// <summary>
+	/// Both arguments point to iterators, so the pointers stored in them are subtracted, not the
+	/// iterators' own addresses. The byte distance is shifted right by 3 to count 8-byte entries.
+	/// Example: 40 bytes apart gives 5 cameras.
+	/// </summary>
+	internal static unsafe long CameraRangeCount(Camera*** first, Camera*** last)
+	{
+		return *(long*)last - *(long*)first >> 3;
+	}
+
+	internal static unsafe Camera** CameraPtrIdentity(Camera** pointer)
+	{
+		return pointer;
+	}
+
+	internal static unsafe long CameraRangeCountTagged(Camera*** first, Camera*** last, NativeLayouts.random_access_iterator_tag tag)
+	{
+		return *(long*)last - *(long*)first >> 3;
+	}
+
+	internal static unsafe Camera** AdvanceCameraPtr(Camera** source, long offset)
+	{
+		return source;
+	}
+
+	internal static unsafe NativeLayouts._Really_trivial_ptr_iterator_tag* SelectCameraIteratorTag(NativeLayouts._Really_trivial_ptr_iterator_tag* tag, Camera*** first, Camera*** last)
+	{
+		return tag;
+	}
+
+	internal static unsafe void SetCameraIterator(Camera*** iterator, Camera** pointer)
+	{
+		*(long*)iterator = (long)pointer;
+	}
+
+	/// <summary>
+	/// Counts the subkeys under the per-user Cameras key. CreateSubKey opens each level or creates
+	/// it if it is missing, so on a first run this returns 0 instead of failing on an absent key.
+	/// Every subkey is counted, whatever its name.
+	/// </summary>
+	internal static int GetCameraCount()
+	{
+		return Registry.CurrentUser.CreateSubKey("SOFTWARE\\MIREZA, LLC").CreateSubKey("iCamPro").CreateSubKey("Cameras")
+			.SubKeyCount;
+	}
+
+	/// <summary>
+	/// Removes camera number index from the per-user Cameras key, then moves every later entry down
+	/// by one so the subkeys stay numbered 0 to count-1 with no gap.
+	/// </summary>
+	internal static void RemoveCameraAt(int index)
+	{
+		RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\MIREZA, LLC").CreateSubKey("iCamPro").CreateSubKey("Cameras");
+		int keyIndex = index;
+		// Creating the subkey first makes sure it exists, so the DeleteSubKeyTree below does not
+		// throw ArgumentException for an index with no entry. An index past the end is created and
+		// deleted again, and the renumbering loop then does nothing.
+		registryKey.CreateSubKey(keyIndex.ToString());
+		keyIndex = index;
+		registryKey.DeleteSubKeyTree(keyIndex.ToString());
+		// After the delete, SubKeyCount is one less than before, so the old last index equals it.
+		// Example: with entries 0 to 4, removing 2 leaves a count of 4. The loop renames 3 to 2
+		// and 4 to 3, then stops at current 5.
+		int current = index + 1;
+		if (current <= registryKey.SubKeyCount)
+		{
+			// The bound is SubKeyCount read again on each pass. This relies on RenameSubKey
+			// leaving the number of subkeys unchanged. If a rename added or lost a key, the loop
+			// would stop at a different index.
+			do
+			{
+				int newIndex = current - 1;
+				keyIndex = current;
+				RegistryUtilities.RenameSubKey(registryKey, keyIndex.ToString(), newIndex.ToString());
+				current++;
+			}
+			while (current <= registryKey.SubKeyCount);
+		}
+	}
+
+	/// <summary>
+	/// The stride is 16 bytes, so index 3 is 48 bytes past element 0. As in GetCameraSlot, the
+	/// index is not checked.
+	/// </summary>
+	internal static unsafe CameraSettings.ScheduleItem* GetScheduleItemSlot(NativeLayouts.ScheduleVector* vector, ulong index)
+	{
+		return (CameraSettings.ScheduleItem*)((long)(index * 16UL) + *(long*)vector);
+	}
+
+	internal static unsafe void SetScheduleItemSlot(NativeLayouts.ScheduleVector* vector, CameraSettings.ScheduleItem* value)
+	{
+		banb(vector, value);
+	}
+
+	/// <summary>
+	/// The stride is 32 bytes, and the index is not checked.
+	/// </summary>
+	internal static unsafe CameraSettings.MotionDetectionZoneGrid* GetMotionZoneSlot(NativeLayouts.MotionZoneVector* vector, ulong index)
+	{
+		return (CameraSettings.MotionDetectionZoneGrid*)((long)(index * 32UL) + *(long*)vector);
+	}
+
+	internal static unsafe void SetMotionZoneSlot(NativeLayouts.MotionZoneVector* vector, CameraSettings.MotionDetectionZoneGrid* value)
+	{
+		banh(vector, value);
+	}
+
+	/// <summary>
+	/// The stride is 4 bytes, and the index is not checked.
+	/// </summary>
+	internal static unsafe int* GetIntSlot(NativeLayouts.IntVector* vector, ulong index)
+	{
+		return (int*)((long)(index * 4UL) + *(long*)vector);
+	}
+
+	/// <summary>
+	/// Copies the vector's first stored pointer, the address of element 0, into the iterator,
+	/// giving a begin position.
+	/// </summary>
+	internal static unsafe NativeLayouts.NativeBlock8_47* IntVectorToIterator(NativeLayouts.IntVector* vector, NativeLayouts.NativeBlock8_47* iterator)
+	{
+		*(long*)iterator = *(long*)vector;
+		return iterator;
+	}
+
+	internal static unsafe void SetIntSlot(NativeLayouts.IntVector* vector, int* value)
+	{
+		banp(vector, value);
+	}
+
+	internal static unsafe void UninitScheduleRange(NativeLayouts.ScheduleVector* vector, CameraSettings.ScheduleItem* first, CameraSettings.ScheduleItem* last)
+	{
+	}
+
+	internal static unsafe void UninitMotionZoneRange(NativeLayouts.MotionZoneVector* vector, CameraSettings.MotionDetectionZoneGrid* first, CameraSettings.MotionDetectionZoneGrid* last)
+	{
+	}
+
+	internal static unsafe NativeLayouts.NativeBlock8_47* InitIntIterator(NativeLayouts.NativeBlock8_47* iterator, int* pointer, NativeLayouts._Container_base0* container)
+	{
+		*(long*)iterator = (long)pointer;
+		return iterator;
+	}
+
+	internal static unsafe void UninitIntRange(NativeLayouts.IntVector* vector, int* first, int* last)
+	{
+	}
+
+	internal static unsafe NativeLayouts.NativeBlock8_21* InitIntIteratorBase(NativeLayouts.NativeBlock8_21* iterator, int* pointer, NativeLayouts._Container_base0* container)
+	{
+		*(long*)iterator = (long)pointer;
+		return iterator;
+	}
+
+	internal static unsafe void SwapInts(int* left, int* right)
+	{
+		int temp = *left;
+		*left = *right;
+		*right = temp;
+	}
+
+	internal static void SortIntIterators(NativeLayouts.NativeBlock8_47 first, NativeLayouts.NativeBlock8_47 last)
+	{
+		NativeLayouts.ComparisonTag predicate = default(NativeLayouts.ComparisonTag);
+		baqe(first, last, predicate);
+	}
+
+	internal static unsafe CameraSettings.ScheduleItem* IdentityScheduleItem(CameraSettings.ScheduleItem* item)
+	{
+		return item;
+	}
+
+	internal static unsafe CameraSettings.ScheduleItem* PassThroughScheduleItem(CameraSettings.ScheduleItem* item)
+	{
+		return item;
+	}
+
+	internal static unsafe CameraSettings.MotionDetectionZoneGrid* IdentityMotionZone(CameraSettings.MotionDetectionZoneGrid* zone)
+	{
+		return zone;
+	}
+
+	internal static unsafe NativeLayouts.IntHolder* IdentityIntHolder(NativeLayouts.IntHolder* holder)
+	{
+		return holder;
+	}
+
+	internal static unsafe int* IdentityIntPtr(int* pointer)
+	{
+		return pointer;
+	}
+
+	internal static unsafe int* PassThroughIntPtr(int* pointer)
+	{
+		return pointer;
+	}
+
+	internal static unsafe void AssignInt(NativeLayouts.IntAllocator* allocator, int* target, int* source)
+	{
+		*target = *source;
+	}
+
+	internal static unsafe void MoveScheduleRange(NativeLayouts.ScheduleVector* vector, CameraSettings.ScheduleItem* first, CameraSettings.ScheduleItem* last, CameraSettings.ScheduleItem* dest)
+	{
+		baqg(first, last, dest, (NativeLayouts.ScheduleAllocator*)vector);
+	}
+
+	internal static unsafe CameraSettings.ScheduleItem* MoveScheduleRangeResult(NativeLayouts.ScheduleVector* vector, CameraSettings.ScheduleItem* first, CameraSettings.ScheduleItem* last, CameraSettings.ScheduleItem* dest)
+	{
+		return baqg(first, last, dest, (NativeLayouts.ScheduleAllocator*)vector);
+	}
+
+	/// <summary>
+	/// The largest count for which count * 16 fits in a ulong, matching AllocateScheduleArray.
+	/// </summary>
+	internal static unsafe ulong ScheduleMaxSize(NativeLayouts.ScheduleVector* vector)
+	{
+		return 1152921504606846975uL;
+	}
+
+	/// <summary>
+	/// Same scheme as AllocateCameraArray for 16-byte schedule items. 1152921504606846975 is
+	/// ulong.MaxValue / 16, the largest count whose byte size does not wrap.
+	/// </summary>
+	internal static unsafe CameraSettings.ScheduleItem* AllocateScheduleArray(NativeLayouts.ScheduleAllocator* allocator, ulong count)
+	{
+		ulong size = count * 16;
+		if (1152921504606846975uL < count)
+		{
+			size = ulong.MaxValue;
+		}
+		void* result;
+		if (size >= 4096)
+		{
+			result = aklh(size);
+		}
+		else
+		{
+			result = ((size == 0) ? null : @new(size));
+		}
+		return (CameraSettings.ScheduleItem*)result;
+	}
+
+	internal static unsafe NativeLayouts.ScheduleAllocator* GetScheduleAllocator(NativeLayouts.ScheduleAllocator* allocator)
+	{
+		return allocator;
+	}
+
+	internal static unsafe void MoveMotionZoneRange(NativeLayouts.MotionZoneVector* vector, CameraSettings.MotionDetectionZoneGrid* first, CameraSettings.MotionDetectionZoneGrid* last, CameraSettings.MotionDetectionZoneGrid* dest)
+	{
+		baqi(first, last, dest, (NativeLayouts.MotionZoneAllocator*)vector);
+	}
+
+	internal static unsafe CameraSettings.MotionDetectionZoneGrid* MoveMotionZoneRangeResult(NativeLayouts.MotionZoneVector* vector, CameraSettings.MotionDetectionZoneGrid* first, CameraSettings.MotionDetectionZoneGrid* last, CameraSettings.MotionDetectionZoneGrid* dest)
+	{
+		return baqi(first, last, dest, (NativeLayouts.MotionZoneAllocator*)vector);
+	}
+
+	/// <summary>
+	/// The largest count for which count * 32 fits in a ulong, matching AllocateMotionZoneArray.
+	/// </summary>
+	internal static unsafe ulong MotionZoneMaxSize(NativeLayouts.MotionZoneVector* vector)
+	{
+		return 576460752303423487uL;
+	}
+
+	/// <summary>
+	/// Same scheme for 32-byte zone grids. 576460752303423487 is ulong.MaxValue / 32.
+	/// </summary>
+	internal static unsafe CameraSettings.MotionDetectionZoneGrid* AllocateMotionZoneArray(NativeLayouts.MotionZoneAllocator* allocator, ulong count)
+	{
+		ulong size = count * 32;
+		if (576460752303423487uL < count)
+		{
+			size = ulong.MaxValue;
+		}
+		void* result;
+		if (size >= 4096)
+		{
+			result = aklh(size);
+		}
+		else
+		{
+			result = ((size == 0) ? null : @new(size));
+		}
+		return (CameraSettings.MotionDetectionZoneGrid*)result;
+	}
+
+	internal static unsafe NativeLayouts.MotionZoneAllocator* GetMotionZoneAllocator(NativeLayouts.MotionZoneAllocator* allocator)
+	{
+		return allocator;
+	}
+
+	internal static unsafe void MoveIntRange(NativeLayouts.IntVector* vector, int* first, int* last, int* dest)
+	{
+		baqk(first, last, dest, (NativeLayouts.IntAllocator*)vector);
+	}
+
+	internal static unsafe int* MoveIntRangeResult(NativeLayouts.IntVector* vector, int* first, int* last, int* dest)
+	{
+		return baqk(first, last, dest, (NativeLayouts.IntAllocator*)vector);
+	}
+
+	/// <summary>
+	/// The largest count for which count * 4 fits in a ulong, matching AllocateIntArray.
+	/// </summary>
+	internal static unsafe ulong IntMaxSize(NativeLayouts.IntVector* vector)
+	{
+		return 4611686018427387903uL;
+	}
+
+	/// <summary>
+	/// Same scheme for 4-byte ints. 4611686018427387903 is ulong.MaxValue / 4.
+	/// </summary>
+	internal static unsafe int* AllocateIntArray(NativeLayouts.IntAllocator* allocator, ulong count)
+	{
+		ulong size = count * 4;
+		if (4611686018427387903uL < count)
+		{
+			size = ulong.MaxValue;
+		}
+		void* result;
+		if (size >= 4096)
+		{
+			result = aklh(size);
+		}
+		else
+		{
+			result = ((size == 0) ? null : @new(size));
+		}
+		return (int*)result;
+	}
+
+	internal static unsafe NativeLayouts.IntAllocator* GetIntAllocator(NativeLayouts.IntAllocator* allocator)
+	{
+		return allocator;
+	}
+
+	internal static unsafe ulong ScheduleAllocatorMaxSize(NativeLayouts.ScheduleAllocator* allocator)
+	{
+		return 1152921504606846975uL;
+	}
+
+	internal static unsafe NativeLayouts.ScheduleAllocator* ScheduleAllocatorFromBase(NativeLayouts.ScheduleAllocatorBase* allocatorBase)
+	{
+		return (NativeLayouts.ScheduleAllocator*)allocatorBase;
+	}
+
+	internal static unsafe void MoveScheduleRangeTagged(NativeLayouts.ScheduleVector* vector, CameraSettings.ScheduleItem* first, CameraSettings.ScheduleItem* last, CameraSettings.ScheduleItem* dest, NativeLayouts.AllocatorTag tag)
+	{
+		baqg(first, last, dest, (NativeLayouts.ScheduleAllocator*)vector);
+	}
+
+	internal static unsafe ulong MotionZoneAllocatorMaxSize(NativeLayouts.MotionZoneAllocator* allocator)
+	{
+		return 576460752303423487uL;
+	}
+
+	internal static unsafe NativeLayouts.MotionZoneAllocator* MotionZoneAllocatorFromBase(NativeLayouts.MotionZoneAllocatorBase* allocatorBase)
+	{
+		return (NativeLayouts.MotionZoneAllocator*)allocatorBase;
+	}
+
+	internal static unsafe void MoveMotionZoneRangeTagged(NativeLayouts.MotionZoneVector* vector, CameraSettings.MotionDetectionZoneGrid* first, CameraSettings.MotionDetectionZoneGrid* last, CameraSettings.MotionDetectionZoneGrid* dest, NativeLayouts.AllocatorTag tag)
+	{
+		baqi(first, last, dest, (NativeLayouts.MotionZoneAllocator*)vector);
+	}
+
+	internal static unsafe NativeLayouts.IntAllocator* IntAllocatorIdentity(NativeLayouts.IntAllocator* allocator, NativeLayouts.IntAllocator* other)
+	{
+		return allocator;
+	}
+
+	internal static unsafe ulong IntAllocatorMaxSize(NativeLayouts.IntAllocator* allocator)
+	{
+		return 4611686018427387903uL;
+	}
+
+	internal static unsafe NativeLayouts.IntAllocator* IntVectorBaseToAllocator(NativeLayouts.NativeBlock24_42* vectorBase)
+	{
+		return (NativeLayouts.IntAllocator*)vectorBase;
+	}
+
+	internal static unsafe void MoveIntRangeTagged(NativeLayouts.IntVector* vector, int* first, int* last, int* dest, NativeLayouts.AllocatorTag tag)
+	{
+		baqk(first, last, dest, (NativeLayouts.IntAllocator*)vector);
+	}
+
+	internal static unsafe NativeLayouts.ScheduleAllocator* ScheduleVectorBaseToAllocator(NativeLayouts.ScheduleVectorBase* vectorBase)
+	{
+		return (NativeLayouts.ScheduleAllocator*)vectorBase;
+	}
+
+	internal static unsafe NativeLayouts.MotionZoneAllocator* MotionZoneVectorBaseToAllocator(NativeLayouts.MotionZoneVectorBase* vectorBase)
+	{
+		return (NativeLayouts.MotionZoneAllocator*)vectorBase;
+	}
+
+	internal static unsafe NativeLayouts.IntAllocator* IntAllocatorBaseToAllocator(NativeLayouts.IntAllocatorBase* allocatorBase)
+	{
+		return (NativeLayouts.IntAllocator*)allocatorBase;
+	}
+
+	internal static unsafe int* ForwardIntPtr(int* pointer)
+	{
+		return pointer;
+	}
+
+	internal static unsafe int* IntIteratorValue(NativeLayouts.NativeBlock8_47* iterator)
+	{
+		return (int*)*(long*)iterator;
+	}
+
+	internal static unsafe long ScheduleIteratorDistance(CameraSettings.ScheduleItem** first, CameraSettings.ScheduleItem** last)
+	{
+		// Shifting by 4 divides by the 16-byte ScheduleItem size: 48 bytes apart gives 3 items.
+		return *(long*)last - *(long*)first >> 4;
+	}
+
+	internal static unsafe long MotionZoneIteratorDistance(CameraSettings.MotionDetectionZoneGrid** first, CameraSettings.MotionDetectionZoneGrid** last)
+	{
+		// Shifting by 5 divides by the 32-byte zone size: 64 bytes apart gives 2 zones.
+		return *(long*)last - *(long*)first >> 5;
+	}
+
+	internal static unsafe long IntIteratorDistance(int** first, int** last)
+	{
+		// Shifting by 2 divides by the 4-byte int size: 20 bytes apart gives 5 ints.
+		return *(long*)last - *(long*)first >> 2;
+	}
+
+	internal static unsafe int* MoveIntRangeDirect(NativeLayouts.IntVector* vector, int* first, int* last, int* dest)
+	{
+		return bark(first, last, dest, (NativeLayouts.IntAllocator*)vector);
+	}
+
+	internal static unsafe int* IntIteratorBase(NativeLayouts.NativeBlock8_47* iterator)
+	{
+		return (int*)*(long*)iterator;
+	}
+
+	internal static unsafe void UninitIntIteratorRange(NativeLayouts.NativeBlock8_47* first, NativeLayouts.NativeBlock8_47* last)
+	{
+	}
+
+	internal static unsafe CameraSettings.ScheduleItem* PassThroughScheduleIterator(CameraSettings.ScheduleItem* item)
+	{
+		return item;
+	}
+
+	internal static unsafe long ScheduleIteratorDistanceTagged(CameraSettings.ScheduleItem** first, CameraSettings.ScheduleItem** last, NativeLayouts.random_access_iterator_tag tag)
+	{
+		return *(long*)last - *(long*)first >> 4;
+	}
+
+	internal static unsafe CameraSettings.ScheduleItem* AdvanceScheduleItem(CameraSettings.ScheduleItem* source, long offset)
+	{
+		return source;
+	}
+
+	internal static unsafe NativeLayouts._Really_trivial_ptr_iterator_tag* SelectScheduleIteratorTag(NativeLayouts._Really_trivial_ptr_iterator_tag* tag, CameraSettings.ScheduleItem** first, CameraSettings.ScheduleItem** last)
+	{
+		return tag;
+	}
+
+	internal static unsafe void SetScheduleIterator(CameraSettings.ScheduleItem** iterator, CameraSettings.ScheduleItem* pointer)
+	{
+		*(long*)iterator = (long)pointer;
+	}
+
+	internal static unsafe CameraSettings.MotionDetectionZoneGrid* PassThroughMotionZone(CameraSettings.MotionDetectionZoneGrid* zone)
+	{
+		return zone;
+	}
+
+	internal static unsafe long MotionZoneIteratorDistanceTagged(CameraSettings.MotionDetectionZoneGrid** first, CameraSettings.MotionDetectionZoneGrid** last, NativeLayouts.random_access_iterator_tag tag)
+	{
+		return *(long*)last - *(long*)first >> 5;
+	}
+
+	internal static unsafe CameraSettings.MotionDetectionZoneGrid* AdvanceMotionZone(CameraSettings.MotionDetectionZoneGrid* source, long offset)
+	{
+		return source;
+	}
+
+	internal static unsafe void SetMotionZoneIterator(CameraSettings.MotionDetectionZoneGrid** iterator, CameraSettings.MotionDetectionZoneGrid* pointer)
+	{
+		*(long*)iterator = (long)pointer;
+	}
+
+	internal static unsafe long IntIteratorDistanceTagged(int** first, int** last, NativeLayouts.random_access_iterator_tag tag)
+	{
+		return *(long*)last - *(long*)first >> 2;
+	}
+
+	internal static unsafe int* AdvanceIntPtr(int* source, long offset)
+	{
+		return source;
+	}
+
+	internal static unsafe NativeLayouts._Really_trivial_ptr_iterator_tag* SelectIntIteratorTag(NativeLayouts._Really_trivial_ptr_iterator_tag* tag, int** first, int** last)
+	{
+		return tag;
+	}
+
+	internal static unsafe void SetIntIterator(int** iterator, int* pointer)
+	{
+		*(long*)iterator = (long)pointer;
+	}
+
+	internal static unsafe NativeLayouts.IntAllocator* PassThroughIntAllocator(NativeLayouts.IntAllocator* allocator)
+	{
+		return allocator;
+	}
+
+	internal static unsafe CameraSettings.MotionDetectionZoneGrid* PassThroughMotionZonePtr(CameraSettings.MotionDetectionZoneGrid* zone)
+	{
+		return zone;
+	}
+
+	internal static unsafe void UninitIntIteratorRangeTagged(NativeLayouts.NativeBlock8_47* first, NativeLayouts.NativeBlock8_47* last, NativeLayouts.AlgorithmTag tag)
+	{
+	}
+
+	internal static unsafe NativeLayouts._Really_trivial_ptr_iterator_tag* SelectIntIteratorTagSecond(NativeLayouts._Really_trivial_ptr_iterator_tag* tag, int** first, int** last)
+	{
+		return tag;
+	}
+
+	/// <summary>
+	/// Strict less-than, so equal values compare false, as a sort predicate needs.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool IsLessInt(NativeLayouts.ComparisonTag* predicate, int* left, int* right)
+	{
+		return (byte)((*left < *right) ? 1 : 0) != 0;
+	}
+
+	internal static unsafe void SwapIntValues(int* left, int* right)
+	{
+		int temp = *left;
+		*left = *right;
+		*right = temp;
+	}
+
+	internal static unsafe CameraSettings.MotionDetectionZoneGrid* PassThroughMotionZoneIter(CameraSettings.MotionDetectionZoneGrid* zone)
+	{
+		return zone;
+	}
+
+	internal static unsafe void UninitIntVectorBase(NativeLayouts.NativeBlock24_42* vectorBase, NativeLayouts.NativeBlock24_42* other)
+	{
+	}
+
+	/// <summary>
+	/// Reorders the three values in place so that *first &lt;= *mid &lt;= *last, which leaves the
+	/// median in *mid. Example: 5, 1, 3 becomes 1, 3, 5. Plain &lt; is used; the predicate argument
+	/// is not consulted.
+	/// </summary>
+	internal static unsafe void MedianOfThreeInts(int* first, int* mid, int* last, NativeLayouts.ComparisonTag predicate)
+	{
+		int midValue = *mid;
+		int firstValue = *first;
+		// After this step the first two are in order.
+		if ((byte)((midValue < firstValue) ? 1 : 0) != 0)
+		{
+			int swapped = midValue;
+			*mid = firstValue;
+			*first = swapped;
+		}
+		int lastValue = *last;
+		int currentMid = *mid;
+		// When the last value is below the middle one, the two change places. The value that moved
+		// to the middle must then be checked against first. Example: 2, 4, 1 becomes 2, 1, 4 and
+		// then 1, 2, 4.
+		if ((byte)((lastValue < currentMid) ? 1 : 0) != 0)
+		{
+			int moved = lastValue;
+			*last = currentMid;
+			*mid = moved;
+			int currentFirst = *first;
+			if ((byte)((lastValue < currentFirst) ? 1 : 0) != 0)
+			{
+				*mid = currentFirst;
+				*first = moved;
+			}
+		}
+	}
+
+	internal static unsafe int** IdentityIntIteratorPtr(int** pointer)
+	{
+		return pointer;
+	}
+
+	internal static unsafe NativeLayouts.IntAllocator* IdentityIntAllocator(NativeLayouts.IntAllocator* allocator)
+	{
+		return allocator;
+	}
+
+	internal static unsafe NativeLayouts.IntVector* IdentityIntVector(NativeLayouts.IntVector* vector)
+	{
+		return vector;
+	}
+
+	internal static unsafe void ClearPixelBuffer(PixelBuffer* buffer)
+	{
+		baij((ByteBuffer*)buffer);
+	}
+
+	/// <summary>
+	/// The four request helpers differ only in the code passed and the last flag. Codes 18, 19 and
+	/// 32 pass false; only SendRequest20Final passes true.
+	/// </summary>
+	internal static unsafe void SendRequest18(ClientConnection* connection)
+	{
+		bati(connection, 18, false, 0u, false);
+	}
+
+	internal static unsafe void SendRequest19(ClientConnection* connection)
+	{
+		bati(connection, 19, false, 0u, false);
+	}
+
+	internal static unsafe void SendRequest20Final(ClientConnection* connection)
+	{
+		bati(connection, 20, false, 0u, true);
+	}
+
+	internal static unsafe void SendRequest32(ClientConnection* connection)
+	{
+		bati(connection, 32, false, 0u, false);
+	}
+
+	/// <summary>
+	/// Returns the number of 1024-byte chunks needed for length bytes, rounded up. 0.0009765625 is
+	/// exactly 1/1024, so the double product carries no rounding error for any uint. Examples: 2500
+	/// gives 3, 1024 gives 1 and 0 gives 0. The connection argument is not read.
+	/// </summary>
+	internal static unsafe uint ChunkCountForLength(ClientConnection* connection, uint length)
+	{
+		return (uint)Math.Ceiling((double)length * 0.0009765625);
+	}
+
+	/// <summary>
+	/// Returns the size of zero-based chunk number chunk: the bytes left after the earlier full
+	/// chunks, capped at 1024. Example for 2500 bytes: chunks 0 and 1 are 1024 each and chunk 2 is
+	/// 452. chunk must be below ChunkCountForLength(length). Otherwise the unsigned subtraction
+	/// wraps around and 1024 is returned.
+	/// </summary>
+	internal static unsafe uint ClampChunkLength(ClientConnection* connection, uint length, uint chunk)
+	{
+		uint remaining = length - chunk * 1024;
+		uint clamped = ((remaining <= 1024) ? remaining : 1024u);
+		remaining = clamped;
+		return remaining;
+	}
+
+	internal static unsafe void ResetClientConnection(ClientConnection* connection)
+	{
+	}
+
+	internal static unsafe void ClearSocketVector(NativeLayouts.SocketAllocator* vector)
+	{
+		bava(vector);
+	}
+
+	/// <summary>
+	/// The stride is 8 bytes, and the index is not checked.
+	/// </summary>
+	internal static unsafe ChunkRange* GetChunkRangeSlot(NativeLayouts.ChunkRangeVector* vector, ulong index)
+	{
+		return (ChunkRange*)((long)(index * 8UL) + *(long*)vector);
+	}
+
+	internal static unsafe void SetChunkRangeSlot(NativeLayouts.ChunkRangeVector* vector, ChunkRange* value)
+	{
+		baur(vector, value);
+	}
+
+	internal static unsafe void ClearChunkRangeVector(NativeLayouts.ChunkRangeVector* vector)
+	{
+		bavc(vector);
+	}
+
+	internal static unsafe ChunkRange** CastToChunkRangePtrPtr(NativeLayouts.ChunkRangeAllocator* allocator)
+	{
+		return (ChunkRange**)allocator;
+	}
+
+	internal static unsafe ChunkRange** ChunkAllocatorCast(NativeLayouts.ChunkRangeAllocator* allocator)
+	{
+		return (ChunkRange**)allocator;
+	}
+
+	internal static unsafe NativeLayouts.ChunkRangeAllocatorBase* ChunkAllocatorToBase(NativeLayouts.ChunkRangeAllocator* allocator)
+	{
+		return (NativeLayouts.ChunkRangeAllocatorBase*)allocator;
+	}
+
+	internal static unsafe USocket*** CastToSocketPtrPtr(NativeLayouts.NativeBlock24_29* vector)
+	{
+		return (USocket***)vector;
+	}
+
+	internal static unsafe NativeLayouts.SocketAllocator2* SocketVectorToAllocator(NativeLayouts.NativeBlock24_29* vector)
+	{
+		return (NativeLayouts.SocketAllocator2*)vector;
+	}
+
+	internal static unsafe void UninitChunkRangeRange(NativeLayouts.ChunkRangeVector* vector, ChunkRange* first, ChunkRange* last)
+	{
+	}
+
+	internal static unsafe void ResetSocketVector(NativeLayouts.NativeBlock24_29* vector)
+	{
+	}
+
+	internal static unsafe NativeLayouts.ChunkRangeAllocatorBase* ChunkVectorBaseToBase(NativeLayouts.ChunkRangeVectorBase* vectorBase)
+	{
+		return (NativeLayouts.ChunkRangeAllocatorBase*)vectorBase;
+	}
+
+	internal static unsafe void UninitSocketRange(NativeLayouts.SocketAllocator* vector, USocket** first, USocket** last)
+	{
+	}
+
+	internal static unsafe NativeLayouts.NativeBlock24_64* ChunkAllocatorToCore(NativeLayouts.ChunkRangeAllocator* allocator)
+	{
+		return (NativeLayouts.NativeBlock24_64*)allocator;
+	}
+
+	internal static unsafe NativeLayouts.NativeBlock24_64* ChunkAllocatorToCoreRef(NativeLayouts.ChunkRangeAllocator* allocator)
+	{
+		return (NativeLayouts.NativeBlock24_64*)allocator;
+	}
+
+	internal static unsafe NativeLayouts.NativeBlock24_64* ChunkVectorToCore(NativeLayouts.ChunkRangeVectorBase* vectorBase)
+	{
+		return (NativeLayouts.NativeBlock24_64*)vectorBase;
+	}
+
+	internal static unsafe NativeLayouts.NativeBlock24_64* ChunkVectorToCoreRef(NativeLayouts.ChunkRangeVectorBase* vectorBase)
+	{
+		return (NativeLayouts.NativeBlock24_64*)vectorBase;
+	}
+
+	internal static unsafe NativeLayouts.SocketAllocator2* SocketVectorBaseToAllocator(NativeLayouts.SocketStoreAlias* store)
+	{
+		return (NativeLayouts.SocketAllocator2*)store;
+	}
+
+	internal static unsafe USocket*** SocketPtrPtrCast(NativeLayouts.NativeBlock24_29* vector)
+	{
+		return (USocket***)vector;
+	}
+
+	internal static unsafe void UninitChunkAllocator(NativeLayouts.ChunkRangeAllocator* allocator, NativeLayouts.ChunkRangeAllocator* other)
+	{
+	}
+
+	internal static unsafe NativeLayouts.SocketAllocatorCore* SocketVectorToAllocatorCore(NativeLayouts.NativeBlock24_29* vector)
+	{
+		return (NativeLayouts.SocketAllocatorCore*)vector;
+	}
+
+	internal static unsafe NativeLayouts.SocketAllocatorCore* SocketVectorBaseToAllocatorCore(NativeLayouts.SocketStoreAlias* store)
+	{
+		return (NativeLayouts.SocketAllocatorCore*)store;
+	}
+
+	internal static unsafe NativeLayouts.SocketAllocatorCore* SocketVectorToAllocatorRef(NativeLayouts.NativeBlock24_29* vector)
+	{
+		return (NativeLayouts.SocketAllocatorCore*)vector;
+	}
+
+	internal static unsafe NativeLayouts.SocketAllocatorCore* SocketVectorBaseToAllocatorRef(NativeLayouts.SocketStoreAlias* store)
+	{
+		return (NativeLayouts.SocketAllocatorCore*)store;
+	}
+
+	internal static unsafe void ResetChunkAllocator(NativeLayouts.ChunkRangeAllocator* allocator)
+	{
+	}
+
+	internal static unsafe void UninitChunkRange(NativeLayouts.ChunkRangeVector* vector, ChunkRange* first, ChunkRange* last)
+	{
+	}
+
+	internal static unsafe ChunkRange* IdentityChunkRange(ChunkRange* range)
+	{
+		return range;
+	}
+
+	internal static unsafe NativeLayouts.ChunkRangeAllocatorBase* IdentityChunkAllocator(NativeLayouts.ChunkRangeAllocatorBase* allocator)
+	{
+		return allocator;
+	}
+
+	internal static unsafe ChunkRange* PassThroughChunkRange(ChunkRange* range)
+	{
+		return range;
+	}
+
+	internal static unsafe NativeLayouts.ChunkRangeVector* IdentityChunkRangeVector(NativeLayouts.ChunkRangeVector* vector)
+	{
+		return vector;
+	}
+
+	internal static unsafe void DeallocateSocketRange(USocket** first, USocket** last, NativeLayouts.SocketAllocator2* allocator)
+	{
+	}
+
+	internal static unsafe void DeallocateChunkRange(ChunkRange* first, ChunkRange* last, NativeLayouts.ChunkRangeAllocatorBase* allocator)
+	{
+	}
+
+	internal static unsafe NativeLayouts.SocketAllocator2* IdentitySocketAllocator(NativeLayouts.SocketAllocator2* allocator)
+	{
+		return allocator;
+	}
+
+	internal static unsafe void MoveChunkRange(NativeLayouts.ChunkRangeVector* vector, ChunkRange* first, ChunkRange* last, ChunkRange* dest)
+	{
+		MoveChunkRangeDirect(first, last, dest, (NativeLayouts.ChunkRangeAllocatorBase*)vector);
+	}
+
+	internal static unsafe ChunkRange* MoveChunkRangeResult(NativeLayouts.ChunkRangeVector* vector, ChunkRange* first, ChunkRange* last, ChunkRange* dest)
+	{
+		return MoveChunkRangeDirect(first, last, dest, (NativeLayouts.ChunkRangeAllocatorBase*)vector);
+	}
+
+	internal static unsafe ulong ChunkRangeMaxSize(NativeLayouts.ChunkRangeVector* vector)
+	{
+		return 2305843009213693951uL;
+	}
+
+	/// <summary>
+	/// Same scheme as AllocateCameraArray for 8-byte ChunkRange entries, with the same
+	/// ulong.MaxValue / 8 limit.
+	/// </summary>
+	internal static unsafe ChunkRange* AllocateChunkRangeArray(NativeLayouts.ChunkRangeAllocatorBase* allocator, ulong count)
+	{
+		ulong size = count * 8;
+		if (2305843009213693951uL < count)
+		{
+			size = ulong.MaxValue;
+		}
+		void* result;
+		if (size >= 4096)
+		{
+			result = aklh(size);
+		}
+		else
+		{
+			result = ((size == 0) ? null : @new(size));
+		}
+		return (ChunkRange*)result;
+	}
+
+	internal static unsafe NativeLayouts.ChunkRangeAllocatorBase* GetChunkAllocator(NativeLayouts.ChunkRangeAllocatorBase* allocator)
+	{
+		return allocator;
+	}
+
+	internal static unsafe ulong ChunkAllocatorMaxSize(NativeLayouts.ChunkRangeAllocatorBase* allocator)
+	{
+		return 2305843009213693951uL;
+	}
+
+	internal static unsafe NativeLayouts.ChunkRangeAllocatorBase* ChunkAllocatorToBaseRef(NativeLayouts.ChunkRangeAllocator* allocator)
+	{
+		return (NativeLayouts.ChunkRangeAllocatorBase*)allocator;
+	}
+
+	internal static unsafe void MoveChunkRangeTagged(NativeLayouts.ChunkRangeVector* vector, ChunkRange* first, ChunkRange* last, ChunkRange* dest, NativeLayouts.AllocatorTag tag)
+	{
+		MoveChunkRangeDirect(first, last, dest, (NativeLayouts.ChunkRangeAllocatorBase*)vector);
+	}
+
+	internal static unsafe NativeLayouts.ChunkRangeAllocatorBase* ChunkVectorToBaseRef(NativeLayouts.ChunkRangeVectorBase* vectorBase)
+	{
+		return (NativeLayouts.ChunkRangeAllocatorBase*)vectorBase;
+	}
+
+	internal static unsafe NativeLayouts.ChunkRangeAllocatorBase* IdentityChunkAllocatorRef(NativeLayouts.ChunkRangeAllocatorBase* allocator)
+	{
+		return allocator;
+	}
+
+	internal static unsafe void DeallocateSocketRangeTagged(USocket** first, USocket** last, NativeLayouts.SocketAllocator2* allocator, NativeLayouts.AllocatorTag tag)
+	{
+	}
+
+	internal static unsafe void DeallocateChunkRangeTagged(ChunkRange* first, ChunkRange* last, NativeLayouts.ChunkRangeAllocatorBase* allocator, NativeLayouts.AllocatorTag tag)
+	{
+	}
+
+	internal static unsafe ChunkRange* MoveChunkRangeDirect(ChunkRange* first, ChunkRange* last, ChunkRange* dest, NativeLayouts.ChunkRangeAllocatorBase* allocator)
+	{
+		NativeLayouts._Unused_parameter unused = default(NativeLayouts._Unused_parameter);
+		NativeLayouts._General_ptr_iterator_tag iteratorTag = default(NativeLayouts._General_ptr_iterator_tag);
+		return baxh(first, last, dest, allocator, iteratorTag, unused);
+	}
+
+	internal static unsafe long ChunkIteratorDistance(ChunkRange** first, ChunkRange** last)
+	{
+		// Shifting by 3 divides by the 8-byte ChunkRange size: 24 bytes apart gives 3 entries.
+		return *(long*)last - *(long*)first >> 3;
+	}
+
+	internal static unsafe ChunkRange* PassThroughChunkRangePtr(ChunkRange* range)
+	{
+		return range;
+	}
+
+	internal static unsafe long ChunkIteratorDistanceTagged(ChunkRange** first, ChunkRange** last, NativeLayouts.random_access_iterator_tag tag)
+	{
+		return *(long*)last - *(long*)first >> 3;
+	}
+
+	internal static unsafe ChunkRange* AdvanceChunkRange(ChunkRange* source, long offset)
+	{
+		return source;
+	}
+
+	internal static unsafe NativeLayouts._Trivially_copyable_ptr_iterator_tag* SelectChunkIteratorTag(NativeLayouts._Trivially_copyable_ptr_iterator_tag* tag, ChunkRange** first, ChunkRange** last)
+	{
+		return tag;
+	}
+
+	internal static unsafe void SetChunkIterator(ChunkRange** iterator, ChunkRange* pointer)
+	{
+		*(long*)iterator = (long)pointer;
+	}
+
+	internal static unsafe void ResetChunkRebinder(NativeLayouts.ChunkRangeRebinder* rebinder)
+	{
+	}
+
+	internal static unsafe ChunkRange* IdentityChunkRangePtr(ChunkRange* range)
+	{
+		return range;
+	}
+
+	internal static unsafe ChunkRange* PassThroughChunkRangeRef(ChunkRange* range)
+	{
+		return range;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool TryHandleProxyToken(ConnectionManager* manager, Host* host, ByteBuffer* proxyToken)
+	{
+		return false;
+	}
+
+	internal static unsafe void ConnectHost(ConnectionManager* manager, Host* connecter)
+	{
+	}
+
+	/// <summary>
+	/// The stride is 8 bytes, one pointer per socket, and the index is not checked.
+	/// </summary>
+	internal static unsafe USocket** GetSocketSlot(NativeLayouts.SocketAllocator* vector, ulong index)
+	{
+		return (USocket**)((long)(index * 8UL) + *(long*)vector);
+	}
+
+	/// <summary>
+	/// The result is the begin iterator, copied from the vector's first 8 bytes.
+	/// </summary>
+	internal static unsafe NativeLayouts.NativeBlock8_46* SocketVectorToIterator(NativeLayouts.SocketAllocator* vector, NativeLayouts.NativeBlock8_46* iterator)
+	{
+		*(long*)iterator = *(long*)vector;
+		return iterator;
+	}
+
+	/// <summary>
+	/// The stride is 8 bytes, one pointer per client, and the index is not checked.
+	/// </summary>
+	internal static unsafe ClientConnection** GetClientSlot(NativeLayouts.ClientVector* vector, ulong index)
+	{
+		return (ClientConnection**)((long)(index * 8UL) + *(long*)vector);
+	}
+
+	/// <summary>
+	/// The result is the begin iterator, copied from the vector's first 8 bytes.
+	/// </summary>
+	internal static unsafe NativeLayouts.NativeBlock8_29* ClientVectorToIterator(NativeLayouts.ClientVector* vector, NativeLayouts.NativeBlock8_29* iterator)
+	{
+		*(long*)iterator = *(long*)vector;
+		return iterator;
+	}
+
+	internal static unsafe void ClearClientVector(NativeLayouts.ClientVector* vector)
+	{
+		bayy(vector);
+	}
+
+	/// <summary>
+	/// offset counts elements. Each element is an 8-byte pointer, so offset 3 moves 24 bytes and a
+	/// negative offset moves backwards.
+	/// </summary>
+	internal static unsafe NativeLayouts.NativeBlock8_46* AdvanceSocketIterator(NativeLayouts.NativeBlock8_46* iterator, long offset)
+	{
+		*(long*)iterator += offset * 8;
+		return iterator;
+	}
+
+	internal static unsafe NativeLayouts.NativeBlock8_46* InitSocketIterator(NativeLayouts.NativeBlock8_46* iterator, USocket** pointer, NativeLayouts._Container_base0* container)
+	{
+		*(long*)iterator = (long)pointer;
+		return iterator;
+	}
+
+	/// <summary>
+	/// The step is 8 bytes per element, as in AdvanceSocketIterator.
+	/// </summary>
+	internal static unsafe NativeLayouts.NativeBlock8_29* AdvanceClientIterator(NativeLayouts.NativeBlock8_29* iterator, long offset)
+	{
+		*(long*)iterator += offset * 8;
+		return iterator;
+	}
+
+	internal static unsafe NativeLayouts.NativeBlock8_29* InitClientIterator(NativeLayouts.NativeBlock8_29* iterator, ClientConnection** pointer, NativeLayouts._Container_base0* container)
+	{
+		*(long*)iterator = (long)pointer;
+		return iterator;
+	}
+
+	internal static unsafe ClientConnection*** CastToClientPtrPtr(NativeLayouts.ClientVectorBase* vectorBase)
+	{
+		return (ClientConnection***)vectorBase;
+	}
+
+	internal static unsafe ClientConnection*** ClientVectorBaseCast(NativeLayouts.ClientVectorBase* vectorBase)
+	{
+		return (ClientConnection***)vectorBase;
+	}
+
+	internal static unsafe NativeLayouts.NativeBlock24_65* ClientVectorBaseToAllocator(NativeLayouts.ClientVectorBase* vectorBase)
+	{
+		return (NativeLayouts.NativeBlock24_65*)vectorBase;
+	}
+
+	internal static unsafe NativeLayouts.ClientAllocatorBase* ClientVectorBaseToStorage(NativeLayouts.ClientVectorBase* vectorBase)
+	{
+		return (NativeLayouts.ClientAllocatorBase*)vectorBase;
+	}
+
+	internal static unsafe void UninitClientRange(NativeLayouts.ClientVector* vector, ClientConnection** first, ClientConnection** last)
+	{
+	}
+
+	internal static unsafe void ResetClientVectorBase(NativeLayouts.ClientVectorBase* vectorBase)
+	{
+	}
+
+	/// <summary>
+	/// The step is 8 bytes per element, as in AdvanceSocketIterator.
+	/// </summary>
+	internal static unsafe NativeLayouts.NativeBlock8_20* AdvanceSocketIteratorBase(NativeLayouts.NativeBlock8_20* iterator, long offset)
+	{
+		*(long*)iterator += offset * 8;
+		return iterator;
+	}
+
+	internal static unsafe NativeLayouts.NativeBlock8_20* InitSocketIteratorBase(NativeLayouts.NativeBlock8_20* iterator, USocket** pointer, NativeLayouts._Container_base0* container)
+	{
+		*(long*)iterator = (long)pointer;
+		return iterator;
+	}
+
+	internal static unsafe NativeLayouts.NativeBlock24_65* SocketVectorCoreToAllocator(NativeLayouts.ConnectionStoreBase* store)
+	{
+		return (NativeLayouts.NativeBlock24_65*)store;
+	}
+
+	internal static unsafe NativeLayouts.ClientAllocatorBase* SocketVectorCoreToStorage(NativeLayouts.ConnectionStoreBase* store)
+	{
+		return (NativeLayouts.ClientAllocatorBase*)store;
+	}
+
+	/// <summary>
+	/// The step is 8 bytes per element, as in AdvanceSocketIterator.
+	/// </summary>
+	internal static unsafe NativeLayouts.NativeBlock8_03* AdvanceClientIteratorBase(NativeLayouts.NativeBlock8_03* iterator, long offset)
+	{
+		*(long*)iterator += offset * 8;
+		return iterator;
+	}
+
+	internal static unsafe NativeLayouts.NativeBlock8_03* InitClientIteratorBase(NativeLayouts.NativeBlock8_03* iterator, ClientConnection** pointer, NativeLayouts._Container_base0* container)
+	{
+		*(long*)iterator = (long)pointer;
+		return iterator;
+	}
+
+	internal static unsafe NativeLayouts.NativeBlock24_65* ClientVectorBaseToAllocatorRef(NativeLayouts.ClientVectorBase* vectorBase)
+	{
+		return (NativeLayouts.NativeBlock24_65*)vectorBase;
+	}
+
+	internal static unsafe void SkipSocketIterator(NativeLayouts.NativeBlock8_20* iterator, long offset)
+	{
+	}
+
+	internal static unsafe NativeLayouts.NativeBlock24_65* SocketVectorCoreToAllocatorRef(NativeLayouts.ConnectionStoreBase* store)
+	{
+		return (NativeLayouts.NativeBlock24_65*)store;
+	}
+
+	internal static unsafe void SkipClientIterator(NativeLayouts.NativeBlock8_03* iterator, long offset)
+	{
+	}
+}
