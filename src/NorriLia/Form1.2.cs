@@ -43,8 +43,8 @@ namespace NorriLia
 
 			if (!usbReady && !networkReady)
 			{
-				Start_CamCap.Enabled = true;
-				menuItem3.Enabled = true;
+				Start_CamCap.Enabled = false;
+				menuItem3.Enabled = false;
 			}
 			else if (portRangeCheckBox.Checked)
 			{
