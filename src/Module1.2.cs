@@ -239,9 +239,9 @@ internal unsafe partial class Module1
     {
         int result;
         if (((*(int*)(_Left) == *(int*)(_Right))))
-            result = 0;
-        else
             result = 1;
+        else
+            result = 0;
 
         return ((byte)(result) != 0);
     }

@@ -62,8 +62,21 @@ internal partial class Module1
 		return root;
 	}
 
+	/// <summary>
+	/// The CameraManager destructor: destroys and frees each Camera, then frees the pointer array.
+	/// The caller frees the manager's own 24 bytes.
+	/// </summary>
 	internal static unsafe void ClearCameraBuffer(CameraManager* manager)
 	{
+		long count = CameraRangeCount((Camera***)manager, (Camera***)((byte*)manager + 8));
+		for (long i = 0; i < count; i++)
+		{
+			DisposeCamera(*GetCameraSlot((NativeLayouts.CameraVectorBase*)manager, (ulong)i), 1U);
+		}
+		if (runningCameraManager == manager)
+		{
+			runningCameraManager = null;
+		}
 		bako((NativeLayouts.CameraVectorBase*)manager);
 	}
 

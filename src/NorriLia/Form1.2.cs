@@ -151,6 +151,32 @@ namespace NorriLia
 
 		public static void ScheduleTimerEventProcessor(Object A_0, EventArgs A_1)
 		{
+			DateTime now = DateTime.Now;
+			for (int camera = 0; camera < Module1.GetCameraCount(); camera++)
+			{
+				Microsoft.Win32.RegistryKey key = Module1.OpenCameraKey(camera);
+				foreach (string entry in ReadSchedule(key))
+				{
+					// day,hour,minute,record,push,soundRecord,soundNotification (see ReadSchedule).
+					int[] f = Array.ConvertAll(entry.Split(','), int.Parse);
+					if (f[0] == (int)now.DayOfWeek && f[1] == now.Hour && f[2] == now.Minute)
+					{
+						// The shown camera's boxes are set first, so a save their handlers make
+						// cannot leave an older value behind the stored ones below.
+						if (camera == m_static_this.cameraListbox.SelectedIndex)
+						{
+							m_static_this.recordCheckBox.Checked = f[3] == 1;
+							m_static_this.pushNotificationCheckBox.Checked = f[4] == 1;
+							m_static_this.soundRecordCheckBox.Checked = f[5] == 1;
+							m_static_this.sendSoundNotificationsCheckBox.Checked = f[6] == 1;
+						}
+						key.SetValue("record", f[3]);
+						key.SetValue("pushNotification", f[4]);
+						key.SetValue("soundRecord", f[5]);
+						key.SetValue("soundNotification", f[6]);
+					}
+				}
+			}
 		}
 
 		public void ShowScheduleEditControls(bool show)
@@ -169,6 +195,13 @@ namespace NorriLia
 
 		public void UpdateScheduleSettings()
 		{
+			// Each row's Tag is its stored entry (see AddScheduleRow).
+			string[] entries = new string[scheduleListView.Items.Count];
+			for (int i = 0; i < entries.Length; i++)
+			{
+				entries[i] = (string)scheduleListView.Items[i].Tag;
+			}
+			Module1.OpenCameraKey(cameraListbox.SelectedIndex).SetValue("schedule", string.Join(";", entries));
 		}
 
 		public int GetNumVidDevices()

@@ -320,8 +320,18 @@ namespace NorriLia
             }
         }
 
+        /// <summary>
+        /// From here on the handlers store what the user changes; the constructor's loading is
+        /// done. Capture starts at once when auto start is on.
+        /// </summary>
         private void Form1_Load(object sender, EventArgs e)
         {
+            m_form_loaded = true;
+            StartScheduleTimer();
+            if (m_auto_start_enabled)
+            {
+                StartButtonClicked();
+            }
         }
 
         /// <summary>

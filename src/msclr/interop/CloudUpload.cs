@@ -56,7 +56,7 @@ public class UploadImagestoCloudHandler
             CookieAwareWebClient webcli = this.m_parent.m_image_webclient;
             // The boundary in this header must match the one used when m_upload_data was built, or
             // the server cannot split the parts.
-            Uri url = new Uri("https://cloud.camvendor.example/icampro/api/upload_images.php");
+            Uri url = new Uri(CloudUploadManagerWin.ApiAddress() + "/icampro/api/upload_images.php");
             // The Content-Type is added only while the client has no headers, so repeated retries
             // on the same client reuse the existing header.
             if (webcli.Headers.Count == 0)
@@ -71,6 +71,39 @@ public class UploadImagestoCloudHandler
                 // attaches m_container to it.
                 webcli.checkCookieContainer();
                 webcli.UploadDataAsync(url, "POST", m_upload_data);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Ends an image upload. Success drops the sent images and spaces the next batch. A refusal
+    /// for want of a session (401) logs in once with the images' account and resends; any other
+    /// failure leaves the images queued for a later checkQueue.
+    /// </summary>
+    public void UploadImagestoCloudCallback(object sender, UploadDataCompletedEventArgs e)
+    {
+        if (e.Error == null && !e.Cancelled)
+        {
+            int sent = this.m_parent.m_sent_image_count;
+            this.m_parent.images.RemoveRange(0, sent);
+            this.m_parent.totalImageUploadCount += sent;
+            this.m_parent.StartTimer();
+            this.m_parent.checkQueue();
+        }
+        else if (!m_attempted_login && e.Error is WebException error && error.Response is HttpWebResponse response && response.StatusCode == HttpStatusCode.Unauthorized)
+        {
+            // Only one login is tried, so a refused account does not loop; m_logging_in holds
+            // checkQueue off meanwhile.
+            m_logging_in = true;
+            m_attempted_login = true;
+            NameValueCollection loginData = new NameValueCollection();
+            loginData.Add("email", m_email);
+            loginData.Add("password", m_password);
+            m_logged_in = this.m_parent.m_image_webclient.Login(CloudUploadManagerWin.LoginAddress(), loginData, this.m_parent.m_camera_index);
+            m_logging_in = false;
+            if (m_logged_in)
+            {
+                RetryUploadImagestoCloud();
             }
         }
     }
@@ -104,7 +137,7 @@ public class UploadVideotoCloudHandler
         this.m_email = email;
         this.m_password = password;
 
-        string url = "https://cloud.camvendor.example/icampro/api/purge_event.php?camera_hash=";
+        string url = CloudUploadManagerWin.ApiAddress() + "/icampro/api/purge_event.php?camera_hash=";
         url += cameraHash;
         url += "&event_name=";
         url += eventName;
@@ -123,7 +156,7 @@ public class UploadVideotoCloudHandler
         if (m_upload_data.Length > 0)
         {
             CookieAwareWebClient webcli = this.m_parent.m_video_webclient;
-            Uri url = new Uri("https://cloud.camvendor.example/icampro/api/upload_video.php");
+            Uri url = new Uri(CloudUploadManagerWin.ApiAddress() + "/icampro/api/upload_video.php");
             if (webcli.Headers.Count == 0)
             {
                 webcli.Headers.Add("Content-Type", "multipart/form-data; boundary=\"2d9b6441-2e7c-4e79-9c75-1b522038df90\"");
@@ -147,10 +180,10 @@ public class UploadVideotoCloudHandler
             {
                 webcli.checkCookieContainer();
                 webcli.DownloadStringAsync(url);
+                // The stored URL is cleared only once a request started, so a purge asked while
+                // the client was busy stays for a later retry.
+                m_purge_url = null;
             }
-            // The stored URL is cleared whether or not a request started, so each stored purge is
-            // retried at most once.
-            m_purge_url = null;
         }
     }
 
@@ -390,7 +423,7 @@ public partial class CloudUploadEventWin
             // another StartTimer.
             this.timer.AutoReset = false;
             {
-                System.Timers.ElapsedEventHandler handler = Module1.bbbf;
+                System.Timers.ElapsedEventHandler handler = Module1.OnUploadTimerElapsed;
                 this.timer.Elapsed += handler;
             }
             this.timer.EndInit();
