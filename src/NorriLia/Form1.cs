@@ -420,6 +420,9 @@ public partial class Form1 : Form
             Module1.ClearCameraBuffer(camera_manager);
             // Frees the manager's memory, passing 24 as the size in bytes along with the pointer.
             Module1.delete(camera_manager, 24uL);
+            // The window can be disposed more than once (closing disposes it too), so the freed
+            // manager is forgotten and a later call frees nothing twice.
+            m_camera_manager = null;
         }
         // The components container may be null, for example if no designer components were
         // created. The null-conditional call skips Dispose in that case instead of throwing.

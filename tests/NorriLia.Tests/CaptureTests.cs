@@ -1,7 +1,5 @@
 using System;
 using System.Drawing;
-using System.Linq;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -37,19 +35,19 @@ namespace NorriLia.Tests
             }
         }
 
-        private static CameraManager* Manager(Form1 form)
+        /// <summary>
+        /// The running cameras' capture sessions, through each Camera's handle at @0. (Mono's
+        /// reflection misreads pointer fields, so the manager is taken from Module1.)
+        /// </summary>
+        private static CaptureSession[] Sessions()
         {
-            return (CameraManager*)Pointer.Unbox(TestSupport.Get<object>(form, "m_camera_manager"));
-        }
-
-        /// <summary>The capture sessions of the running cameras, through each Camera's handle at @0.</summary>
-        private static CaptureSession[] Sessions(Form1 form)
-        {
-            return Enumerable.Range(0, 2).Select(i =>
+            var sessions = new CaptureSession[2];
+            for (int i = 0; i < sessions.Length; i++)
             {
-                Camera* camera = *Module1.GetCameraSlot((NativeLayouts.CameraVectorBase*)Manager(form), (ulong)i);
-                return (CaptureSession)GCHandle.FromIntPtr(new IntPtr(*(long*)camera)).Target;
-            }).ToArray();
+                Camera* camera = *Module1.GetCameraSlot((NativeLayouts.CameraVectorBase*)Module1.runningCameraManager, (ulong)i);
+                sessions[i] = (CaptureSession)GCHandle.FromIntPtr(new IntPtr(*(long*)camera)).Target;
+            }
+            return sessions;
         }
 
         private static string StartText(Form1 form) => TestSupport.Get<Button>(form, "StartTextButton").Text;
@@ -108,7 +106,6 @@ namespace NorriLia.Tests
                 var boxes = TestSupport.CaptureMessageBoxes(() => form.StartButtonClicked());
                 Assert.Contains(boxes, box => box.Contains("Porch"));
                 Assert.True(TestSupport.Get<bool>(form, "m_start_cam_failed"));
-                Assert.True(Manager(form) == null);
                 Assert.True(Module1.runningCameraManager == null);
                 Assert.Equal("Start", StartText(form));
             }
@@ -124,18 +121,20 @@ namespace NorriLia.Tests
             StoreTwoCameras("http://127.0.0.1:8554/video.mjpg");
             Form1 form = TestSupport.OpenForm();
             form.StartButtonClicked();
-            CaptureSession[] sessions = Sessions(form);
+            CaptureSession[] sessions = Sessions();
             Assert.All(sessions, session => Assert.True(session.IsOpen));
 
             form.StartButtonClicked();
             Assert.All(sessions, session => Assert.False(session.IsOpen));
-            Assert.True(Manager(form) == null);
+            Assert.True(Module1.runningCameraManager == null);
             Assert.Equal("Start", StartText(form));
             Assert.Equal(Color.DarkGray, TestSupport.Get<Button>(form, "motionIndicatorButton").BackColor);
             Assert.Null(TestSupport.Get<PictureBox>(form, "pictureBox1").Image);
 
+            // m_camera_manager is null again, so the button starts anew.
             form.StartButtonClicked();
-            sessions = Sessions(form);
+            sessions = Sessions();
+            Assert.All(sessions, session => Assert.True(session.IsOpen));
             TestSupport.Exit(form);
             Assert.All(sessions, session => Assert.False(session.IsOpen));
             Assert.True(Module1.runningCameraManager == null);
@@ -153,7 +152,7 @@ namespace NorriLia.Tests
             try
             {
                 Assert.Equal("Stop", StartText(form));
-                Assert.True(Manager(form) != null);
+                Assert.True(Module1.runningCameraManager != null);
             }
             finally
             {

@@ -30,10 +30,7 @@ namespace NorriLia.Tests
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             m_server = new CloudServer(port, Email, "secret", m_folder);
-            using (var key = Module1.OpenProgramKey())
-            {
-                key.SetValue("cloudApiAddress", "http://127.0.0.1:" + port);
-            }
+            Module1.OpenProgramKey().SetValue("cloudApiAddress", "http://127.0.0.1:" + port);
         }
 
         public void Dispose()
@@ -172,10 +169,7 @@ namespace NorriLia.Tests
                 enable.Checked = true;
                 Assert.Equal("Signed in to the cloud.", message.Text);
                 Assert.Equal("Account: " + Email, account.Text);
-                using (var key = Module1.OpenProgramKey())
-                {
-                    Assert.Equal(Email, key.GetValue("cloudEmail"));
-                }
+                Assert.Equal(Email, Module1.OpenProgramKey().GetValue("cloudEmail"));
             }
             finally
             {

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net;
 using System.Text;
-using Microsoft.Win32;
 
 /// <summary>
 /// The cloud account and its choices, as the Cloud panel stores them.
@@ -18,14 +17,12 @@ public class CloudUploadManagerWin
 
     /// <summary>
     /// The base of every cloud address (scheme and host), from the program's "cloudApiAddress"
-    /// setting, so a run can point the uploads at another service.
+    /// setting, so a run can point the uploads at another service. The key is left open: under
+    /// Mono, closing one handle of a key closes the window's m_icam_key too.
     /// </summary>
     public static string ApiAddress()
     {
-        using (RegistryKey key = Module1.OpenProgramKey())
-        {
-            return (string)key.GetValue("cloudApiAddress", "https://cloud.camvendor.example");
-        }
+        return (string)Module1.OpenProgramKey().GetValue("cloudApiAddress", "https://cloud.camvendor.example");
     }
 
     public static string LoginAddress()
