@@ -116,12 +116,18 @@ internal unsafe partial class Module1
 		}
 	}
 
-	/// <summary>Reads "gridSize" and "deselectedZones" (zone numbers joined by ",") into camera.</summary>
+	/// <summary>Reads the stored zone grid size and deselected zones into camera.</summary>
 	private static void LoadZones(Camera* camera, RegistryKey key)
 	{
 		*(int*)((byte*)camera + 20) = (int)key.GetValue("gridSize", 1);
-		string zones = (string)key.GetValue("deselectedZones", "");
 		GCHandle zonesHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)((byte*)camera + 24)));
-		zonesHandle.Target = Array.ConvertAll(zones.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries), int.Parse);
+		zonesHandle.Target = ReadDeselectedZones(key);
+	}
+
+	/// <summary>A camera's "deselectedZones": the zone numbers, stored joined by ",".</summary>
+	internal static int[] ReadDeselectedZones(RegistryKey key)
+	{
+		string zones = (string)key.GetValue("deselectedZones", "");
+		return Array.ConvertAll(zones.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries), int.Parse);
 	}
 }

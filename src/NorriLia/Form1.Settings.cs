@@ -127,10 +127,7 @@ namespace NorriLia
 				zoneCheckBox.Checked = (int)key.GetValue("zonesEnabled", 0) != 0;
 				gridSizeUpDown1.Value = (int)key.GetValue("gridSize", 4);
 				m_deselected_zones.Clear();
-				foreach (string zone in ((string)key.GetValue("deselectedZones", "")).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
-				{
-					m_deselected_zones.Add(int.Parse(zone));
-				}
+				m_deselected_zones.AddRange(Module1.ReadDeselectedZones(key));
 
 				soundDetectionCheckBox.Checked = Module1.IsSoundDetectionEnabled(index);
 				soundSensitivityTrackBar.Value = (int)key.GetValue("soundSensitivity", 5);
