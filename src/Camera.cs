@@ -119,7 +119,7 @@ internal unsafe partial class Module1
 	/// <summary>Reads the stored zone grid size and deselected zones into camera.</summary>
 	private static void LoadZones(Camera* camera, RegistryKey key)
 	{
-		*(int*)((byte*)camera + 20) = (int)key.GetValue("gridSize", 1);
+		*(int*)((byte*)camera + 20) = (int)key.GetValue("gridSize", 4);
 		GCHandle zonesHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)((byte*)camera + 24)));
 		zonesHandle.Target = ReadDeselectedZones(key);
 	}
