@@ -75,6 +75,8 @@ namespace NorriLia
 						// Both port boxes are cleared, so the user must re-enter the whole range.
 						startPortBox.Text = "";
 						endPortBox.Text = "";
+						m_start_port_set = false;
+						m_end_port_set = false;
 						MessageBox.Show("Ports must be numbers.");
 					}
 				}
@@ -152,6 +154,14 @@ namespace NorriLia
 		public static void ScheduleTimerEventProcessor(Object A_0, EventArgs A_1)
 		{
 			DateTime now = DateTime.Now;
+			// The timer ticks several times a minute and drifts, so a minute's entries are applied
+			// on its first tick only.
+			DateTime minute = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0);
+			if (minute == m_schedule_minute)
+			{
+				return;
+			}
+			m_schedule_minute = minute;
 			for (int camera = 0; camera < Module1.GetCameraCount(); camera++)
 			{
 				Microsoft.Win32.RegistryKey key = Module1.OpenCameraKey(camera);
@@ -439,6 +449,9 @@ namespace NorriLia
 				else
 				{
 					endPortBox.Text = "";
+					m_end_port_set = false;
+					Start_CamCap.Enabled = false;
+					menuItem3.Enabled = false;
 					MessageBox.Show("End Port must be a number");
 				}
 			}
@@ -459,8 +472,8 @@ namespace NorriLia
 			if (!m_allow_exit)
 			{
 				e.Cancel = true;
-				this.Visible = false;
 				ShowInTaskbar = false;
+				this.Visible = false;
 				if (!m_systray_reminder_shown)
 				{
 					MessageBox.Show("To access the iCamSource application, click on the iCamSource icon in the Taskbar Notification area.", "iCamSource is running.");
@@ -572,6 +585,9 @@ namespace NorriLia
 				else
 				{
 					startPortBox.Text = "";
+					m_start_port_set = false;
+					Start_CamCap.Enabled = false;
+					menuItem3.Enabled = false;
 					MessageBox.Show("Start Port must be a number");
 				}
 			}

@@ -59,12 +59,17 @@ namespace NorriLia
 		}
 
 		/// <summary>
-		/// Checks the schedule once a minute; the timer is static, shared by every instance.
+		/// The minute whose entries ScheduleTimerEventProcessor last applied.
+		/// </summary>
+		private static DateTime m_schedule_minute;
+
+		/// <summary>
+		/// Checks the schedule six times a minute; the timer is static, shared by every instance.
 		/// </summary>
 		public void StartScheduleTimer()
 		{
 			m_schedule_timer = new Timer();
-			m_schedule_timer.Interval = 60000;
+			m_schedule_timer.Interval = 10000;
 			m_schedule_timer.Tick += ScheduleTimerEventProcessor;
 			m_schedule_timer.Start();
 		}

@@ -23,6 +23,10 @@ namespace NorriLia
 			urlTextBox.Tag = urlTextBox.Text;
 			camLoginTextBox.Tag = camLoginTextBox.Text;
 			camPasswordTextBox.Tag = camPasswordTextBox.Text;
+			loginBox.Tag = loginBox.Text;
+			passwordBox.Tag = passwordBox.Text;
+			startPortBox.Tag = startPortBox.Text;
+			endPortBox.Tag = endPortBox.Text;
 			LoadVideoSources();
 			LoadAudioSources();
 
@@ -46,12 +50,32 @@ namespace NorriLia
 			proxyManualPortText.Text = port.ToString();
 			Module1.SetPublicProxyPort(port);
 			m_systray_reminder_shown = ReadSetting("SystrayReminderShown", 0) != 0;
+			// The Network panel's account and port range, which the Start rules at the end of
+			// LoadCamera read.
+			LoadTextBox(loginBox, m_icam_key.GetValue("login"));
+			LoadTextBox(passwordBox, m_icam_key.GetValue("password"));
+			LoadTextBox(startPortBox, m_icam_key.GetValue("startPort"));
+			LoadTextBox(endPortBox, m_icam_key.GetValue("endPort"));
+			m_login_set = TypedText(loginBox).Length > 0;
+			m_password_set = TypedText(passwordBox).Length > 0;
+			m_start_port_set = TypedText(startPortBox).Length > 0;
+			m_end_port_set = TypedText(endPortBox).Length > 0;
+			m_port_range_enabled = ReadSetting("portRangeEnabled", 0);
+			portRangeCheckBox.Checked = m_port_range_enabled != 0;
+			startPortBox.Visible = portRangeCheckBox.Checked;
+			label7.Visible = portRangeCheckBox.Checked;
+			endPortBox.Visible = portRangeCheckBox.Checked;
 
 			LoadCloudSettings();
 			LoadCameras(0);
 			// Exit is the only close that gets past Form1_FormClosing, so the shown camera is
-			// saved when the window really closes.
-			FormClosed += (sender, e) => SaveCamera(cameraListbox.SelectedIndex);
+			// saved when the window really closes. The tray icon is hidden then too: under Mono a
+			// shown icon's finalizer removes it after the X connection is gone, and the exit dies.
+			FormClosed += (sender, e) =>
+			{
+				SaveCamera(cameraListbox.SelectedIndex);
+				notifyIcon1.Visible = false;
+			};
 			Module1.aimz = (void*)Handle;
 		}
 
@@ -107,6 +131,7 @@ namespace NorriLia
 				camTypeTabControl.SelectedIndex = (int)key.GetValue("cameraType", 0);
 				SelectByName(comboBox1, key.GetValue("videoSource"));
 				SelectByName(comboBox2, key.GetValue("audioSource"));
+				AndroidAudioBox.Checked = (int)key.GetValue("androidAudio", 0) != 0;
 				LoadTextBox(urlTextBox, key.GetValue("url"));
 				LoadTextBox(camLoginTextBox, key.GetValue("camLogin"));
 				LoadTextBox(camPasswordTextBox, key.GetValue("camPassword"));
@@ -116,14 +141,18 @@ namespace NorriLia
 				rtspRadioButton.Checked = streamType == 2;
 				HighResCheckBox.Checked = (int)key.GetValue("highRes", 0) != 0;
 				WidescreenCheckBox.Checked = (int)key.GetValue("widescreen", 0) != 0;
+				qualityTrackBar.Value = (int)key.GetValue("quality", 75);
+				sortOrderUpDown1.Value = (int)key.GetValue("sortOrder", 0);
 
 				enableMotionDetectionCheckBox.Checked = Module1.IsMotionDetectionEnabled(index);
 				motionsSensitivityTrackBar.Value = (int)key.GetValue("motionSensitivity", 5);
 				motionDetectionTimerTrackBar.Value = (int)key.GetValue("motionTimer", 10);
 				recordCheckBox.Checked = (int)key.GetValue("record", 0) != 0;
 				pushNotificationCheckBox.Checked = (int)key.GetValue("pushNotification", 0) != 0;
+				appleWatchCheckBox.Checked = (int)key.GetValue("watchNotification", 0) != 0;
 				eventImageMinUpDown.Value = (int)key.GetValue("eventImageMin", 1);
 				notificationImageMinUpDown.Value = (int)key.GetValue("notificationImageMin", 1);
+				limitNumericUpDown.Value = (int)key.GetValue("limit", 10);
 				zoneCheckBox.Checked = (int)key.GetValue("zonesEnabled", 0) != 0;
 				gridSizeUpDown1.Value = (int)key.GetValue("gridSize", 4);
 				m_deselected_zones.Clear();
@@ -150,8 +179,9 @@ namespace NorriLia
 		}
 
 		/// <summary>
-		/// Writes every setting control of the Camera and Motion panels to camera index. Does
-		/// nothing while a camera is being loaded, or for the -1 of an empty selection.
+		/// Writes every setting control of the Camera and Motion panels to camera index, and the
+		/// Network panel's account and port range to the program's key. Does nothing while a
+		/// camera is being loaded, or for the -1 of an empty selection.
 		/// </summary>
 		public void SaveCamera(int index)
 		{
@@ -165,20 +195,25 @@ namespace NorriLia
 				key.SetValue("cameraType", camTypeTabControl.SelectedIndex);
 				key.SetValue("videoSource", Convert.ToString(comboBox1.SelectedItem));
 				key.SetValue("audioSource", Convert.ToString(comboBox2.SelectedItem));
+				key.SetValue("androidAudio", AndroidAudioBox.Checked ? 1 : 0);
 				key.SetValue("url", TypedText(urlTextBox));
 				key.SetValue("camLogin", TypedText(camLoginTextBox));
 				key.SetValue("camPassword", TypedText(camPasswordTextBox));
 				key.SetValue("streamType", rtspRadioButton.Checked ? 2 : (JPEGRadioButton.Checked ? 1 : 0));
 				key.SetValue("highRes", HighResCheckBox.Checked ? 1 : 0);
 				key.SetValue("widescreen", WidescreenCheckBox.Checked ? 1 : 0);
+				key.SetValue("quality", qualityTrackBar.Value);
+				key.SetValue("sortOrder", decimal.ToInt32(sortOrderUpDown1.Value));
 
 				key.SetValue("motionDetectionEnabled", enableMotionDetectionCheckBox.Checked ? 1 : 0);
 				key.SetValue("motionSensitivity", motionsSensitivityTrackBar.Value);
 				key.SetValue("motionTimer", motionDetectionTimerTrackBar.Value);
 				key.SetValue("record", recordCheckBox.Checked ? 1 : 0);
 				key.SetValue("pushNotification", pushNotificationCheckBox.Checked ? 1 : 0);
+				key.SetValue("watchNotification", appleWatchCheckBox.Checked ? 1 : 0);
 				key.SetValue("eventImageMin", decimal.ToInt32(eventImageMinUpDown.Value));
 				key.SetValue("notificationImageMin", decimal.ToInt32(notificationImageMinUpDown.Value));
+				key.SetValue("limit", decimal.ToInt32(limitNumericUpDown.Value));
 				key.SetValue("zonesEnabled", zoneCheckBox.Checked ? 1 : 0);
 				WriteZones(key);
 
@@ -193,6 +228,11 @@ namespace NorriLia
 				key.SetValue("objectDetection", objectDetectionCheckBox.Checked ? 1 : 0);
 				key.SetValue("objectNotification", objectNotificationCheckBox.Checked ? 1 : 0);
 			}
+			m_icam_key.SetValue("login", TypedText(loginBox));
+			m_icam_key.SetValue("password", TypedText(passwordBox));
+			m_icam_key.SetValue("portRangeEnabled", m_port_range_enabled);
+			m_icam_key.SetValue("startPort", TypedText(startPortBox));
+			m_icam_key.SetValue("endPort", TypedText(endPortBox));
 		}
 
 		/// <summary>
@@ -235,7 +275,7 @@ namespace NorriLia
 			bool hint = string.IsNullOrEmpty(text);
 			box.Text = hint ? (string)box.Tag : text;
 			box.ForeColor = hint ? SystemColors.GrayText : SystemColors.ControlText;
-			if (box == camPasswordTextBox)
+			if (box == camPasswordTextBox || box == passwordBox)
 			{
 				box.PasswordChar = hint ? '\0' : '*';
 			}

@@ -10,9 +10,9 @@ namespace NorriLia.Tests
     /// <summary>The camera list, each camera's settings, the Start rules, zones, the Network panel and the tray.</summary>
     public class CameraSettingsTests
     {
-        private static readonly string[] Checks = { "HighResCheckBox", "WidescreenCheckBox", "enableMotionDetectionCheckBox", "recordCheckBox", "pushNotificationCheckBox", "zoneCheckBox", "soundDetectionCheckBox", "soundRecordCheckBox", "sendSoundNotificationsCheckBox", "enableObjectDetectionCheckBox", "objectDetectionCheckBox", "objectNotificationCheckBox" };
-        private static readonly string[] Bars = { "motionsSensitivityTrackBar", "motionDetectionTimerTrackBar", "soundSensitivityTrackBar" };
-        private static readonly string[] UpDowns = { "eventImageMinUpDown", "notificationImageMinUpDown", "soundRecordMinUpDown", "soundNotificationMinUpDown", "gridSizeUpDown1" };
+        private static readonly string[] Checks = { "HighResCheckBox", "WidescreenCheckBox", "enableMotionDetectionCheckBox", "recordCheckBox", "pushNotificationCheckBox", "zoneCheckBox", "soundDetectionCheckBox", "soundRecordCheckBox", "sendSoundNotificationsCheckBox", "enableObjectDetectionCheckBox", "objectDetectionCheckBox", "objectNotificationCheckBox", "AndroidAudioBox", "appleWatchCheckBox" };
+        private static readonly string[] Bars = { "motionsSensitivityTrackBar", "motionDetectionTimerTrackBar", "soundSensitivityTrackBar", "qualityTrackBar" };
+        private static readonly string[] UpDowns = { "eventImageMinUpDown", "notificationImageMinUpDown", "soundRecordMinUpDown", "soundNotificationMinUpDown", "gridSizeUpDown1", "sortOrderUpDown1", "limitNumericUpDown" };
         private static readonly string[] Texts = { "urlTextBox", "camLoginTextBox", "camPasswordTextBox" };
 
         private static T Get<T>(Form1 form, string name) => TestSupport.Get<T>(form, name);
@@ -106,10 +106,18 @@ namespace NorriLia.Tests
             Assert.False(start.Enabled);
             Type(form, "endPortBox", "5100");
             Assert.True(start.Enabled);
+            Assert.Contains("|Start Port must be a number", TestSupport.CaptureMessageBoxes(() => Type(form, "startPortBox", "5000x")));
+            Assert.False(start.Enabled);
+            Type(form, "startPortBox", "5000");
+            Assert.True(start.Enabled);
             Get<TextBox>(form, "startPortBox").Text = "50x0";
             Assert.Contains("|Ports must be numbers.", TestSupport.CaptureMessageBoxes(() => form.ShouldStartButtonBeEnabled()));
             Assert.False(start.Enabled);
             Assert.Equal("", Get<TextBox>(form, "endPortBox").Text);
+            Assert.Empty(TestSupport.CaptureMessageBoxes(() => Type(form, "startPortBox", "6000")));
+            Assert.False(start.Enabled);
+            Type(form, "endPortBox", "7000");
+            Assert.True(start.Enabled);
             TestSupport.Exit(form);
         }
 
@@ -155,6 +163,14 @@ namespace NorriLia.Tests
             Get<CheckBox>(form, "proxyCheckbox").Checked = true;
             Get<RadioButton>(form, "proxyManualPortRadio").Checked = true;
             Type(form, "proxyManualPortText", "12345");
+            string[] account = { "loginBox", "passwordBox", "startPortBox", "endPortBox" };
+            foreach (string box in account) Click(form, box + "_Enter");
+            Type(form, "loginBox", "me");
+            Type(form, "passwordBox", "secret");
+            Get<CheckBox>(form, "portRangeCheckBox").Checked = true;
+            Type(form, "startPortBox", "6000");
+            Type(form, "endPortBox", "7000");
+            Get<CheckBox>(form, "autoStartCheckBox").Checked = true;
             TestSupport.Exit(form);
 
             Module1.SetPublicProxyPort(0);
@@ -166,6 +182,13 @@ namespace NorriLia.Tests
             Assert.False(Get<RadioButton>(form, "proxyAutoConfigRadio").Checked);
             Assert.Equal("12345", Get<TextBox>(form, "proxyManualPortText").Text);
             Assert.Equal(12345, Module1.publicProxyPort);
+            Assert.Equal(new[] { "me", "secret", "6000", "7000" }, account.Select(box => Get<TextBox>(form, box).Text));
+            Assert.True(Get<CheckBox>(form, "portRangeCheckBox").Checked);
+            Click(form, "NetworkPanelButton_Click");
+            Assert.True(Get<TextBox>(form, "endPortBox").Visible);
+            Button start = Get<Button>(form, "Start_CamCap");
+            Assert.True(start.Enabled);
+            Assert.Equal("Stop", start.Text);
             TestSupport.Exit(form);
         }
 

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace NorriLia.Tests
 {
-    /// <summary>The Schedule panel's entries and the minute timer that applies them.</summary>
+    /// <summary>The Schedule panel's entries and the timer that applies them once in their minute.</summary>
     public class ScheduleTests
     {
         private static readonly string[] Boxes = { "recordCheckBox", "pushNotificationCheckBox", "soundRecordCheckBox", "sendSoundNotificationsCheckBox" };
@@ -16,6 +16,8 @@ namespace NorriLia.Tests
             TestSupport.ResetSettings();
             Form1 form = TestSupport.OpenForm();
             TestSupport.Call(form, "SchedulePanelButton_Click", null, EventArgs.Empty);
+            // Earlier windows' timers may have handled this minute already.
+            TestSupport.Set(typeof(Form1), "m_schedule_minute", DateTime.MinValue);
             return form;
         }
 
@@ -72,6 +74,12 @@ namespace NorriLia.Tests
 
             Assert.Equal(wanted, Shown(form));
             Assert.Equal(Array.ConvertAll(wanted, on => (object)(on ? 1 : 0)), Stored());
+
+            // The minute's entries are applied once, so a later change in it stays.
+            CheckBox record = TestSupport.Get<CheckBox>(form, Boxes[0]);
+            record.Checked = !wanted[0];
+            Form1.ScheduleTimerEventProcessor(null, EventArgs.Empty);
+            Assert.Equal(!wanted[0], record.Checked);
             TestSupport.Exit(form);
         }
 
