@@ -326,6 +326,11 @@ namespace NorriLia
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
         {
+            // Mono raises Load again each time ShowInTaskbar rebuilds the handle (hide to tray, Open).
+            if (m_form_loaded)
+            {
+                return;
+            }
             m_form_loaded = true;
             StartScheduleTimer();
             if (m_auto_start_enabled)

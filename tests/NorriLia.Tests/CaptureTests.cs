@@ -153,6 +153,11 @@ namespace NorriLia.Tests
             {
                 Assert.Equal("Stop", StartText(form));
                 Assert.True(Module1.runningCameraManager != null);
+                Assert.Single(TestSupport.CaptureMessageBoxes(() => form.Close()));
+                Assert.True(Module1.runningCameraManager != null);
+                TestSupport.Call(form, "menuItem2_Click", null, EventArgs.Empty);
+                Assert.True(Module1.runningCameraManager != null);
+                Assert.Equal("Stop", TestSupport.Get<Button>(form, "Start_CamCap").Text);
             }
             finally
             {
