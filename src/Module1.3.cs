@@ -303,8 +303,8 @@ internal partial class Module1
 	/// </summary>
 	internal static int GetCameraCount()
 	{
-		return Registry.CurrentUser.CreateSubKey("SOFTWARE\\MIREZA, LLC").CreateSubKey("iCamPro").CreateSubKey("Cameras")
-			.SubKeyCount;
+		using RegistryKey cameras = Registry.CurrentUser.CreateSubKey("SOFTWARE\\MIREZA, LLC\\iCamPro\\Cameras");
+		return cameras.SubKeyCount;
 	}
 
 	/// <summary>
@@ -313,12 +313,12 @@ internal partial class Module1
 	/// </summary>
 	internal static void RemoveCameraAt(int index)
 	{
-		RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\MIREZA, LLC").CreateSubKey("iCamPro").CreateSubKey("Cameras");
+		using RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\MIREZA, LLC\\iCamPro\\Cameras");
 		int keyIndex = index;
 		// Creating the subkey first makes sure it exists, so the DeleteSubKeyTree below does not
 		// throw ArgumentException for an index with no entry. An index past the end is created and
 		// deleted again, and the renumbering loop then does nothing.
-		registryKey.CreateSubKey(keyIndex.ToString());
+		registryKey.CreateSubKey(keyIndex.ToString()).Close();
 		keyIndex = index;
 		registryKey.DeleteSubKeyTree(keyIndex.ToString());
 		// After the delete, SubKeyCount is one less than before, so the old last index equals it.

@@ -21,7 +21,8 @@ class SOAPManager
         {
             for (int i = 0; i < split.Length; i++)
             {
-                if (split[i].Length > 5)
+                // The host is the first piece that is neither empty nor a scheme such as "https:".
+                if (split[i].Length > 0 && !split[i].EndsWith(":"))
                 {
                     baseURL = split[i];
                     break;
@@ -32,14 +33,15 @@ class SOAPManager
         password = pass;
     }
 
-    public void connect()
+    public bool connect()
     {
-        // Each call builds a new control, replacing any earlier one.
+        // Each call builds a new control, replacing any earlier one. The result tells whether the
+        // camera answered, so a caller can skip moves on a control left uninitialised.
         control = new OnvifLibrary.OnvifControl(false);
         control.Initialise(baseURL, username, password);
 
         bool init = control.Initialised;
-        init.ToString();
+        return init;
     }
 
     /// <summary>

@@ -20,8 +20,8 @@ namespace NorriLia
 
 		public void menuItem1_Click(Object A_0, EventArgs A_1)
 		{
-			// This is the only path shown here that sets m_allow_exit, so it is the only way to
-			// get past the hide-on-close in Form1_FormClosing.
+			// This is the only path shown here that sets m_allow_exit, so it is the only way for a
+			// user's close to get past the hide-on-close in Form1_FormClosing.
 			m_allow_exit = true;
 			Close();
 		}
@@ -254,7 +254,7 @@ namespace NorriLia
 			if (zoneCheckBox.Checked && enableMotionDetectionCheckBox.Checked)
 			{
 				Graphics graphics = e.Graphics;
-				Pen pen = new Pen(Color.LightGray);
+				using Pen pen = new Pen(Color.LightGray);
 				int gridSize = decimal.ToInt32(gridSizeUpDown1.Value);
 				// Leftover pixels go one each to the first columns (and rows below). For example,
 				// a 105 px wide box with gridSize 4 leaves 103 px, so cellWidth is 25 and
@@ -267,8 +267,8 @@ namespace NorriLia
 
 				graphics.DrawRectangle(pen, 0, 0, motionPictureBox.Width - 1, motionPictureBox.Height - 1);
 
-				SolidBrush selectedBrush = new SolidBrush(Color.FromArgb(30, Color.Red));
-				SolidBrush deselectedBrush = new SolidBrush(Color.FromArgb(30, Color.LightGray));
+				using SolidBrush selectedBrush = new SolidBrush(Color.FromArgb(30, Color.Red));
+				using SolidBrush deselectedBrush = new SolidBrush(Color.FromArgb(30, Color.LightGray));
 
 				int left = 1;
 				for (int column = 0; column < gridSize; column++)
@@ -466,10 +466,10 @@ namespace NorriLia
 
 		private void Form1_FormClosing(Object sender, FormClosingEventArgs e)
 		{
-			// Closing only hides the window to the notification area unless menuItem1 set
-			// m_allow_exit first. The reminder is shown once and persisted, so it never reappears
-			// on later runs.
-			if (!m_allow_exit)
+			// A user's close only hides the window to the notification area unless menuItem1 set
+			// m_allow_exit first; a shutdown or logoff closes it. The reminder is shown once and
+			// persisted, so it never reappears on later runs.
+			if (!m_allow_exit && e.CloseReason == CloseReason.UserClosing)
 			{
 				e.Cancel = true;
 				ShowInTaskbar = false;

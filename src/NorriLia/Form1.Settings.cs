@@ -68,8 +68,8 @@ namespace NorriLia
 
 			LoadCloudSettings();
 			LoadCameras(0);
-			// Exit is the only close that gets past Form1_FormClosing, so the shown camera is
-			// saved when the window really closes. The tray icon is hidden then too: under Mono a
+			// Only Exit, a shutdown or a logoff gets past Form1_FormClosing, so the shown camera
+			// is saved when the window really closes. The tray icon is hidden then too: under Mono a
 			// shown icon's finalizer removes it after the X connection is gone, and the exit dies.
 			FormClosed += (sender, e) =>
 			{

@@ -205,6 +205,10 @@ namespace NorriLia.Tests
             Assert.False(form.Visible);
             Click(form, "notifyIcon1_DoubleClick");
             Assert.True(form.Visible);
+            // A shutdown or logoff is not held back by the hide-on-close.
+            var shutdown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+            TestSupport.Call(form, "Form1_FormClosing", form, shutdown);
+            Assert.False(shutdown.Cancel);
             Click(form, "menuItem1_Click");
             Assert.True(form.IsDisposed);
         }

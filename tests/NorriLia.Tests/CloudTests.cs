@@ -103,6 +103,11 @@ namespace NorriLia.Tests
             Assert.False(handler.m_logged_in);
             Assert.Equal(3, cloudEvent.images.Count);
             Assert.Empty(Directory.GetFiles(m_folder));
+
+            // Cancelling drops the queued images and the pending upload tasks, so the event ends.
+            cloudEvent.uploadTasks.Add(new UploadTask());
+            cloudEvent.cancelImageUploads();
+            Assert.True(cloudEvent.isFinished());
         }
 
         [Fact]

@@ -21,9 +21,9 @@ namespace NorriLia.Tests
             return port;
         }
 
-        private static SOAPManager Connect(int port, string password)
+        private static SOAPManager Connect(int port, string password, string scheme = "http")
         {
-            var manager = new SOAPManager("http://127.0.0.1:" + port + "/onvif/device_service", "admin", password);
+            var manager = new SOAPManager(scheme + "://127.0.0.1:" + port + "/onvif/device_service", "admin", password);
             manager.connect();
             return manager;
         }
@@ -38,6 +38,18 @@ namespace NorriLia.Tests
                 for (int code = 1; code <= 4; code++) manager.panTilt(code);
 
                 Assert.Equal(new[] { "down", "stop", "up", "stop", "right", "stop", "left", "stop" }, camera.Moves);
+            }
+        }
+
+        [Fact]
+        public void ASecureSchemeUrlStillReachesTheHost()
+        {
+            int port = FreePort();
+            using (var camera = new CameraServer(port, "admin", "secret"))
+            {
+                Connect(port, "secret", "https").panTilt(2);
+
+                Assert.Equal(new[] { "up", "stop" }, camera.Moves);
             }
         }
 

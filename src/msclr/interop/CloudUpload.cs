@@ -257,8 +257,10 @@ public class CookieAwareWebClient : WebClient
         {
             ((HttpWebResponse)request.GetResponse()).Close();
         }
-        catch (WebException)
+        catch (WebException ex)
         {
+            // An error status still carries a response, which holds the connection until closed.
+            ex.Response?.Close();
             return false;
         }
         // The camera's container is replaced too, so every client sharing this camera picks up the
@@ -369,7 +371,9 @@ public partial class CloudUploadEventWin
         for (int i = 0; i < uploadTasks.Count; i++)
         {
             UploadTask task = (UploadTask)uploadTasks[i];
+            task.cancel();
         }
+        uploadTasks.Clear();
     }
 
     public void checkQueue()
