@@ -20,11 +20,11 @@ internal partial class Module1
 
 	/// <summary>
 	/// The program's per-user key, the parent of the Cameras key that GetCameraCount opens. Each
-	/// level is opened or created, so a first run finds it too.
+	/// level is opened or created in one call, so a first run finds it too and no level is left open.
 	/// </summary>
 	internal static RegistryKey OpenProgramKey()
 	{
-		return Registry.CurrentUser.CreateSubKey("SOFTWARE\\MIREZA, LLC").CreateSubKey("iCamPro");
+		return Registry.CurrentUser.CreateSubKey("SOFTWARE\\MIREZA, LLC\\iCamPro");
 	}
 
 	/// <summary>
@@ -32,7 +32,7 @@ internal partial class Module1
 	/// </summary>
 	internal static RegistryKey OpenCameraKey(int index)
 	{
-		return OpenProgramKey().CreateSubKey("Cameras").CreateSubKey(index.ToString());
+		return Registry.CurrentUser.CreateSubKey("SOFTWARE\\MIREZA, LLC\\iCamPro\\Cameras\\" + index);
 	}
 
 	/// <summary>
