@@ -71,7 +71,7 @@ internal unsafe partial class Module1
 		}
 		GCHandle sessionHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)camera));
 		sessionHandle.Target = session;
-		// Frames arrive on this thread's message loop, and bajj closes the session before it
+		// Frames arrive on this thread's message loop, and DestructCamera closes the session before it
 		// frees the frame handle, so no frame reaches a destroyed Camera.
 		session.FrameArrived = bitmap => SetHandleTarget(frame, bitmap);
 		return camera;
@@ -81,7 +81,7 @@ internal unsafe partial class Module1
 	/// The Camera destructor: closes its capture session and frees its three handles (each is one
 	/// GCHandle, so FreeHandle frees either kind). DisposeCamera frees the 32 bytes.
 	/// </summary>
-	internal static void bajj(Camera* camera)
+	internal static void DestructCamera(Camera* camera)
 	{
 		((CaptureSession)GCHandle.FromIntPtr(new IntPtr(*(long*)camera)).Target)?.Close();
 		FreeHandle((BitmapHandle*)camera);

@@ -25,31 +25,31 @@ internal unsafe partial class Module1
     internal static CryptoPP.Deflator.EncodedMatch* ReallocateEncodedMatches(CryptoPP.EncodedMatchAllocator* self, CryptoPP.Deflator.EncodedMatch* p,
         ulong oldSize, ulong newSize, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool preserve)
     {
-        return aymb(self, p, oldSize, newSize, preserve);
+        return StandardReallocateEncodedMatches(self, p, oldSize, newSize, preserve);
     }
 
     /// <summary>
-    /// The buffer helper runs while the block is still allocated, and only then does avjb release
+    /// The buffer helper runs while the block is still allocated, and only then does UnalignedDeallocate release
     /// it. Swapping the two calls would hand a released block to the helper.
     /// </summary>
     internal static void DeallocateEncodedMatches(CryptoPP.EncodedMatchAllocator* self, void* p, ulong n)
     {
         DeallocateMatchBuffer((CryptoPP.Deflator.EncodedMatch*)p, n);
-        avjb(p);
+        UnalignedDeallocate(p);
     }
 
     /// <summary>
-    /// aylc sees every n, zero included, before the zero check. An n of zero returns null without
+    /// CheckEncodedMatchAllocatorSize sees every n, zero included, before the zero check. An n of zero returns null without
     /// allocating. Otherwise the block is n * 4 bytes, one 4-byte EncodedMatch each.
     /// </summary>
     internal static CryptoPP.Deflator.EncodedMatch* AllocateEncodedMatches(CryptoPP.EncodedMatchAllocator* self, ulong n, void* hint)
     {
-        aylc(n);
+        CheckEncodedMatchAllocatorSize(n);
         if ((n == 0))
         {
             return ((CryptoPP.Deflator.EncodedMatch*)(0));
         }
-        return ((CryptoPP.Deflator.EncodedMatch*)(avja((n * 4))));
+        return ((CryptoPP.Deflator.EncodedMatch*)(UnalignedAllocate((n * 4))));
     }
 
     internal static CryptoPP.HuffmanCodeAllocator* ToCodeAllocatorPointer(CryptoPP.HuffmanCodeAllocator* self)
@@ -60,13 +60,13 @@ internal unsafe partial class Module1
     internal static CryptoPP.HuffmanEncoder.Code* ReallocateCodes(CryptoPP.HuffmanCodeAllocator* self, CryptoPP.HuffmanEncoder.Code* p,
         ulong oldSize, ulong newSize, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool preserve)
     {
-        return aymd(self, p, oldSize, newSize, preserve);
+        return StandardReallocateCodes(self, p, oldSize, newSize, preserve);
     }
 
     internal static void DeallocateCodes(CryptoPP.HuffmanCodeAllocator* self, void* p, ulong n)
     {
         DeallocateCodeBuffer((CryptoPP.HuffmanEncoder.Code*)p, n);
-        avjb(p);
+        UnalignedDeallocate(p);
     }
 
     /// <summary>
@@ -74,12 +74,12 @@ internal unsafe partial class Module1
     /// </summary>
     internal static CryptoPP.HuffmanEncoder.Code* AllocateCodes(CryptoPP.HuffmanCodeAllocator* self, ulong n, void* hint)
     {
-        aylj(n);
+        CheckCodeAllocatorSize(n);
         if ((n == 0))
         {
             return ((CryptoPP.HuffmanEncoder.Code*)(0));
         }
-        return ((CryptoPP.HuffmanEncoder.Code*)(avja((n * 8))));
+        return ((CryptoPP.HuffmanEncoder.Code*)(UnalignedAllocate((n * 8))));
     }
 
     internal static uint* ToUIntPointerA(CryptoPP.UIntHolderA* self)
@@ -105,7 +105,7 @@ internal unsafe partial class Module1
     internal static void DeallocateHuffmanNodes(CryptoPP.NodeAllocator* self, void* p, ulong n)
     {
         DeallocateNodeBuffer((CryptoPP.HuffmanNode*)p, n);
-        avjb(p);
+        UnalignedDeallocate(p);
     }
 
     internal static uint* ToUIntPointerD(CryptoPP.UIntHolderD* self)
@@ -128,12 +128,12 @@ internal unsafe partial class Module1
     /// </summary>
     internal static CryptoPP.HuffmanNode* AllocateHuffmanNodes(CryptoPP.NodeAllocator* self, ulong n, void* hint)
     {
-        aylm(n);
+        CheckHuffmanNodeAllocatorSize(n);
         if ((n == 0))
         {
             return ((CryptoPP.HuffmanNode*)(0));
         }
-        return ((CryptoPP.HuffmanNode*)(avja((n * 16))));
+        return ((CryptoPP.HuffmanNode*)(UnalignedAllocate((n * 16))));
     }
 
     internal static void ClearUShortPointerRange(ushort** _First, ushort** _Last)
@@ -143,7 +143,7 @@ internal unsafe partial class Module1
     internal static uint* UnguardedUIntRange(uint* _First, uint* _Last)
     {
         NativeLayouts.ComparisonTag tag = new NativeLayouts.ComparisonTag();
-        return aymv(_First, _Last, tag);
+        return MaxElementUInt(_First, _Last, tag);
     }
 
     /// <summary>
@@ -175,14 +175,14 @@ internal unsafe partial class Module1
     internal static NativeLayouts.ByteRangeResult* CreateByteRangeCopy(NativeLayouts.ByteRangeResult* self, stdext.ExtBox8 _First1, stdext.ExtBox8 _Last1, stdext.ExtBox8 _First2)
     {
         NativeLayouts.ByteEqualityComparer comparer = new NativeLayouts.ByteEqualityComparer();
-        aymx(self, _First1, _Last1, _First2, comparer);
+        MismatchBytes(self, _First1, _Last1, _First2, comparer);
         return self;
     }
 
     internal static uint* FindUInt(uint* _First, uint* _Last, uint* _Val)
     {
         NativeLayouts.ComparisonTag tag = new NativeLayouts.ComparisonTag();
-        return aync(_First, _Last, _Val, tag);
+        return UpperBoundUInt(_First, _Last, _Val, tag);
     }
 
     /// <summary>
@@ -191,7 +191,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void DeallocateNodeBuffer(CryptoPP.HuffmanNode* buf, ulong n)
     {
-        bdur(((ulong*)(buf)), (n * 2));
+        SecureWipeBuffer(((ulong*)(buf)), (n * 2));
     }
 
     /// <summary>
@@ -200,7 +200,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void DeallocateMatchBuffer(CryptoPP.Deflator.EncodedMatch* buf, ulong n)
     {
-        bduq(((uint*)(buf)), n);
+        SecureWipeBuffer(((uint*)(buf)), n);
     }
 
     /// <summary>
@@ -208,7 +208,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void DeallocateCodeBuffer(CryptoPP.HuffmanEncoder.Code* buf, ulong n)
     {
-        bdur(((ulong*)(buf)), n);
+        SecureWipeBuffer(((ulong*)(buf)), n);
     }
 
     /// <summary>
@@ -482,7 +482,7 @@ internal unsafe partial class Module1
 
     internal static void ResetCodeBuffer(CryptoPP.CodeBufferHolder* self)
     {
-        ayrp((CryptoPP.CodeBuffer*)self);
+        DestructCodeBuffer((CryptoPP.CodeBuffer*)self);
     }
 
     internal static CryptoPP.DistanceDecoderHolder* PassThroughDistanceFactory(CryptoPP.DistanceDecoderHolder* self, CryptoPP.NewFixedDistanceDecoder objectFactory)
@@ -531,9 +531,9 @@ internal unsafe partial class Module1
         ulong _Count)
     {
         // The first 8 bytes of self hold the address of the owning vector. That vector is passed
-        // where aytm expects the allocator.
+        // where ValueConstructLookupEntries expects the allocator.
         NativeLayouts.LookupEntryVector* owner = ((NativeLayouts.LookupEntryVector*)(*(long*)(self)));
-        return aytm(_Dest, _Count, ((CryptoPP.LookupEntryAllocator*)(owner)));
+        return ValueConstructLookupEntries(_Dest, _Count, ((CryptoPP.LookupEntryAllocator*)(owner)));
     }
 
     internal static std.Ranges.LengthBox8* SetLookupEntryVectorProxy(std.Ranges.LengthBox8* self, NativeLayouts.LookupEntryVector* _This)
@@ -571,9 +571,9 @@ internal unsafe partial class Module1
         ulong _Count)
     {
         // The first 8 bytes of self hold the address of the owning vector. That vector is passed
-        // where ayto expects the allocator.
+        // where ValueConstructCodeInfos expects the allocator.
         NativeLayouts.CodeInfoVector* owner = ((NativeLayouts.CodeInfoVector*)(*(long*)(self)));
-        return ayto(_Dest, _Count, ((CryptoPP.CodeInfoAllocator*)(owner)));
+        return ValueConstructCodeInfos(_Dest, _Count, ((CryptoPP.CodeInfoAllocator*)(owner)));
     }
 
     internal static std.Threading.LockBox8* SetCodeInfoVectorProxy(std.Threading.LockBox8* self, NativeLayouts.CodeInfoVector* _This)
@@ -590,7 +590,7 @@ internal unsafe partial class Module1
     internal static CryptoPP.HuffmanDecoder.LookupEntry* FillLookupEntriesAlt(NativeLayouts.LookupEntryVector* self, CryptoPP.HuffmanDecoder.LookupEntry* _Dest,
         ulong _Count)
     {
-        return aytm(_Dest, _Count, ((CryptoPP.LookupEntryAllocator*)(self)));
+        return ValueConstructLookupEntries(_Dest, _Count, ((CryptoPP.LookupEntryAllocator*)(self)));
     }
 
     /// <summary>
@@ -618,7 +618,7 @@ internal unsafe partial class Module1
     internal static CryptoPP.HuffmanDecoder.CodeInfo* FillCodeInfoEntriesAlt(NativeLayouts.CodeInfoVector* self, CryptoPP.HuffmanDecoder.CodeInfo* _Dest,
         ulong _Count)
     {
-        return ayto(_Dest, _Count, ((CryptoPP.CodeInfoAllocator*)(self)));
+        return ValueConstructCodeInfos(_Dest, _Count, ((CryptoPP.CodeInfoAllocator*)(self)));
     }
 
     internal static byte* ToBytePointer(CryptoPP.BytePointerHolder* self)
@@ -647,7 +647,7 @@ internal unsafe partial class Module1
     internal static void ClearCodeInfoRange(NativeLayouts.NativeBlock8_34 _First, NativeLayouts.NativeBlock8_34 _Last)
     {
         NativeLayouts.ComparisonTag tag = new NativeLayouts.ComparisonTag();
-        ayux(_First, _Last, tag);
+        SortCodeInfos(_First, _Last, tag);
     }
 
     internal static CryptoPP.HuffmanDecoder.CodeInfo* DereferenceCodeInfo(NativeLayouts.NativeBlock8_08* _It)
@@ -697,7 +697,7 @@ internal unsafe partial class Module1
     internal static void CopyLookupEntries(NativeLayouts.LookupEntryVector* self, CryptoPP.HuffmanDecoder.LookupEntry* _First, CryptoPP.HuffmanDecoder.LookupEntry* _Last,
         CryptoPP.HuffmanDecoder.LookupEntry* _Dest)
     {
-        ayvk(_First, _Last, _Dest, ((CryptoPP.LookupEntryAllocator*)(self)));
+        UninitializedCopyLookupEntries(_First, _Last, _Dest, ((CryptoPP.LookupEntryAllocator*)(self)));
     }
 
     /// <summary>
@@ -716,16 +716,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// An n of zero returns null after ayun has seen it. Otherwise each LookupEntry takes 24 bytes.
+    /// An n of zero returns null after CheckLookupEntryAllocatorSize has seen it. Otherwise each LookupEntry takes 24 bytes.
     /// </summary>
     internal static CryptoPP.HuffmanDecoder.LookupEntry* AllocateLookupEntries(CryptoPP.LookupEntryAllocator* self, ulong n, void* hint)
     {
-        ayun(n);
+        CheckLookupEntryAllocatorSize(n);
         if ((n == 0))
         {
             return ((CryptoPP.HuffmanDecoder.LookupEntry*)(0));
         }
-        return ((CryptoPP.HuffmanDecoder.LookupEntry*)(avja((n * 24))));
+        return ((CryptoPP.HuffmanDecoder.LookupEntry*)(UnalignedAllocate((n * 24))));
     }
 
     internal static CryptoPP.HuffmanDecoder.CodeInfo* DereferenceCodeInfoPtr(NativeLayouts.NativeBlock8_08* self)
@@ -740,7 +740,7 @@ internal unsafe partial class Module1
     internal static void CopyCodeInfoEntries(NativeLayouts.CodeInfoVector* self, CryptoPP.HuffmanDecoder.CodeInfo* _First, CryptoPP.HuffmanDecoder.CodeInfo* _Last,
         CryptoPP.HuffmanDecoder.CodeInfo* _Dest)
     {
-        ayvm(_First, _Last, _Dest, ((CryptoPP.CodeInfoAllocator*)(self)));
+        UninitializedCopyCodeInfos(_First, _Last, _Dest, ((CryptoPP.CodeInfoAllocator*)(self)));
     }
 
     /// <summary>
@@ -759,16 +759,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// An n of zero returns null after ayuq has seen it. Otherwise each CodeInfo takes 12 bytes.
+    /// An n of zero returns null after CheckCodeInfoAllocatorSize has seen it. Otherwise each CodeInfo takes 12 bytes.
     /// </summary>
     internal static CryptoPP.HuffmanDecoder.CodeInfo* AllocateCodeInfos(CryptoPP.CodeInfoAllocator* self, ulong n, void* hint)
     {
-        ayuq(n);
+        CheckCodeInfoAllocatorSize(n);
         if ((n == 0))
         {
             return ((CryptoPP.HuffmanDecoder.CodeInfo*)(0));
         }
-        return ((CryptoPP.HuffmanDecoder.CodeInfo*)(avja((n * 12))));
+        return ((CryptoPP.HuffmanDecoder.CodeInfo*)(UnalignedAllocate((n * 12))));
     }
 
     internal static ulong LookupEntryMaxSizeAlt(CryptoPP.LookupEntryAllocator* _Al)
@@ -784,7 +784,7 @@ internal unsafe partial class Module1
     internal static void CopyLookupEntriesTagged(NativeLayouts.LookupEntryVector* self, CryptoPP.HuffmanDecoder.LookupEntry* _First, CryptoPP.HuffmanDecoder.LookupEntry* _Last,
         CryptoPP.HuffmanDecoder.LookupEntry* _Dest, NativeLayouts.AllocatorTag tag)
     {
-        ayvk(_First, _Last, _Dest, ((CryptoPP.LookupEntryAllocator*)(self)));
+        UninitializedCopyLookupEntries(_First, _Last, _Dest, ((CryptoPP.LookupEntryAllocator*)(self)));
     }
 
     internal static ulong CodeInfoMaxSizeAlt(CryptoPP.CodeInfoAllocator* _Al)
@@ -800,7 +800,7 @@ internal unsafe partial class Module1
     internal static void CopyCodeInfoEntriesTagged(NativeLayouts.CodeInfoVector* self, CryptoPP.HuffmanDecoder.CodeInfo* _First, CryptoPP.HuffmanDecoder.CodeInfo* _Last,
         CryptoPP.HuffmanDecoder.CodeInfo* _Dest, NativeLayouts.AllocatorTag tag)
     {
-        ayvm(_First, _Last, _Dest, ((CryptoPP.CodeInfoAllocator*)(self)));
+        UninitializedCopyCodeInfos(_First, _Last, _Dest, ((CryptoPP.CodeInfoAllocator*)(self)));
     }
 
     internal static CryptoPP.LookupEntryAllocator* CastToLookupAllocatorRef(NativeLayouts.LookupEntryAllocatorRef* self)
@@ -1046,7 +1046,7 @@ internal unsafe partial class Module1
 
     internal static void ResetChecksumHolder(CryptoPP.ChecksumHolder* self)
     {
-        ayzl((CryptoPP.ChecksumState*)self);
+        DestructChecksumState((CryptoPP.ChecksumState*)self);
     }
 
     internal static byte* ToByteHolderPointer(CryptoPP.ByteHolder* self)
@@ -1134,12 +1134,12 @@ internal unsafe partial class Module1
 
     internal static void AppendProxySocket(NativeLayouts.ProxySocketVector* self, ProxySocket** _Val)
     {
-        azap(self, _Val);
+        PushBackProxySocket(self, _Val);
     }
 
     internal static void ClearProxySockets(NativeLayouts.ProxySocketVector* self)
     {
-        azaz(self);
+        TidyProxySocketVector(self);
     }
 
     internal static ProxySocket*** ToProxySocketPointerPtr(NativeLayouts.NativeBlock24_26* self)

@@ -77,17 +77,17 @@ internal partial class Module1
 		{
 			runningCameraManager = null;
 		}
-		bako((NativeLayouts.CameraVectorBase*)manager);
+		TidyCameraVector((NativeLayouts.CameraVectorBase*)manager);
 	}
 
 	/// <summary>
-	/// Passes the camera to bajj, then frees its 32 bytes only when bit 0 of flags is set. With bit
+	/// Passes the camera to DestructCamera, then frees its 32 bytes only when bit 0 of flags is set. With bit
 	/// 0 clear, the memory stays with the caller. The pointer is returned either way and must not
 	/// be dereferenced after a freeing call.
 	/// </summary>
 	internal static unsafe void* DisposeCamera(Camera* camera, uint flags)
 	{
-		bajj(camera);
+		DestructCamera(camera);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)camera, 32UL);
@@ -106,12 +106,12 @@ internal partial class Module1
 
 	internal static unsafe void SetCameraSlot(NativeLayouts.CameraVectorBase* vector, Camera** value)
 	{
-		bake(vector, value);
+		PushBackCamera(vector, value);
 	}
 
 	internal static unsafe void ResetCameraVector(NativeLayouts.CameraVectorBase* vector)
 	{
-		bako(vector);
+		TidyCameraVector(vector);
 	}
 
 	internal static unsafe NativeLayouts.CameraAllocator* AllocatorBaseToAllocator(NativeLayouts.CameraAllocatorBase* allocatorBase)
@@ -187,12 +187,12 @@ internal partial class Module1
 
 	internal static unsafe void MoveCameraRange(NativeLayouts.CameraVectorBase* vector, Camera** first, Camera** last, Camera** dest)
 	{
-		balp(first, last, dest, (NativeLayouts.CameraAllocator*)vector);
+		UninitializedMoveCameras(first, last, dest, (NativeLayouts.CameraAllocator*)vector);
 	}
 
 	internal static unsafe Camera** MoveCameraRangeResult(NativeLayouts.CameraVectorBase* vector, Camera** first, Camera** last, Camera** dest)
 	{
-		return balp(first, last, dest, (NativeLayouts.CameraAllocator*)vector);
+		return UninitializedMoveCameras(first, last, dest, (NativeLayouts.CameraAllocator*)vector);
 	}
 
 	/// <summary>
@@ -218,12 +218,12 @@ internal partial class Module1
 			size = ulong.MaxValue;
 		}
 		void* result;
-		// Requests of 4096 bytes or more go to aklh and smaller ones to @new. A size of 0 returns
+		// Requests of 4096 bytes or more go to AllocateLargeBlock and smaller ones to @new. A size of 0 returns
 		// null and allocates nothing. Example: 600 pointers are 4800 bytes and take the first
 		// path; 100 pointers are 800 bytes and take the second.
 		if (size >= 4096)
 		{
-			result = aklh(size);
+			result = AllocateLargeBlock(size);
 		}
 		else
 		{
@@ -249,7 +249,7 @@ internal partial class Module1
 
 	internal static unsafe void MoveCameraRangeTagged(NativeLayouts.CameraVectorBase* vector, Camera** first, Camera** last, Camera** dest, NativeLayouts.AllocatorTag tag)
 	{
-		balp(first, last, dest, (NativeLayouts.CameraAllocator*)vector);
+		UninitializedMoveCameras(first, last, dest, (NativeLayouts.CameraAllocator*)vector);
 	}
 
 	internal static unsafe NativeLayouts.CameraAllocator* AllocatorBaseToCameraAllocator(NativeLayouts.CameraAllocatorBase* allocatorBase)
@@ -352,7 +352,7 @@ internal partial class Module1
 
 	internal static unsafe void SetScheduleItemSlot(NativeLayouts.ScheduleVector* vector, CameraSettings.ScheduleItem* value)
 	{
-		banb(vector, value);
+		PushBackScheduleItem(vector, value);
 	}
 
 	/// <summary>
@@ -365,7 +365,7 @@ internal partial class Module1
 
 	internal static unsafe void SetMotionZoneSlot(NativeLayouts.MotionZoneVector* vector, CameraSettings.MotionDetectionZoneGrid* value)
 	{
-		banh(vector, value);
+		PushBackMotionZone(vector, value);
 	}
 
 	/// <summary>
@@ -388,7 +388,7 @@ internal partial class Module1
 
 	internal static unsafe void SetIntSlot(NativeLayouts.IntVector* vector, int* value)
 	{
-		banp(vector, value);
+		PushBackInt(vector, value);
 	}
 
 	internal static unsafe void UninitScheduleRange(NativeLayouts.ScheduleVector* vector, CameraSettings.ScheduleItem* first, CameraSettings.ScheduleItem* last)
@@ -425,7 +425,7 @@ internal partial class Module1
 	internal static void SortIntIterators(NativeLayouts.NativeBlock8_47 first, NativeLayouts.NativeBlock8_47 last)
 	{
 		NativeLayouts.ComparisonTag predicate = default(NativeLayouts.ComparisonTag);
-		baqe(first, last, predicate);
+		SortInts(first, last, predicate);
 	}
 
 	internal static unsafe CameraSettings.ScheduleItem* IdentityScheduleItem(CameraSettings.ScheduleItem* item)
@@ -465,12 +465,12 @@ internal partial class Module1
 
 	internal static unsafe void MoveScheduleRange(NativeLayouts.ScheduleVector* vector, CameraSettings.ScheduleItem* first, CameraSettings.ScheduleItem* last, CameraSettings.ScheduleItem* dest)
 	{
-		baqg(first, last, dest, (NativeLayouts.ScheduleAllocator*)vector);
+		UninitializedMoveScheduleItems(first, last, dest, (NativeLayouts.ScheduleAllocator*)vector);
 	}
 
 	internal static unsafe CameraSettings.ScheduleItem* MoveScheduleRangeResult(NativeLayouts.ScheduleVector* vector, CameraSettings.ScheduleItem* first, CameraSettings.ScheduleItem* last, CameraSettings.ScheduleItem* dest)
 	{
-		return baqg(first, last, dest, (NativeLayouts.ScheduleAllocator*)vector);
+		return UninitializedMoveScheduleItems(first, last, dest, (NativeLayouts.ScheduleAllocator*)vector);
 	}
 
 	/// <summary>
@@ -495,7 +495,7 @@ internal partial class Module1
 		void* result;
 		if (size >= 4096)
 		{
-			result = aklh(size);
+			result = AllocateLargeBlock(size);
 		}
 		else
 		{
@@ -511,12 +511,12 @@ internal partial class Module1
 
 	internal static unsafe void MoveMotionZoneRange(NativeLayouts.MotionZoneVector* vector, CameraSettings.MotionDetectionZoneGrid* first, CameraSettings.MotionDetectionZoneGrid* last, CameraSettings.MotionDetectionZoneGrid* dest)
 	{
-		baqi(first, last, dest, (NativeLayouts.MotionZoneAllocator*)vector);
+		UninitializedMoveMotionZones(first, last, dest, (NativeLayouts.MotionZoneAllocator*)vector);
 	}
 
 	internal static unsafe CameraSettings.MotionDetectionZoneGrid* MoveMotionZoneRangeResult(NativeLayouts.MotionZoneVector* vector, CameraSettings.MotionDetectionZoneGrid* first, CameraSettings.MotionDetectionZoneGrid* last, CameraSettings.MotionDetectionZoneGrid* dest)
 	{
-		return baqi(first, last, dest, (NativeLayouts.MotionZoneAllocator*)vector);
+		return UninitializedMoveMotionZones(first, last, dest, (NativeLayouts.MotionZoneAllocator*)vector);
 	}
 
 	/// <summary>
@@ -540,7 +540,7 @@ internal partial class Module1
 		void* result;
 		if (size >= 4096)
 		{
-			result = aklh(size);
+			result = AllocateLargeBlock(size);
 		}
 		else
 		{
@@ -556,12 +556,12 @@ internal partial class Module1
 
 	internal static unsafe void MoveIntRange(NativeLayouts.IntVector* vector, int* first, int* last, int* dest)
 	{
-		baqk(first, last, dest, (NativeLayouts.IntAllocator*)vector);
+		UninitializedMoveInts(first, last, dest, (NativeLayouts.IntAllocator*)vector);
 	}
 
 	internal static unsafe int* MoveIntRangeResult(NativeLayouts.IntVector* vector, int* first, int* last, int* dest)
 	{
-		return baqk(first, last, dest, (NativeLayouts.IntAllocator*)vector);
+		return UninitializedMoveInts(first, last, dest, (NativeLayouts.IntAllocator*)vector);
 	}
 
 	/// <summary>
@@ -585,7 +585,7 @@ internal partial class Module1
 		void* result;
 		if (size >= 4096)
 		{
-			result = aklh(size);
+			result = AllocateLargeBlock(size);
 		}
 		else
 		{
@@ -611,7 +611,7 @@ internal partial class Module1
 
 	internal static unsafe void MoveScheduleRangeTagged(NativeLayouts.ScheduleVector* vector, CameraSettings.ScheduleItem* first, CameraSettings.ScheduleItem* last, CameraSettings.ScheduleItem* dest, NativeLayouts.AllocatorTag tag)
 	{
-		baqg(first, last, dest, (NativeLayouts.ScheduleAllocator*)vector);
+		UninitializedMoveScheduleItems(first, last, dest, (NativeLayouts.ScheduleAllocator*)vector);
 	}
 
 	internal static unsafe ulong MotionZoneAllocatorMaxSize(NativeLayouts.MotionZoneAllocator* allocator)
@@ -626,7 +626,7 @@ internal partial class Module1
 
 	internal static unsafe void MoveMotionZoneRangeTagged(NativeLayouts.MotionZoneVector* vector, CameraSettings.MotionDetectionZoneGrid* first, CameraSettings.MotionDetectionZoneGrid* last, CameraSettings.MotionDetectionZoneGrid* dest, NativeLayouts.AllocatorTag tag)
 	{
-		baqi(first, last, dest, (NativeLayouts.MotionZoneAllocator*)vector);
+		UninitializedMoveMotionZones(first, last, dest, (NativeLayouts.MotionZoneAllocator*)vector);
 	}
 
 	internal static unsafe NativeLayouts.IntAllocator* IntAllocatorIdentity(NativeLayouts.IntAllocator* allocator, NativeLayouts.IntAllocator* other)
@@ -646,7 +646,7 @@ internal partial class Module1
 
 	internal static unsafe void MoveIntRangeTagged(NativeLayouts.IntVector* vector, int* first, int* last, int* dest, NativeLayouts.AllocatorTag tag)
 	{
-		baqk(first, last, dest, (NativeLayouts.IntAllocator*)vector);
+		UninitializedMoveInts(first, last, dest, (NativeLayouts.IntAllocator*)vector);
 	}
 
 	internal static unsafe NativeLayouts.ScheduleAllocator* ScheduleVectorBaseToAllocator(NativeLayouts.ScheduleVectorBase* vectorBase)
@@ -694,7 +694,7 @@ internal partial class Module1
 
 	internal static unsafe int* MoveIntRangeDirect(NativeLayouts.IntVector* vector, int* first, int* last, int* dest)
 	{
-		return bark(first, last, dest, (NativeLayouts.IntAllocator*)vector);
+		return UninitializedCopyInts(first, last, dest, (NativeLayouts.IntAllocator*)vector);
 	}
 
 	internal static unsafe int* IntIteratorBase(NativeLayouts.NativeBlock8_47* iterator)
@@ -867,7 +867,7 @@ internal partial class Module1
 
 	internal static unsafe void ClearPixelBuffer(PixelBuffer* buffer)
 	{
-		baij((ByteBuffer*)buffer);
+		DestructByteBuffer((ByteBuffer*)buffer);
 	}
 
 	/// <summary>
@@ -876,22 +876,22 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void SendRequest18(ClientConnection* connection)
 	{
-		bati(connection, 18, false, 0u, false);
+		QueueControlMessage(connection, 18, false, 0u, false);
 	}
 
 	internal static unsafe void SendRequest19(ClientConnection* connection)
 	{
-		bati(connection, 19, false, 0u, false);
+		QueueControlMessage(connection, 19, false, 0u, false);
 	}
 
 	internal static unsafe void SendRequest20Final(ClientConnection* connection)
 	{
-		bati(connection, 20, false, 0u, true);
+		QueueControlMessage(connection, 20, false, 0u, true);
 	}
 
 	internal static unsafe void SendRequest32(ClientConnection* connection)
 	{
-		bati(connection, 32, false, 0u, false);
+		QueueControlMessage(connection, 32, false, 0u, false);
 	}
 
 	/// <summary>
@@ -924,7 +924,7 @@ internal partial class Module1
 
 	internal static unsafe void ClearSocketVector(NativeLayouts.SocketAllocator* vector)
 	{
-		bava(vector);
+		TidySocketVector(vector);
 	}
 
 	/// <summary>
@@ -937,12 +937,12 @@ internal partial class Module1
 
 	internal static unsafe void SetChunkRangeSlot(NativeLayouts.ChunkRangeVector* vector, ChunkRange* value)
 	{
-		baur(vector, value);
+		PushBackChunkRange(vector, value);
 	}
 
 	internal static unsafe void ClearChunkRangeVector(NativeLayouts.ChunkRangeVector* vector)
 	{
-		bavc(vector);
+		TidyChunkRangeVector(vector);
 	}
 
 	internal static unsafe ChunkRange** CastToChunkRangePtrPtr(NativeLayouts.ChunkRangeAllocator* allocator)
@@ -1111,7 +1111,7 @@ internal partial class Module1
 		void* result;
 		if (size >= 4096)
 		{
-			result = aklh(size);
+			result = AllocateLargeBlock(size);
 		}
 		else
 		{
@@ -1162,7 +1162,7 @@ internal partial class Module1
 	{
 		NativeLayouts._Unused_parameter unused = default(NativeLayouts._Unused_parameter);
 		NativeLayouts._General_ptr_iterator_tag iteratorTag = default(NativeLayouts._General_ptr_iterator_tag);
-		return baxh(first, last, dest, allocator, iteratorTag, unused);
+		return UninitializedMoveChunkRanges(first, last, dest, allocator, iteratorTag, unused);
 	}
 
 	internal static unsafe long ChunkIteratorDistance(ChunkRange** first, ChunkRange** last)
@@ -1256,7 +1256,7 @@ internal partial class Module1
 
 	internal static unsafe void ClearClientVector(NativeLayouts.ClientVector* vector)
 	{
-		bayy(vector);
+		TidyClientVector(vector);
 	}
 
 	/// <summary>

@@ -285,7 +285,7 @@ internal unsafe partial class Module1
     internal static void CopyCyuString(cvflann.anyimpl.StringPolicy* self, void** src, void** dest)
     {
         DisposeCvString((cv.String*)*dest);
-        ConcatCvString((cv.String*)*dest, (cv.String*)*src);
+        AssignCvString((cv.String*)*dest, (cv.String*)*src);
     }
 
     internal static void CloneCyuString(cvflann.anyimpl.StringPolicy* self, void** src, void** dest)
@@ -300,14 +300,14 @@ internal unsafe partial class Module1
         {
             if (_New != null)
             {
-                result = CombineCvString(_New, (cv.String*)*src);
+                result = CopyConstructCvString(_New, (cv.String*)*src);
             }
             else
             {
                 result = null;
             }
 
-            // Set only after the copy returns. If CombineCvString throws, the finally block frees
+            // Set only after the copy returns. If CopyConstructCvString throws, the finally block frees
             // the raw 16 bytes so they do not leak. On success the block belongs to *dest.
             constructed = true;
         }
@@ -338,7 +338,7 @@ internal unsafe partial class Module1
         {
             if (_New != null)
             {
-                result = CombineCvString(_New, (cv.String*)src);
+                result = CopyConstructCvString(_New, (cv.String*)src);
             }
             else
             {

@@ -8,12 +8,12 @@ internal partial class Module1
 {
     internal unsafe static void MoveConnections(NativeLayouts.ClientVector* a, ClientConnection** _First, ClientConnection** _Last, ClientConnection** _Dest)
     {
-        bciw(_First, _Last, _Dest, (NativeLayouts.ClientAllocatorBase*)a);
+        UninitializedMoveClients(_First, _Last, _Dest, (NativeLayouts.ClientAllocatorBase*)a);
     }
 
     internal unsafe static ClientConnection** MoveConnectionsToEnd(NativeLayouts.ClientVector* a, ClientConnection** _First, ClientConnection** _Last, ClientConnection** _Dest)
     {
-        return bciw(_First, _Last, _Dest, (NativeLayouts.ClientAllocatorBase*)a);
+        return UninitializedMoveClients(_First, _Last, _Dest, (NativeLayouts.ClientAllocatorBase*)a);
     }
 
     /// <summary>
@@ -36,12 +36,12 @@ internal partial class Module1
             num = ulong.MaxValue;
         }
         void* result;
-        // Requests of 4096 bytes or more go to aklh and smaller ones to @new. For example, 3 slots
-        // are 24 bytes via @new and 512 slots are exactly 4096 bytes via aklh. A count of zero
+        // Requests of 4096 bytes or more go to AllocateLargeBlock and smaller ones to @new. For example, 3 slots
+        // are 24 bytes via @new and 512 slots are exactly 4096 bytes via AllocateLargeBlock. A count of zero
         // returns null and allocates nothing.
         if (num >= 4096UL)
         {
-            result = aklh(num);
+            result = AllocateLargeBlock(num);
         }
         else if (num != 0UL)
         {
@@ -66,7 +66,7 @@ internal partial class Module1
 
     internal unsafe static void MoveSockets(NativeLayouts.SocketAllocator* a, USocket** _First, USocket** _Last, USocket** _Dest, NativeLayouts.AllocatorTag __unnamed003)
     {
-        bciu(_First, _Last, _Dest, (NativeLayouts.SocketAllocator2*)a);
+        UninitializedMoveSockets(_First, _Last, _Dest, (NativeLayouts.SocketAllocator2*)a);
     }
 
     internal unsafe static ulong MaxSocketAllocatorCount(NativeLayouts.ClientAllocatorBase* A_0)
@@ -81,7 +81,7 @@ internal partial class Module1
 
     internal unsafe static void MoveConnectionsWithTag(NativeLayouts.ClientVector* a, ClientConnection** _First, ClientConnection** _Last, ClientConnection** _Dest, NativeLayouts.AllocatorTag __unnamed003)
     {
-        bciw(_First, _Last, _Dest, (NativeLayouts.ClientAllocatorBase*)a);
+        UninitializedMoveClients(_First, _Last, _Dest, (NativeLayouts.ClientAllocatorBase*)a);
     }
 
     internal unsafe static NativeLayouts.SocketAllocator2* CastToSocketStoreAlias(NativeLayouts.SocketStoreAlias* a)
@@ -153,7 +153,7 @@ internal partial class Module1
     internal unsafe static void CloseMacSocket(MacSocket* a)
     {
         // The cast relies on MacSocket beginning with its USocket part.
-        bdkf((USocket*)a);
+        CloseUSocket((USocket*)a);
     }
 
     /// <summary>
@@ -186,7 +186,7 @@ internal partial class Module1
     internal unsafe static bool ContainsValue(NativeLayouts.NativeBlock8_47 _First, NativeLayouts.NativeBlock8_47 _Last, int* _Val)
     {
         NativeLayouts.ComparisonTag comparison;
-        return bckl(_First, _Last, _Val, comparison);
+        return BinarySearchInt(_First, _Last, _Val, comparison);
     }
 
     internal unsafe static NativeLayouts.IntVector* ValueIdentity(NativeLayouts.IntVector* _Val)
@@ -197,7 +197,7 @@ internal partial class Module1
     internal unsafe static void SortRange(NativeLayouts.IntVector* a, int* _First, int* _Last)
     {
         NativeLayouts.forward_iterator_tag forward_iterator_tag;
-        bckm(a, _First, _Last, forward_iterator_tag);
+        AssignIntVectorRange(a, _First, _Last, forward_iterator_tag);
     }
 
     internal unsafe static void SwapIntAllocators(NativeLayouts.IntAllocator* _Left, NativeLayouts.IntAllocator* _Right)
@@ -288,7 +288,7 @@ internal partial class Module1
 
     internal unsafe static void ConstructObjectResult(NativeLayouts.ObjectResultAllocatorBase* a, ObjectResult* _Val)
     {
-        bcne(a, _Val);
+        PushBackObjectResult(a, _Val);
     }
 
     internal unsafe static void FillObjectResults(NativeLayouts.ObjectResultAllocatorBase* a, ObjectResult* A_0, ObjectResult* A_1)
@@ -306,7 +306,7 @@ internal partial class Module1
 
     internal unsafe static void ConstructObjectResultAt(NativeLayouts.ObjectResultAllocator* __unnamed000, ObjectResult* _Ptr, ObjectResult* a)
     {
-        bcnc(_Ptr, a);
+        CopyConstructObjectResult(_Ptr, a);
     }
 
     internal unsafe static NativeLayouts.ObjectResultAllocator* AllocatorBaseIdentity(NativeLayouts.ObjectResultAllocator* _Arg)
@@ -321,12 +321,12 @@ internal partial class Module1
 
     internal unsafe static void MoveObjectResults(NativeLayouts.ObjectResultAllocatorBase* a, ObjectResult* _First, ObjectResult* _Last, ObjectResult* _Dest)
     {
-        bcoh(_First, _Last, _Dest, (NativeLayouts.ObjectResultAllocator*)a);
+        UninitializedMoveObjectResults(_First, _Last, _Dest, (NativeLayouts.ObjectResultAllocator*)a);
     }
 
     internal unsafe static ObjectResult* MoveObjectResultsTo(NativeLayouts.ObjectResultAllocatorBase* a, ObjectResult* _First, ObjectResult* _Last, ObjectResult* _Dest)
     {
-        return bcoh(_First, _Last, _Dest, (NativeLayouts.ObjectResultAllocator*)a);
+        return UninitializedMoveObjectResults(_First, _Last, _Dest, (NativeLayouts.ObjectResultAllocator*)a);
     }
 
     /// <summary>
@@ -347,11 +347,11 @@ internal partial class Module1
             num = ulong.MaxValue;
         }
         void* result;
-        // 73 results are 4088 bytes and use @new, while 74 results are 4144 bytes and use aklh.
+        // 73 results are 4088 bytes and use @new, while 74 results are 4144 bytes and use AllocateLargeBlock.
         // Zero returns null.
         if (num >= 4096UL)
         {
-            result = aklh(num);
+            result = AllocateLargeBlock(num);
         }
         else if (num != 0UL)
         {
@@ -381,7 +381,7 @@ internal partial class Module1
 
     internal unsafe static void MoveObjectResultsWithTag(NativeLayouts.ObjectResultAllocatorBase* a, ObjectResult* _First, ObjectResult* _Last, ObjectResult* _Dest, NativeLayouts.AllocatorTag __unnamed003)
     {
-        bcoh(_First, _Last, _Dest, (NativeLayouts.ObjectResultAllocator*)a);
+        UninitializedMoveObjectResults(_First, _Last, _Dest, (NativeLayouts.ObjectResultAllocator*)a);
     }
 
     internal unsafe static NativeLayouts.ObjectResultAllocator* CastToObjectResultBaseFromDmi(NativeLayouts.ObjectResultAllocatorHandle* a)
@@ -433,7 +433,7 @@ internal partial class Module1
 
     internal unsafe static void ConstructObjectResultFromPointer(NativeLayouts.ObjectResultAllocator* __unnamed000, ObjectResult* _Ptr, ObjectResult* a)
     {
-        bkgo(_Ptr, a);
+        MoveConstructObjectResult(_Ptr, a);
     }
 
     internal unsafe static void ReleaseInputArray(cv._InputArray* a)
@@ -488,10 +488,10 @@ internal partial class Module1
     internal static void SelectStream(int index)
     {
         // Only the low 8 bits are kept, so 257 selects stream 1.
-        ahzh = index & 255;
+        currentStream = index & 255;
         // Reseeding with the fixed value 123456789 makes the sequence repeatable. It happens only
-        // while ahzf is zero and only for a nonzero stream, so stream 0 never reseeds.
-        if (ahzf == 0 && ahzh != 0)
+        // while streamsInitialized is zero and only for a nonzero stream, so stream 0 never reseeds.
+        if (streamsInitialized == 0 && currentStream != 0)
         {
             PlantSeeds(123456789);
         }
@@ -529,17 +529,17 @@ internal partial class Module1
 
     internal unsafe static void SetSourceValue(NativeLayouts.SourceAllocator* a, Source* _Val)
     {
-        bctg(a, _Val);
+        PushBackSource(a, _Val);
     }
 
     internal unsafe static void ClearSources(NativeLayouts.SourceAllocator* a)
     {
-        bctw(a);
+        TidySourceVector(a);
     }
 
     internal unsafe static void SetProxyValue(NativeLayouts.ProxyAllocator* a, Proxy* _Val)
     {
-        bctl(a, _Val);
+        PushBackProxy(a, _Val);
     }
 
     /// <summary>
@@ -671,7 +671,7 @@ internal partial class Module1
     internal unsafe static void AssignSourceRange(NativeLayouts.SourceAllocator* a, Source* _First, Source* _Last)
     {
         NativeLayouts.forward_iterator_tag forward_iterator_tag;
-        bcvv(a, _First, _Last, forward_iterator_tag);
+        AssignSourceVectorRange(a, _First, _Last, forward_iterator_tag);
     }
 
     internal unsafe static Source* SourceIdentity(Source* _Arg)
@@ -699,12 +699,12 @@ internal partial class Module1
 
     internal unsafe static void MoveSources(NativeLayouts.SourceAllocator* a, Source* _First, Source* _Last, Source* _Dest)
     {
-        bcwd(_First, _Last, _Dest, (NativeLayouts.SourceAllocatorBase*)a);
+        UninitializedMoveSources(_First, _Last, _Dest, (NativeLayouts.SourceAllocatorBase*)a);
     }
 
     internal unsafe static Source* CopySourcesTo(NativeLayouts.SourceAllocator* a, Source* _First, Source* _Last, Source* _Dest)
     {
-        return bcvz(_First, _Last, _Dest, (NativeLayouts.SourceAllocatorBase*)a);
+        return UninitializedCopySources(_First, _Last, _Dest, (NativeLayouts.SourceAllocatorBase*)a);
     }
 
     internal unsafe static ulong MaxSourceCount(NativeLayouts.SourceAllocator* a)
@@ -722,10 +722,10 @@ internal partial class Module1
             num = ulong.MaxValue;
         }
         void* result;
-        // 36 sources are 4032 bytes via @new and 37 are 4144 bytes via aklh. Zero returns null.
+        // 36 sources are 4032 bytes via @new and 37 are 4144 bytes via AllocateLargeBlock. Zero returns null.
         if (num >= 4096UL)
         {
-            result = aklh(num);
+            result = AllocateLargeBlock(num);
         }
         else if (num != 0UL)
         {
@@ -745,12 +745,12 @@ internal partial class Module1
 
     internal unsafe static void MoveProxies(NativeLayouts.ProxyAllocator* a, Proxy* _First, Proxy* _Last, Proxy* _Dest)
     {
-        bces(_First, _Last, _Dest, (NativeLayouts.ProxyAllocatorBase*)a);
+        UninitializedMoveProxies(_First, _Last, _Dest, (NativeLayouts.ProxyAllocatorBase*)a);
     }
 
     internal unsafe static Proxy* CopyProxiesTo(NativeLayouts.ProxyAllocator* a, Proxy* _First, Proxy* _Last, Proxy* _Dest)
     {
-        return bcwc(_First, _Last, _Dest, (NativeLayouts.ProxyAllocatorBase*)a);
+        return UninitializedCopyProxies(_First, _Last, _Dest, (NativeLayouts.ProxyAllocatorBase*)a);
     }
 
     internal unsafe static ulong MaxSourceAllocatorCount(NativeLayouts.SourceAllocatorBase* A_0)
@@ -760,12 +760,12 @@ internal partial class Module1
 
     internal unsafe static void MoveSourcesWithTag(NativeLayouts.SourceAllocator* a, Source* _First, Source* _Last, Source* _Dest, NativeLayouts.AlgorithmTag __unnamed003)
     {
-        bcwd(_First, _Last, _Dest, (NativeLayouts.SourceAllocatorBase*)a);
+        UninitializedMoveSources(_First, _Last, _Dest, (NativeLayouts.SourceAllocatorBase*)a);
     }
 
     internal unsafe static void MoveProxiesWithTag(NativeLayouts.ProxyAllocator* a, Proxy* _First, Proxy* _Last, Proxy* _Dest, NativeLayouts.AlgorithmTag __unnamed003)
     {
-        bces(_First, _Last, _Dest, (NativeLayouts.ProxyAllocatorBase*)a);
+        UninitializedMoveProxies(_First, _Last, _Dest, (NativeLayouts.ProxyAllocatorBase*)a);
     }
 
     internal unsafe static void VerifySourceRange(Source** _First, Source** _Last)
@@ -822,7 +822,7 @@ internal partial class Module1
 
     internal unsafe static Source* MoveSourcesTo(NativeLayouts.SourceAllocator* a, Source* _First, Source* _Last, Source* _Dest)
     {
-        return bcwd(_First, _Last, _Dest, (NativeLayouts.SourceAllocatorBase*)a);
+        return UninitializedMoveSources(_First, _Last, _Dest, (NativeLayouts.SourceAllocatorBase*)a);
     }
 
     internal unsafe static long SourceDistanceTagged(Source** _First, Source** _Last, NativeLayouts.random_access_iterator_tag __unnamed002)
@@ -866,12 +866,12 @@ internal partial class Module1
 
     internal unsafe static void DisposeSha1(CSHA1* a)
     {
-        bcxi(a);
+        ResetSha1(a);
     }
 
     internal unsafe static SocketAddress* InitializeSocketAddress(SocketAddress* a)
     {
-        bcxs(a);
+        ClearSocketAddress(a);
         return a;
     }
 
@@ -939,9 +939,9 @@ internal partial class Module1
 
     internal unsafe static void* ReleaseBlsBuffer(NativeLayouts.GuContainer* a, uint A_0)
     {
-        // azoj always runs first. Bit 0 of A_0 then decides whether the 24-byte block itself is
+        // TidyGuEntryVector always runs first. Bit 0 of A_0 then decides whether the 24-byte block itself is
         // released. When it is, the returned pointer refers to freed memory and must not be used.
-        azoj(a);
+        TidyGuEntryVector(a);
         if ((A_0 & 1U) != 0U)
         {
             delete(a, 24UL);
@@ -951,20 +951,20 @@ internal partial class Module1
 
     internal unsafe static void PostCameraIndexMessage(int camera_index)
     {
-        // 32885 (0x8075) lies in the WM_APP range, so the window behind aimz must handle that same
+        // 32885 (0x8075) lies in the WM_APP range, so the window behind cameraIndexWindow must handle that same
         // number. The message is queued and this returns without waiting. The index goes in both
         // wParam and lParam, and a negative index sign-extends in wParam.
-        PostMessageW(aimz, 32885U, (ulong)camera_index, camera_index);
+        PostMessageW(cameraIndexWindow, 32885U, (ulong)camera_index, camera_index);
     }
 
     internal unsafe static void AssignLanSource(NativeLayouts.LanSourceAllocator* a, LANSource* _Val)
     {
-        bddj(a, _Val);
+        PushBackLanSource(a, _Val);
     }
 
     internal unsafe static void AssignHost(NativeLayouts.dom* a, Host* _Val)
     {
-        bddp(a, _Val);
+        PushBackHost(a, _Val);
     }
 
     internal unsafe static void ConstructLanSources(NativeLayouts.LanSourceAllocator* a, LANSource* A_0, LANSource* A_1)
@@ -1016,7 +1016,7 @@ internal partial class Module1
 
     internal unsafe static void ConstructLanSourceAt(NativeLayouts.LanSourceAllocatorBase* __unnamed000, LANSource* _Ptr, LANSource* a)
     {
-        aldl(_Ptr, a);
+        CopyConstructLanSource(_Ptr, a);
     }
 
     internal unsafe static NativeLayouts.LanSourceAllocatorBase* LanSourceAllocatorBaseIdentity(NativeLayouts.LanSourceAllocatorBase* _Arg)
@@ -1037,7 +1037,7 @@ internal partial class Module1
     internal unsafe static void AssignHostRange(NativeLayouts.dom* a, Host* _First, Host* _Last)
     {
         NativeLayouts.forward_iterator_tag forward_iterator_tag;
-        bdgs(a, _First, _Last, forward_iterator_tag);
+        AssignHostVectorRange(a, _First, _Last, forward_iterator_tag);
     }
 
     internal unsafe static Host* ForwardHost(Host* _Arg)
@@ -1052,7 +1052,7 @@ internal partial class Module1
 
     internal unsafe static void ConstructHostAt(NativeLayouts.HostAllocator* __unnamed000, Host* _Ptr, Host* a)
     {
-        bbqv(_Ptr, a);
+        CopyConstructHost(_Ptr, a);
     }
 
     internal unsafe static NativeLayouts.HostAllocator* HostAllocatorIdentity(NativeLayouts.HostAllocator* _Arg)
@@ -1073,7 +1073,7 @@ internal partial class Module1
     internal unsafe static void AssignEventRange(NativeLayouts.clk* a, EventRecorderData* _First, EventRecorderData* _Last)
     {
         NativeLayouts.forward_iterator_tag forward_iterator_tag;
-        bdgw(a, _First, _Last, forward_iterator_tag);
+        AssignEventVectorRange(a, _First, _Last, forward_iterator_tag);
     }
 
     internal unsafe static NativeLayouts.cls* EventAllocatorIdentity(NativeLayouts.cls* _Arg)
@@ -1094,7 +1094,7 @@ internal partial class Module1
     internal unsafe static void AssignAudioRange(NativeLayouts.AudioBufferAllocator* a, AudioByteBuffer* _First, AudioByteBuffer* _Last)
     {
         NativeLayouts.forward_iterator_tag forward_iterator_tag;
-        bdha(a, _First, _Last, forward_iterator_tag);
+        AssignAudioVectorRange(a, _First, _Last, forward_iterator_tag);
     }
 
     internal unsafe static void SwapHostAllocators(NativeLayouts.HostAllocator* _Left, NativeLayouts.HostAllocator* _Right)
@@ -1111,12 +1111,12 @@ internal partial class Module1
 
     internal unsafe static void MoveLanSources(NativeLayouts.LanSourceAllocator* a, LANSource* _First, LANSource* _Last, LANSource* _Dest)
     {
-        bdhg(_First, _Last, _Dest, (NativeLayouts.LanSourceAllocatorBase*)a);
+        RelocateLanSources(_First, _Last, _Dest, (NativeLayouts.LanSourceAllocatorBase*)a);
     }
 
     internal unsafe static LANSource* MoveLanSourcesTo(NativeLayouts.LanSourceAllocator* a, LANSource* _First, LANSource* _Last, LANSource* _Dest)
     {
-        return bdhb(_First, _Last, _Dest, (NativeLayouts.LanSourceAllocatorBase*)a);
+        return UninitializedMoveLanSources(_First, _Last, _Dest, (NativeLayouts.LanSourceAllocatorBase*)a);
     }
 
     internal unsafe static ulong LanSourceCapacityLimit(NativeLayouts.LanSourceAllocator* a)
@@ -1134,10 +1134,10 @@ internal partial class Module1
             num = ulong.MaxValue;
         }
         void* result;
-        // 30 entries are 4080 bytes via @new and 31 are 4216 bytes via aklh. Zero returns null.
+        // 30 entries are 4080 bytes via @new and 31 are 4216 bytes via AllocateLargeBlock. Zero returns null.
         if (num >= 4096UL)
         {
-            result = aklh(num);
+            result = AllocateLargeBlock(num);
         }
         else if (num != 0UL)
         {
@@ -1157,12 +1157,12 @@ internal partial class Module1
 
     internal unsafe static void MoveHosts(NativeLayouts.dom* a, Host* _First, Host* _Last, Host* _Dest)
     {
-        bdhh(_First, _Last, _Dest, (NativeLayouts.HostAllocator*)a);
+        UninitializedMoveHosts(_First, _Last, _Dest, (NativeLayouts.HostAllocator*)a);
     }
 
     internal unsafe static Host* CopyHostsTo(NativeLayouts.dom* a, Host* _First, Host* _Last, Host* _Dest)
     {
-        return bdhe(_First, _Last, _Dest, (NativeLayouts.HostAllocator*)a);
+        return UninitializedCopyHosts(_First, _Last, _Dest, (NativeLayouts.HostAllocator*)a);
     }
 
     internal unsafe static ulong MaxHostCount(NativeLayouts.dom* a)
@@ -1180,10 +1180,10 @@ internal partial class Module1
             num = ulong.MaxValue;
         }
         void* result;
-        // 42 hosts are 4032 bytes via @new and 43 are 4128 bytes via aklh. Zero returns null.
+        // 42 hosts are 4032 bytes via @new and 43 are 4128 bytes via AllocateLargeBlock. Zero returns null.
         if (num >= 4096UL)
         {
-            result = aklh(num);
+            result = AllocateLargeBlock(num);
         }
         else if (num != 0UL)
         {
@@ -1218,7 +1218,7 @@ internal partial class Module1
 
     internal unsafe static void MoveLanSourcesWithTag(NativeLayouts.LanSourceAllocator* a, LANSource* _First, LANSource* _Last, LANSource* _Dest, NativeLayouts.AlgorithmTag __unnamed003)
     {
-        bdhg(_First, _Last, _Dest, (NativeLayouts.LanSourceAllocatorBase*)a);
+        RelocateLanSources(_First, _Last, _Dest, (NativeLayouts.LanSourceAllocatorBase*)a);
     }
 
     internal unsafe static ulong MaxHostAllocatorCount(NativeLayouts.HostAllocator* A_0)
@@ -1228,7 +1228,7 @@ internal partial class Module1
 
     internal unsafe static void MoveHostsWithTag(NativeLayouts.dom* a, Host* _First, Host* _Last, Host* _Dest, NativeLayouts.AlgorithmTag __unnamed003)
     {
-        bdhh(_First, _Last, _Dest, (NativeLayouts.HostAllocator*)a);
+        UninitializedMoveHosts(_First, _Last, _Dest, (NativeLayouts.HostAllocator*)a);
     }
 
     internal unsafe static NativeLayouts.LanSourceAllocatorBase* CastToLanSourceAllocatorBaseAlt(NativeLayouts.adf* a)
@@ -1318,7 +1318,7 @@ internal partial class Module1
 
     internal unsafe static Host* MoveHostsTo(NativeLayouts.dom* a, Host* _First, Host* _Last, Host* _Dest)
     {
-        return bdhh(_First, _Last, _Dest, (NativeLayouts.HostAllocator*)a);
+        return UninitializedMoveHosts(_First, _Last, _Dest, (NativeLayouts.HostAllocator*)a);
     }
 
     internal unsafe static void VerifyEventRangeTagged(EventRecorderData** A_0, EventRecorderData** A_1, NativeLayouts.AlgorithmTag A_2)
@@ -1327,7 +1327,7 @@ internal partial class Module1
 
     internal unsafe static EventRecorderData* MoveEventRecords(NativeLayouts.clk* a, EventRecorderData* _First, EventRecorderData* _Last, EventRecorderData* _Dest)
     {
-        return azuu(_First, _Last, _Dest, (NativeLayouts.cls*)a);
+        return UninitializedCopyEventRecords(_First, _Last, _Dest, (NativeLayouts.cls*)a);
     }
 
     internal unsafe static void VerifyAudioRangeTagged(AudioByteBuffer** A_0, AudioByteBuffer** A_1, NativeLayouts.AlgorithmTag A_2)
@@ -1336,7 +1336,7 @@ internal partial class Module1
 
     internal unsafe static AudioByteBuffer* MoveAudioBuffers(NativeLayouts.AudioBufferAllocator* a, AudioByteBuffer* _First, AudioByteBuffer* _Last, AudioByteBuffer* _Dest)
     {
-        return almp(_First, _Last, _Dest, (NativeLayouts.aez*)a);
+        return UninitializedCopyAudioBuffers(_First, _Last, _Dest, (NativeLayouts.aez*)a);
     }
 
     internal unsafe static LANSource* LanSourceIdentity(LANSource* _Ptr)

@@ -111,7 +111,7 @@ internal partial class Module1
 	/// <summary>
 	/// Keeps the LAN-only-disabled setting (the Network panel's DisableLANOnlyCheckBox).
 	/// </summary>
-	internal static void bdrq(bool disabled)
+	internal static void SetLanOnlyDisabled(bool disabled)
 	{
 		lanOnlyDisabled = disabled;
 	}

@@ -17,8 +17,6 @@ internal unsafe partial class Module1
         buffer[2] = 0;
     }
 
-    internal static void baij(ByteBuffer* buffer) => DestructByteBuffer(buffer);
-
     internal static ulong GetByteBufferSize(ByteBuffer* self) => *((ulong*)self + 1);
 
     /// <summary>
@@ -49,7 +47,7 @@ internal unsafe partial class Module1
     {
         DestructByteBuffer((ByteBuffer*)self);
         DestructByteBuffer((ByteBuffer*)((byte*)self + 24));
-        bdur((ulong*)((byte*)self + 48), 1728 / 8);
+        SecureWipeBuffer((ulong*)((byte*)self + 48), 1728 / 8);
     }
 
     /// <summary>
@@ -59,7 +57,7 @@ internal unsafe partial class Module1
     /// here is {ushort code, byte flags (bit 0 flag, bit 1 final), byte 0, uint value}, where the
     /// callers' false/0 pair means no payload.
     /// </summary>
-    internal static void bati(ClientConnection* connection, int code, bool flag, uint value, bool final)
+    internal static void QueueControlMessage(ClientConnection* connection, int code, bool flag, uint value, bool final)
     {
         byte* message = stackalloc byte[8];
         *(ushort*)message = (ushort)code;
@@ -75,7 +73,7 @@ internal unsafe partial class Module1
     /// USocket teardown. USocket (32 bytes) keeps at @0 the GCHandle of its managed Socket, zero
     /// when none is open: the socket is closed, the handle freed and the slot cleared.
     /// </summary>
-    internal static void bdkf(USocket* a)
+    internal static void CloseUSocket(USocket* a)
     {
         long handle = *(long*)a;
         if (handle == 0)
@@ -90,7 +88,7 @@ internal unsafe partial class Module1
     /// Resets the address in place. SocketAddress (24 bytes) is sockaddr-like storage, {ushort
     /// family @0, ushort port @2, address bytes @4}; all of it is zeroed.
     /// </summary>
-    internal static void bcxs(SocketAddress* a)
+    internal static void ClearSocketAddress(SocketAddress* a)
     {
         ulong* address = (ulong*)a;
         address[0] = 0;

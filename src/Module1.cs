@@ -12,7 +12,7 @@ internal unsafe partial class Module1
       {
         // The size is given in ulong units, three per entry, so each LookupEntry counts as 24
         // bytes; n = 2 gives 6 units, 48 bytes.
-        bdur((ulong*) buf, n * 3ul);
+        SecureWipeBuffer((ulong*) buf, n * 3ul);
       }
 
     internal static void DestroyCodeInfos(CryptoPP.HuffmanDecoder.CodeInfo* _First, CryptoPP.HuffmanDecoder.CodeInfo* _Last, CryptoPP.CodeInfoAllocator* _Al)
@@ -24,7 +24,7 @@ internal unsafe partial class Module1
       {
         // Here the units are uints, so each CodeInfo counts as 12 bytes; n = 2 gives 6 units, 24
         // bytes. The multiplier and the pointer cast must change together.
-        bduq((uint*) buf, n * 3ul);
+        SecureWipeBuffer((uint*) buf, n * 3ul);
       }
 
     internal static void DestroyLookupEntriesTagged(CryptoPP.HuffmanDecoder.LookupEntry* _First, CryptoPP.HuffmanDecoder.LookupEntry* _Last, CryptoPP.LookupEntryAllocator* _Al, NativeLayouts.AlgorithmTag tag)
@@ -71,7 +71,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static uint GetTimerBaseResolution(CryptoPP.TimerBase* self) => (uint) atnz(self);
+    internal static uint GetTimerBaseResolution(CryptoPP.TimerBase* self) => (uint) ElapsedTimeAsDouble(self);
 
     /// <summary>
     /// 10,000,000 ticks per second means one tick is 100 ns.
@@ -158,14 +158,14 @@ internal unsafe partial class Module1
       return (CryptoPP.ByteQueue*) (*(byte**) self + _Pos * 80UL);
     }
 
-    internal static void SetByteQueueElement(NativeLayouts.ByteQueueContainer* self, CryptoPP.ByteQueue* _Val) => atrj(self, _Val);
+    internal static void SetByteQueueElement(NativeLayouts.ByteQueueContainer* self, CryptoPP.ByteQueue* _Val) => PushBackByteQueue(self, _Val);
 
     /// <summary>
     /// This uses a 32-byte stride, so position 2 starts at byte 64. _Pos is not checked.
     /// </summary>
     internal static NativeLayouts.GuEntry* GetGuAt(NativeLayouts.GuContainer* self, ulong _Pos) => (NativeLayouts.GuEntry*) (*(byte**) self + _Pos * 32UL);
 
-    internal static void SetGuAt(NativeLayouts.GuContainer* self, NativeLayouts.GuEntry* _Val) => atro(self, _Val);
+    internal static void SetGuAt(NativeLayouts.GuContainer* self, NativeLayouts.GuEntry* _Val) => PushBackGuEntry(self, _Val);
 
     /// <summary>
     /// This uses a 192-byte stride, so position 1 starts at byte 192. It computes the same address
@@ -175,9 +175,9 @@ internal unsafe partial class Module1
 
     internal static CryptoPP.MessageQueue* GetMessageQueueSlot(NativeLayouts.MessageQueueContainer* self, ulong _Pos) => (CryptoPP.MessageQueue*) (*(byte**) self + _Pos * 192UL);
 
-    internal static void SetMessageQueueAt(NativeLayouts.MessageQueueContainer* self, CryptoPP.MessageQueue* _Val) => atrv(self, _Val);
+    internal static void SetMessageQueueAt(NativeLayouts.MessageQueueContainer* self, CryptoPP.MessageQueue* _Val) => PushBackMessageQueue(self, _Val);
 
-    internal static void ResetMessageQueueList(NativeLayouts.MessageQueueContainer* self) => attz(self);
+    internal static void ResetMessageQueueList(NativeLayouts.MessageQueueContainer* self) => TidyMessageQueueVector(self);
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsIteratorNotEqual(NativeLayouts.NodeIterator* self, NativeLayouts.NodeIterator* _Right) => *(long*) self != *(long*) _Right;
@@ -195,7 +195,7 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.NodeHandle* ClearNodeHandle(NativeLayouts.NodeHandle* self)
     {
-      atxi((NativeLayouts.TreeNodeLink*) self);
+      ClearTreeNodeLink((NativeLayouts.TreeNodeLink*) self);
       return self;
     }
 
@@ -230,7 +230,7 @@ internal unsafe partial class Module1
       CryptoPP.QueueEntry* _First,
       CryptoPP.QueueEntry* _Last)
     {
-      aubh(_First, _Last, (NativeLayouts.QueueEntryAllocator*) self);
+      DestroyQueueEntries(_First, _Last, (NativeLayouts.QueueEntryAllocator*) self);
     }
 
     internal static CryptoPP.ByteQueue** ReinterpretAsByteQueuePtr(NativeLayouts.NativeBlock24_01* self) => (CryptoPP.ByteQueue**) self;
@@ -262,7 +262,7 @@ internal unsafe partial class Module1
 
     internal static void ConstructGuRange(NativeLayouts.GuContainer* self, NativeLayouts.GuEntry* _First, NativeLayouts.GuEntry* _Last)
     {
-      aubk(_First, _Last, (NativeLayouts.GuAllocator*) self);
+      DestroyGuEntries(_First, _Last, (NativeLayouts.GuAllocator*) self);
     }
 
     internal static void AssignOsState(NativeLayouts.NativeBlock24_55* self, NativeLayouts.NativeBlock24_55* _Right)
@@ -290,7 +290,7 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.NodeIterator* ClearNodeIterator(NativeLayouts.NodeIterator* self)
     {
-      atxi((NativeLayouts.TreeNodeLink*) self);
+      ClearTreeNodeLink((NativeLayouts.TreeNodeLink*) self);
       return self;
     }
 
@@ -334,20 +334,20 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.NodeIterator* LowerBoundNodeIterator(NativeLayouts.TreeHead* self, NativeLayouts.NodeIterator* result, uint* _Keyval)
     {
-      *(long*) result = aubo(self, _Keyval);
+      *(long*) result = TreeLowerBound(self, _Keyval);
       return result;
     }
 
     internal static NativeLayouts.NodeHandle* LowerBoundNodeHandle(NativeLayouts.TreeHead* self, NativeLayouts.NodeHandle* result, uint* _Keyval)
     {
-      *(long*) result = aubo(self, _Keyval);
+      *(long*) result = TreeLowerBound(self, _Keyval);
       return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsKeyLess(NativeLayouts.ListComparator* self, uint* _Left, uint* _Right) => *_Left < *_Right;
 
-    internal static uint* GetSequenceBeginPointer(NativeLayouts.SequenceBase* self) => atut((NativeLayouts.DequeBase*) self);
+    internal static uint* GetSequenceBeginPointer(NativeLayouts.SequenceBase* self) => DequeFrontUInt((NativeLayouts.DequeBase*) self);
 
     internal static NativeLayouts.FixedVector* ReinterpretAsJxPointer(NativeLayouts.UintPointerStorage* self) => (NativeLayouts.FixedVector*) self;
 
@@ -357,7 +357,7 @@ internal unsafe partial class Module1
 
     internal static void ReleaseUintPointerStorage(NativeLayouts.UintPointerStorage* self) => FreeUintPointerStorage(self);
 
-    internal static ulong* GetUlongDequeData(NativeLayouts.UlongDequeBase* self) => atvk((NativeLayouts.UlongDeque*) self);
+    internal static ulong* GetUlongDequeData(NativeLayouts.UlongDequeBase* self) => DequeFrontUlong((NativeLayouts.UlongDeque*) self);
 
     internal static NativeLayouts.UlongAllocator* ReinterpretAsAucPointer(NativeLayouts.UlongPointerStorage* self) => (NativeLayouts.UlongAllocator*) self;
 
@@ -376,16 +376,16 @@ internal unsafe partial class Module1
       // for larger counts; 2^61 * 8 wraps to 0.
       if (2305843009213693951UL >= _Count)
       {
-        // Sizes under 4096 bytes go through @new and larger ones through aklh. A zero count
+        // Sizes under 4096 bytes go through @new and larger ones through AllocateLargeBlock. A zero count
         // returns null without allocating, so an empty container can hold a null buffer.
-        heapPtr = sz < 4096UL ? (sz != 0UL ? @new(sz) : null) : aklh(sz);
+        heapPtr = sz < 4096UL ? (sz != 0UL ? @new(sz) : null) : AllocateLargeBlock(sz);
       }
       else
       {
         // Past the limit the size is set to ulong.MaxValue instead of the wrapped product, so an
         // oversized count never turns into a small request.
         sz = ulong.MaxValue;
-        heapPtr = aklh(sz);
+        heapPtr = AllocateLargeBlock(sz);
       }
       return (ulong*) heapPtr;
     }
@@ -424,7 +424,7 @@ internal unsafe partial class Module1
       CryptoPP.MessageQueue* _Last,
       CryptoPP.MessageQueue* _Dest)
     {
-      audf(_First, _Last, _Dest, (NativeLayouts.MessageQueueAllocator*) self);
+      RelocateMessageQueues(_First, _Last, _Dest, (NativeLayouts.MessageQueueAllocator*) self);
     }
 
     internal static CryptoPP.MessageQueue* AllocateMessageQueueBuffer(NativeLayouts.MessageQueueAllocator* self, ulong _Count)
@@ -437,12 +437,12 @@ internal unsafe partial class Module1
       // size.
       if (96076792050570581UL >= _Count)
       {
-        heapPtr = sz < 4096UL ? (sz != 0UL ? @new(sz) : null) : aklh(sz);
+        heapPtr = sz < 4096UL ? (sz != 0UL ? @new(sz) : null) : AllocateLargeBlock(sz);
       }
       else
       {
         sz = ulong.MaxValue;
-        heapPtr = aklh(sz);
+        heapPtr = AllocateLargeBlock(sz);
       }
       return (CryptoPP.MessageQueue*) heapPtr;
     }
@@ -477,12 +477,12 @@ internal unsafe partial class Module1
       void* heapPtr;
       if (2305843009213693951UL >= _Count)
       {
-        heapPtr = sz < 4096UL ? (sz != 0UL ? @new(sz) : null) : aklh(sz);
+        heapPtr = sz < 4096UL ? (sz != 0UL ? @new(sz) : null) : AllocateLargeBlock(sz);
       }
       else
       {
         sz = ulong.MaxValue;
-        heapPtr = aklh(sz);
+        heapPtr = AllocateLargeBlock(sz);
       }
       return (uint**) heapPtr;
     }
@@ -512,12 +512,12 @@ internal unsafe partial class Module1
       void* heapPtr;
       if (2305843009213693951UL >= _Count)
       {
-        heapPtr = sz < 4096UL ? (sz != 0UL ? @new(sz) : null) : aklh(sz);
+        heapPtr = sz < 4096UL ? (sz != 0UL ? @new(sz) : null) : AllocateLargeBlock(sz);
       }
       else
       {
         sz = ulong.MaxValue;
-        heapPtr = aklh(sz);
+        heapPtr = AllocateLargeBlock(sz);
       }
       return (ulong**) heapPtr;
     }
@@ -572,7 +572,7 @@ internal unsafe partial class Module1
       NativeLayouts.AlgorithmTag tag)
     {
       // The tag is not used; the move is the same as in MoveMessageQueueRange.
-      audf(_First, _Last, _Dest, (NativeLayouts.MessageQueueAllocator*) self);
+      RelocateMessageQueues(_First, _Last, _Dest, (NativeLayouts.MessageQueueAllocator*) self);
     }
 
     internal static NativeLayouts.BmgAllocator* ReinterpretAsBmxFromNode(NativeLayouts.ListNode* self) => (NativeLayouts.BmgAllocator*) self;
@@ -627,12 +627,12 @@ internal unsafe partial class Module1
       // FreeContainerProxy frees each one with the same 16-byte size.
       if (1152921504606846975UL >= _Count)
       {
-        heapPtr = sz < 4096UL ? (sz != 0UL ? @new(sz) : null) : aklh(sz);
+        heapPtr = sz < 4096UL ? (sz != 0UL ? @new(sz) : null) : AllocateLargeBlock(sz);
       }
       else
       {
         sz = ulong.MaxValue;
-        heapPtr = aklh(sz);
+        heapPtr = AllocateLargeBlock(sz);
       }
       return (NativeLayouts._Container_proxy*) heapPtr;
     }
@@ -653,12 +653,12 @@ internal unsafe partial class Module1
       // equal to the size FreeBmgNode passes to delete.
       if (461168601842738790UL >= _Count)
       {
-        heapPtr = sz < 4096UL ? (sz != 0UL ? @new(sz) : null) : aklh(sz);
+        heapPtr = sz < 4096UL ? (sz != 0UL ? @new(sz) : null) : AllocateLargeBlock(sz);
       }
       else
       {
         sz = ulong.MaxValue;
-        heapPtr = aklh(sz);
+        heapPtr = AllocateLargeBlock(sz);
       }
       return (NativeLayouts.BmgNode*) heapPtr;
     }
@@ -666,9 +666,9 @@ internal unsafe partial class Module1
     internal static NativeLayouts.NodeBuilder* ConstructBmzNode(NativeLayouts.TreeHead* self, NativeLayouts.NodeBuilder* result, NativeLayouts.NodeValue* _Val)
     {
       NativeLayouts._Not_a_node_tag notANodeTag = default(NativeLayouts._Not_a_node_tag);
-      // false and a default _Not_a_node_tag are passed to aufq as they are. result is returned so
+      // false and a default _Not_a_node_tag are passed to TreeInsertNode as they are. result is returned so
       // the caller can use it directly.
-      aufq(self, result, false, _Val, notANodeTag);
+      TreeInsertNode(self, result, false, _Val, notANodeTag);
       return result;
     }
 
@@ -693,7 +693,7 @@ internal unsafe partial class Module1
       CryptoPP.ByteQueue* _Ptr,
       CryptoPP.ByteQueue* source)
     {
-      awcf(_Ptr, source);
+      CopyConstructByteQueue(_Ptr, source);
     }
 
     internal static NativeLayouts.GuEntry* ForwardGu(NativeLayouts.GuEntry* _Arg) => _Arg;
@@ -702,7 +702,7 @@ internal unsafe partial class Module1
 
     internal static void AssignGuAt(NativeLayouts.GuAllocator* allocator, NativeLayouts.GuEntry* _Ptr, NativeLayouts.GuEntry* source)
     {
-      bjmu(_Ptr, source);
+      CopyConstructGuEntry(_Ptr, source);
     }
 
     internal static NativeLayouts.NodeRecord24* ForwardJw(NativeLayouts.NodeRecord24* _Val) => _Val;
@@ -745,7 +745,7 @@ internal unsafe partial class Module1
       CryptoPP.MessageQueue* _Ptr,
       CryptoPP.MessageQueue* source)
     {
-      bjxp(_Ptr, source);
+      CopyConstructMessageQueue(_Ptr, source);
     }
 
     internal static NativeLayouts.ListHead* ForwardListHead(NativeLayouts.ListHead* _Val) => _Val;
@@ -902,7 +902,7 @@ internal unsafe partial class Module1
       CryptoPP.QueueEntry* _Last,
       CryptoPP.QueueEntry* _Dest)
     {
-      auib(_First, _Last, _Dest, (NativeLayouts.QueueEntryAllocator*) self);
+      UninitializedCopyQueueEntries(_First, _Last, _Dest, (NativeLayouts.QueueEntryAllocator*) self);
     }
 
     internal static ulong GetQueueEntryMaxCount(NativeLayouts.QueueEntryContainer* self) => 768614336404564650;
@@ -915,12 +915,12 @@ internal unsafe partial class Module1
       // the 24-byte stride in GetQueueEntryAt.
       if (768614336404564650UL >= _Count)
       {
-        heapPtr = sz < 4096UL ? (sz != 0UL ? @new(sz) : null) : aklh(sz);
+        heapPtr = sz < 4096UL ? (sz != 0UL ? @new(sz) : null) : AllocateLargeBlock(sz);
       }
       else
       {
         sz = ulong.MaxValue;
-        heapPtr = aklh(sz);
+        heapPtr = AllocateLargeBlock(sz);
       }
       return (CryptoPP.QueueEntry*) heapPtr;
     }
@@ -931,7 +931,7 @@ internal unsafe partial class Module1
       CryptoPP.ByteQueue* _Last,
       CryptoPP.ByteQueue* _Dest)
     {
-      auid(_First, _Last, _Dest, (NativeLayouts.ByteQueueAllocator*) self);
+      RelocateByteQueues(_First, _Last, _Dest, (NativeLayouts.ByteQueueAllocator*) self);
     }
 
     internal static CryptoPP.ByteQueue* MoveByteQueueRangeReturning(
@@ -940,7 +940,7 @@ internal unsafe partial class Module1
       CryptoPP.ByteQueue* _Last,
       CryptoPP.ByteQueue* _Dest)
     {
-      return auhq(_First, _Last, _Dest, (NativeLayouts.ByteQueueAllocator*) self);
+      return UninitializedMoveByteQueues(_First, _Last, _Dest, (NativeLayouts.ByteQueueAllocator*) self);
     }
 
     /// <summary>

@@ -22,14 +22,12 @@ internal unsafe partial class Module1
     internal static void delete(void* ptr, ulong size) => Marshal.FreeHGlobal((System.IntPtr) ptr);
 
     // Blocks of 4096 bytes or more. They come from the same heap, so delete frees them too.
-    internal static void* aklh(ulong size) => @new(size);
-
-    internal static void* AllocateLargeBlock(ulong size) => aklh(size);
+    internal static void* AllocateLargeBlock(ulong size) => @new(size);
 
     // Crypto++ UnalignedAllocate/UnalignedDeallocate (malloc/free); FreeHGlobal ignores null.
-    internal static void* avja(ulong size) => @new(size);
+    internal static void* UnalignedAllocate(ulong size) => @new(size);
 
-    internal static void avjb(void* p) => delete(p, 0);
+    internal static void UnalignedDeallocate(void* p) => delete(p, 0);
 
     /// <summary>
     /// std::list's _Buynode0: one 32-byte node with next at +0 and prev at +8. With no next the node

@@ -16,21 +16,21 @@ internal unsafe partial class Module1
             throw new ArgumentException("AllocatorBase: requested size would cause integer overflow");
     }
 
-    internal static void aylc(ulong n) => CheckAllocatorSize(n, 4);
+    internal static void CheckEncodedMatchAllocatorSize(ulong n) => CheckAllocatorSize(n, 4);
 
-    internal static void aylj(ulong n) => CheckAllocatorSize(n, 8);
+    internal static void CheckCodeAllocatorSize(ulong n) => CheckAllocatorSize(n, 8);
 
-    internal static void aylm(ulong n) => CheckAllocatorSize(n, 16);
+    internal static void CheckHuffmanNodeAllocatorSize(ulong n) => CheckAllocatorSize(n, 16);
 
-    internal static void ayun(ulong n) => CheckAllocatorSize(n, 24);
+    internal static void CheckLookupEntryAllocatorSize(ulong n) => CheckAllocatorSize(n, 24);
 
-    internal static void ayuq(ulong n) => CheckAllocatorSize(n, 12);
+    internal static void CheckCodeInfoAllocatorSize(ulong n) => CheckAllocatorSize(n, 12);
 
     /// <summary>
     /// StandardReallocate for 4-byte EncodedMatches: with preserve, the kept part is copied into
     /// the new block before the old one is wiped and freed.
     /// </summary>
-    internal static CryptoPP.Deflator.EncodedMatch* aymb(CryptoPP.EncodedMatchAllocator* self, CryptoPP.Deflator.EncodedMatch* p, ulong oldSize, ulong newSize, bool preserve)
+    internal static CryptoPP.Deflator.EncodedMatch* StandardReallocateEncodedMatches(CryptoPP.EncodedMatchAllocator* self, CryptoPP.Deflator.EncodedMatch* p, ulong oldSize, ulong newSize, bool preserve)
     {
         if (oldSize == newSize)
             return p;
@@ -48,7 +48,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The same StandardReallocate for 8-byte Codes.
     /// </summary>
-    internal static CryptoPP.HuffmanEncoder.Code* aymd(CryptoPP.HuffmanCodeAllocator* self, CryptoPP.HuffmanEncoder.Code* p, ulong oldSize, ulong newSize, bool preserve)
+    internal static CryptoPP.HuffmanEncoder.Code* StandardReallocateCodes(CryptoPP.HuffmanCodeAllocator* self, CryptoPP.HuffmanEncoder.Code* p, ulong oldSize, ulong newSize, bool preserve)
     {
         if (oldSize == newSize)
             return p;
@@ -64,13 +64,13 @@ internal unsafe partial class Module1
     }
 
     // SecureWipeBuffer: volatile stores, so the zeroing of a block about to be freed is kept.
-    internal static void bduq(uint* buf, ulong n)
+    internal static void SecureWipeBuffer(uint* buf, ulong n)
     {
         for (ulong i = 0; i < n; i++)
             Volatile.Write(ref buf[i], 0u);
     }
 
-    internal static void bdur(ulong* buf, ulong n)
+    internal static void SecureWipeBuffer(ulong* buf, ulong n)
     {
         for (ulong i = 0; i < n; i++)
             Volatile.Write(ref buf[i], 0ul);
@@ -81,7 +81,7 @@ internal unsafe partial class Module1
     /// (0 seconds, 1 milliseconds, 2 microseconds, 3 nanoseconds), started flag @12, start
     /// Stopwatch timestamp @16.
     /// </summary>
-    internal static double atnz(CryptoPP.TimerBase* self)
+    internal static double ElapsedTimeAsDouble(CryptoPP.TimerBase* self)
     {
         byte* timer = (byte*)self;
         long now = Stopwatch.GetTimestamp();
@@ -96,17 +96,17 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Destructor of the code block holder. Stand-in layout: {ulong* words @0, ulong count @8}, a
-    /// block from avja that is wiped before it is freed.
+    /// block from UnalignedAllocate that is wiped before it is freed.
     /// </summary>
-    internal static void ayrp(CryptoPP.CodeBuffer* self)
+    internal static void DestructCodeBuffer(CryptoPP.CodeBuffer* self)
     {
         ulong* words = *(ulong**)self;
-        bdur(words, *((ulong*)self + 1));
-        avjb(words);
+        SecureWipeBuffer(words, *((ulong*)self + 1));
+        UnalignedDeallocate(words);
         *(ulong**)self = null;
         *((ulong*)self + 1) = 0;
     }
 
     // The checksum state is one inline 32-bit word: wiping it is all its destructor does.
-    internal static void ayzl(CryptoPP.ChecksumState* self) => bduq((uint*)self, 1);
+    internal static void DestructChecksumState(CryptoPP.ChecksumState* self) => SecureWipeBuffer((uint*)self, 1);
 }

@@ -20,12 +20,12 @@ internal unsafe partial class Module1
     /// <summary>
     /// Assignment: dest takes its own copy of src's text.
     /// </summary>
-    internal static cv.String* ConcatCvString(cv.String* dest, cv.String* src)
+    internal static cv.String* AssignCvString(cv.String* dest, cv.String* src)
     {
         if (dest != src)
         {
             DisposeCvString(dest);
-            CombineCvString(dest, src);
+            CopyConstructCvString(dest, src);
         }
         return dest;
     }
@@ -33,7 +33,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copy constructor: builds a copy of src in the raw 16 bytes at _New.
     /// </summary>
-    internal static cv.String* CombineCvString(cv.String* _New, cv.String* src)
+    internal static cv.String* CopyConstructCvString(cv.String* _New, cv.String* src)
     {
         sbyte* source = *(sbyte**)src;
         ulong length = *((ulong*)src + 1);

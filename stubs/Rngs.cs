@@ -3,10 +3,10 @@
 internal unsafe partial class Module1
 {
     /// <summary>The current stream, 0-255.</summary>
-    internal static int ahzh;
+    internal static int currentStream;
 
     /// <summary>0 until PlantSeeds has run.</summary>
-    internal static int ahzf;
+    internal static int streamsInitialized;
 
     private static readonly long[] streamSeeds = new long[256];
 
@@ -26,6 +26,6 @@ internal unsafe partial class Module1
             streamSeeds[stream] = seed;
             seed = seed * Jump % Modulus;
         }
-        ahzf = 1;
+        streamsInitialized = 1;
     }
 }

@@ -27,13 +27,13 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// The Allocate* rule for element types that have no helper of their own: an over-limit count
-    /// asks for ulong.MaxValue (which throws), 4096 bytes or more go to aklh, less to @new, and
+    /// asks for ulong.MaxValue (which throws), 4096 bytes or more go to AllocateLargeBlock, less to @new, and
     /// nothing gives null.
     /// </summary>
     private static void* AllocateElements(ulong count, ulong size)
     {
         ulong bytes = count > ulong.MaxValue / size ? ulong.MaxValue : count * size;
-        return bytes >= 4096 ? aklh(bytes) : bytes == 0 ? null : @new(bytes);
+        return bytes >= 4096 ? AllocateLargeBlock(bytes) : bytes == 0 ? null : @new(bytes);
     }
 
     /// <summary>
@@ -131,50 +131,50 @@ internal unsafe partial class Module1
     }
 
     // push_back
-    internal static void bake(NativeLayouts.CameraVectorBase* vector, Camera** value) =>
+    internal static void PushBackCamera(NativeLayouts.CameraVectorBase* vector, Camera** value) =>
         PushBack(vector, value, 8, CameraMaxSize(vector), n => AllocateCameraArray((NativeLayouts.CameraAllocator*) vector, n), (f, l, d) => MoveCameraRange(vector, (Camera**) f, (Camera**) l, (Camera**) d));
 
-    internal static void banb(NativeLayouts.ScheduleVector* vector, CameraSettings.ScheduleItem* value) =>
+    internal static void PushBackScheduleItem(NativeLayouts.ScheduleVector* vector, CameraSettings.ScheduleItem* value) =>
         PushBack(vector, value, 16, ScheduleMaxSize(vector), n => AllocateScheduleArray((NativeLayouts.ScheduleAllocator*) vector, n), (f, l, d) => MoveScheduleRange(vector, (CameraSettings.ScheduleItem*) f, (CameraSettings.ScheduleItem*) l, (CameraSettings.ScheduleItem*) d));
 
-    internal static void banh(NativeLayouts.MotionZoneVector* vector, CameraSettings.MotionDetectionZoneGrid* value) =>
+    internal static void PushBackMotionZone(NativeLayouts.MotionZoneVector* vector, CameraSettings.MotionDetectionZoneGrid* value) =>
         PushBack(vector, value, 32, MotionZoneMaxSize(vector), n => AllocateMotionZoneArray((NativeLayouts.MotionZoneAllocator*) vector, n), (f, l, d) => MoveMotionZoneRange(vector, (CameraSettings.MotionDetectionZoneGrid*) f, (CameraSettings.MotionDetectionZoneGrid*) l, (CameraSettings.MotionDetectionZoneGrid*) d));
 
-    internal static void banp(NativeLayouts.IntVector* vector, int* value) =>
+    internal static void PushBackInt(NativeLayouts.IntVector* vector, int* value) =>
         PushBack(vector, value, 4, IntMaxSize(vector), n => AllocateIntArray((NativeLayouts.IntAllocator*) vector, n), (f, l, d) => MoveIntRange(vector, (int*) f, (int*) l, (int*) d));
 
-    internal static void EmplaceIntValue(NativeLayouts.IntVector* self, int* _Val) => banp(self, _Val);
+    internal static void EmplaceIntValue(NativeLayouts.IntVector* self, int* _Val) => PushBackInt(self, _Val);
 
-    internal static void baur(NativeLayouts.ChunkRangeVector* vector, ChunkRange* value) =>
+    internal static void PushBackChunkRange(NativeLayouts.ChunkRangeVector* vector, ChunkRange* value) =>
         PushBack(vector, value, 8, ChunkRangeMaxSize(vector), n => AllocateChunkRangeArray((NativeLayouts.ChunkRangeAllocatorBase*) vector, n), (f, l, d) => MoveChunkRange(vector, (ChunkRange*) f, (ChunkRange*) l, (ChunkRange*) d));
 
-    internal static void azap(NativeLayouts.ProxySocketVector* self, ProxySocket** _Val) =>
+    internal static void PushBackProxySocket(NativeLayouts.ProxySocketVector* self, ProxySocket** _Val) =>
         PushBack(self, _Val, 8, 2305843009213693951, n => AllocateElements(n, 8), (f, l, d) => MoveBytes(f, l, d));
 
-    internal static void bctg(NativeLayouts.SourceAllocator* a, Source* _Val) =>
+    internal static void PushBackSource(NativeLayouts.SourceAllocator* a, Source* _Val) =>
         PushBack(a, _Val, 112, MaxSourceCount(a), n => AllocateSources((NativeLayouts.SourceAllocatorBase*) a, n), (f, l, d) => MoveSources(a, (Source*) f, (Source*) l, (Source*) d));
 
-    internal static void bctl(NativeLayouts.ProxyAllocator* a, Proxy* _Val) =>
+    internal static void PushBackProxy(NativeLayouts.ProxyAllocator* a, Proxy* _Val) =>
         PushBack(a, _Val, (ulong) sizeof(Proxy), ulong.MaxValue / (ulong) sizeof(Proxy), n => AllocateElements(n, (ulong) sizeof(Proxy)), (f, l, d) => MoveProxies(a, (Proxy*) f, (Proxy*) l, (Proxy*) d));
 
-    internal static void bddj(NativeLayouts.LanSourceAllocator* a, LANSource* _Val) =>
+    internal static void PushBackLanSource(NativeLayouts.LanSourceAllocator* a, LANSource* _Val) =>
         PushBack(a, _Val, 136, LanSourceCapacityLimit(a), n => AllocateLanSources((NativeLayouts.LanSourceAllocatorBase*) a, n), (f, l, d) => MoveLanSources(a, (LANSource*) f, (LANSource*) l, (LANSource*) d),
             (d, s) => ConstructLanSourceAt((NativeLayouts.LanSourceAllocatorBase*) a, (LANSource*) d, (LANSource*) s));
 
-    internal static void bddp(NativeLayouts.dom* a, Host* _Val) =>
+    internal static void PushBackHost(NativeLayouts.dom* a, Host* _Val) =>
         PushBack(a, _Val, 96, MaxHostCount(a), n => AllocateHosts((NativeLayouts.HostAllocator*) a, n), (f, l, d) => MoveHosts(a, (Host*) f, (Host*) l, (Host*) d),
             (d, s) => ConstructHostAt((NativeLayouts.HostAllocator*) a, (Host*) d, (Host*) s));
 
-    internal static void bcne(NativeLayouts.ObjectResultAllocatorBase* a, ObjectResult* _Val) =>
+    internal static void PushBackObjectResult(NativeLayouts.ObjectResultAllocatorBase* a, ObjectResult* _Val) =>
         PushBack(a, _Val, 56, MaxObjectResultCount(a), n => AllocateObjectResults((NativeLayouts.ObjectResultAllocator*) a, n), (f, l, d) => MoveObjectResults(a, (ObjectResult*) f, (ObjectResult*) l, (ObjectResult*) d),
             (d, s) => ConstructObjectResultAt((NativeLayouts.ObjectResultAllocator*) a, (ObjectResult*) d, (ObjectResult*) s));
 
-    internal static void atrj(NativeLayouts.ByteQueueContainer* self, CryptoPP.ByteQueue* _Val) =>
+    internal static void PushBackByteQueue(NativeLayouts.ByteQueueContainer* self, CryptoPP.ByteQueue* _Val) =>
         PushBack(self, _Val, 80, GetByteQueueMaxCount(self), n => AllocateElements(n, 80), (f, l, d) => MoveByteQueueRange(self, (CryptoPP.ByteQueue*) f, (CryptoPP.ByteQueue*) l, (CryptoPP.ByteQueue*) d),
             (d, s) => AssignByteQueueAt((NativeLayouts.ByteQueueAllocator*) self, (CryptoPP.ByteQueue*) d, (CryptoPP.ByteQueue*) s));
 
     // GuEntry has no move helper: copies are built in the new block and the originals destroyed.
-    internal static void atro(NativeLayouts.GuContainer* self, NativeLayouts.GuEntry* _Val) =>
+    internal static void PushBackGuEntry(NativeLayouts.GuContainer* self, NativeLayouts.GuEntry* _Val) =>
         PushBack(self, _Val, 32, 576460752303423487, n => AllocateElements(n, 32),
             (f, l, d) =>
             {
@@ -184,44 +184,44 @@ internal unsafe partial class Module1
             },
             (d, s) => AssignGuAt((NativeLayouts.GuAllocator*) self, (NativeLayouts.GuEntry*) d, (NativeLayouts.GuEntry*) s));
 
-    internal static void atrv(NativeLayouts.MessageQueueContainer* self, CryptoPP.MessageQueue* _Val) =>
+    internal static void PushBackMessageQueue(NativeLayouts.MessageQueueContainer* self, CryptoPP.MessageQueue* _Val) =>
         PushBack(self, _Val, 192, GetMessageQueueMaxCount(self), n => AllocateMessageQueueBuffer((NativeLayouts.MessageQueueAllocator*) self, n), (f, l, d) => MoveMessageQueueRange(self, (CryptoPP.MessageQueue*) f, (CryptoPP.MessageQueue*) l, (CryptoPP.MessageQueue*) d),
             (d, s) => AssignMessageQueueAt((NativeLayouts.MessageQueueAllocator*) self, (CryptoPP.MessageQueue*) d, (CryptoPP.MessageQueue*) s));
 
     // assign(first, last)
-    internal static void bckm(NativeLayouts.IntVector* a, int* _First, int* _Last, NativeLayouts.forward_iterator_tag tag) =>
+    internal static void AssignIntVectorRange(NativeLayouts.IntVector* a, int* _First, int* _Last, NativeLayouts.forward_iterator_tag tag) =>
         AssignRange(a, _First, _Last, 4, IntMaxSize(a), n => AllocateIntArray((NativeLayouts.IntAllocator*) a, n), (f, l, d) => MoveIntRangeDirect(a, (int*) f, (int*) l, (int*) d));
 
-    internal static void bcvv(NativeLayouts.SourceAllocator* a, Source* _First, Source* _Last, NativeLayouts.forward_iterator_tag tag) =>
+    internal static void AssignSourceVectorRange(NativeLayouts.SourceAllocator* a, Source* _First, Source* _Last, NativeLayouts.forward_iterator_tag tag) =>
         AssignRange(a, _First, _Last, 112, MaxSourceCount(a), n => AllocateSources((NativeLayouts.SourceAllocatorBase*) a, n), (f, l, d) => CopySourcesTo(a, (Source*) f, (Source*) l, (Source*) d));
 
-    internal static void bdgs(NativeLayouts.dom* a, Host* _First, Host* _Last, NativeLayouts.forward_iterator_tag tag) =>
+    internal static void AssignHostVectorRange(NativeLayouts.dom* a, Host* _First, Host* _Last, NativeLayouts.forward_iterator_tag tag) =>
         AssignRange(a, _First, _Last, 96, MaxHostCount(a), n => AllocateHosts((NativeLayouts.HostAllocator*) a, n), (f, l, d) => CopyHostsTo(a, (Host*) f, (Host*) l, (Host*) d));
 
-    internal static void bdgw(NativeLayouts.clk* a, EventRecorderData* _First, EventRecorderData* _Last, NativeLayouts.forward_iterator_tag tag) =>
+    internal static void AssignEventVectorRange(NativeLayouts.clk* a, EventRecorderData* _First, EventRecorderData* _Last, NativeLayouts.forward_iterator_tag tag) =>
         AssignRange(a, _First, _Last, (ulong) sizeof(EventRecorderData), ulong.MaxValue / (ulong) sizeof(EventRecorderData), n => AllocateElements(n, (ulong) sizeof(EventRecorderData)), (f, l, d) => MoveEventRecords(a, (EventRecorderData*) f, (EventRecorderData*) l, (EventRecorderData*) d));
 
-    internal static void bdha(NativeLayouts.AudioBufferAllocator* a, AudioByteBuffer* _First, AudioByteBuffer* _Last, NativeLayouts.forward_iterator_tag tag) =>
+    internal static void AssignAudioVectorRange(NativeLayouts.AudioBufferAllocator* a, AudioByteBuffer* _First, AudioByteBuffer* _Last, NativeLayouts.forward_iterator_tag tag) =>
         AssignRange(a, _First, _Last, (ulong) sizeof(AudioByteBuffer), ulong.MaxValue / (ulong) sizeof(AudioByteBuffer), n => AllocateElements(n, (ulong) sizeof(AudioByteBuffer)), (f, l, d) => MoveAudioBuffers(a, (AudioByteBuffer*) f, (AudioByteBuffer*) l, (AudioByteBuffer*) d));
 
     // _Tidy. Pointer vectors free only their arrays; the objects pointed at are untouched.
-    internal static void bako(NativeLayouts.CameraVectorBase* vector) => Tidy(vector);
+    internal static void TidyCameraVector(NativeLayouts.CameraVectorBase* vector) => Tidy(vector);
 
-    internal static void bava(NativeLayouts.SocketAllocator* vector) => Tidy(vector);
+    internal static void TidySocketVector(NativeLayouts.SocketAllocator* vector) => Tidy(vector);
 
-    internal static void bavc(NativeLayouts.ChunkRangeVector* vector) => Tidy(vector);
+    internal static void TidyChunkRangeVector(NativeLayouts.ChunkRangeVector* vector) => Tidy(vector);
 
-    internal static void bayy(NativeLayouts.ClientVector* vector) => Tidy(vector);
+    internal static void TidyClientVector(NativeLayouts.ClientVector* vector) => Tidy(vector);
 
-    internal static void azaz(NativeLayouts.ProxySocketVector* self) => Tidy(self);
+    internal static void TidyProxySocketVector(NativeLayouts.ProxySocketVector* self) => Tidy(self);
 
-    internal static void bctw(NativeLayouts.SourceAllocator* a) => Tidy(a);
+    internal static void TidySourceVector(NativeLayouts.SourceAllocator* a) => Tidy(a);
 
     internal static void TidyFloatVector(NativeLayouts.FloatVector* self) => Tidy(self);
 
     // The MessageQueue stand-in is a byte copy (its owned memory is not visible), so there is no
     // destructor to run per element.
-    internal static void attz(NativeLayouts.MessageQueueContainer* self) => Tidy(self);
+    internal static void TidyMessageQueueVector(NativeLayouts.MessageQueueContainer* self) => Tidy(self);
 
     // The "dav" container's kind is not visible; it is taken to be a plain {first, last, end}
     // vector of elements that own nothing.
@@ -233,7 +233,7 @@ internal unsafe partial class Module1
         Tidy(self);
     }
 
-    internal static void azoj(NativeLayouts.GuContainer* a)
+    internal static void TidyGuEntryVector(NativeLayouts.GuContainer* a)
     {
         ConstructGuRange(a, *(NativeLayouts.GuEntry**) a, *((NativeLayouts.GuEntry**) a + 1));
         Tidy(a);
@@ -257,77 +257,77 @@ internal unsafe partial class Module1
     }
 
     // Uninitialized moves and copies of plain elements: a byte copy, returning the dest end.
-    internal static Camera** balp(Camera** first, Camera** last, Camera** dest, NativeLayouts.CameraAllocator* al) => (Camera**) MoveBytes(first, last, dest);
+    internal static Camera** UninitializedMoveCameras(Camera** first, Camera** last, Camera** dest, NativeLayouts.CameraAllocator* al) => (Camera**) MoveBytes(first, last, dest);
 
-    internal static CameraSettings.ScheduleItem* baqg(CameraSettings.ScheduleItem* first, CameraSettings.ScheduleItem* last, CameraSettings.ScheduleItem* dest, NativeLayouts.ScheduleAllocator* al) => (CameraSettings.ScheduleItem*) MoveBytes(first, last, dest);
+    internal static CameraSettings.ScheduleItem* UninitializedMoveScheduleItems(CameraSettings.ScheduleItem* first, CameraSettings.ScheduleItem* last, CameraSettings.ScheduleItem* dest, NativeLayouts.ScheduleAllocator* al) => (CameraSettings.ScheduleItem*) MoveBytes(first, last, dest);
 
-    internal static CameraSettings.MotionDetectionZoneGrid* baqi(CameraSettings.MotionDetectionZoneGrid* first, CameraSettings.MotionDetectionZoneGrid* last, CameraSettings.MotionDetectionZoneGrid* dest, NativeLayouts.MotionZoneAllocator* al) => (CameraSettings.MotionDetectionZoneGrid*) MoveBytes(first, last, dest);
+    internal static CameraSettings.MotionDetectionZoneGrid* UninitializedMoveMotionZones(CameraSettings.MotionDetectionZoneGrid* first, CameraSettings.MotionDetectionZoneGrid* last, CameraSettings.MotionDetectionZoneGrid* dest, NativeLayouts.MotionZoneAllocator* al) => (CameraSettings.MotionDetectionZoneGrid*) MoveBytes(first, last, dest);
 
-    internal static int* baqk(int* first, int* last, int* dest, NativeLayouts.IntAllocator* al) => (int*) MoveBytes(first, last, dest);
+    internal static int* UninitializedMoveInts(int* first, int* last, int* dest, NativeLayouts.IntAllocator* al) => (int*) MoveBytes(first, last, dest);
 
-    internal static int* bark(int* first, int* last, int* dest, NativeLayouts.IntAllocator* al) => baqk(first, last, dest, al);
+    internal static int* UninitializedCopyInts(int* first, int* last, int* dest, NativeLayouts.IntAllocator* al) => UninitializedMoveInts(first, last, dest, al);
 
-    internal static ChunkRange* baxh(ChunkRange* first, ChunkRange* last, ChunkRange* dest, NativeLayouts.ChunkRangeAllocatorBase* al, NativeLayouts._General_ptr_iterator_tag tag, NativeLayouts._Unused_parameter unused) => (ChunkRange*) MoveBytes(first, last, dest);
+    internal static ChunkRange* UninitializedMoveChunkRanges(ChunkRange* first, ChunkRange* last, ChunkRange* dest, NativeLayouts.ChunkRangeAllocatorBase* al, NativeLayouts._General_ptr_iterator_tag tag, NativeLayouts._Unused_parameter unused) => (ChunkRange*) MoveBytes(first, last, dest);
 
-    internal static ClientConnection** bciw(ClientConnection** first, ClientConnection** last, ClientConnection** dest, NativeLayouts.ClientAllocatorBase* al) => (ClientConnection**) MoveBytes(first, last, dest);
+    internal static ClientConnection** UninitializedMoveClients(ClientConnection** first, ClientConnection** last, ClientConnection** dest, NativeLayouts.ClientAllocatorBase* al) => (ClientConnection**) MoveBytes(first, last, dest);
 
-    internal static USocket** bciu(USocket** first, USocket** last, USocket** dest, NativeLayouts.SocketAllocator2* al) => (USocket**) MoveBytes(first, last, dest);
+    internal static USocket** UninitializedMoveSockets(USocket** first, USocket** last, USocket** dest, NativeLayouts.SocketAllocator2* al) => (USocket**) MoveBytes(first, last, dest);
 
-    internal static ObjectResult* bcoh(ObjectResult* first, ObjectResult* last, ObjectResult* dest, NativeLayouts.ObjectResultAllocator* al) => (ObjectResult*) MoveBytes(first, last, dest);
+    internal static ObjectResult* UninitializedMoveObjectResults(ObjectResult* first, ObjectResult* last, ObjectResult* dest, NativeLayouts.ObjectResultAllocator* al) => (ObjectResult*) MoveBytes(first, last, dest);
 
-    internal static Source* bcwd(Source* first, Source* last, Source* dest, NativeLayouts.SourceAllocatorBase* al) => (Source*) MoveBytes(first, last, dest);
+    internal static Source* UninitializedMoveSources(Source* first, Source* last, Source* dest, NativeLayouts.SourceAllocatorBase* al) => (Source*) MoveBytes(first, last, dest);
 
-    internal static Source* bcvz(Source* first, Source* last, Source* dest, NativeLayouts.SourceAllocatorBase* al) => bcwd(first, last, dest, al);
+    internal static Source* UninitializedCopySources(Source* first, Source* last, Source* dest, NativeLayouts.SourceAllocatorBase* al) => UninitializedMoveSources(first, last, dest, al);
 
-    internal static Proxy* bces(Proxy* first, Proxy* last, Proxy* dest, NativeLayouts.ProxyAllocatorBase* al) => (Proxy*) MoveBytes(first, last, dest);
+    internal static Proxy* UninitializedMoveProxies(Proxy* first, Proxy* last, Proxy* dest, NativeLayouts.ProxyAllocatorBase* al) => (Proxy*) MoveBytes(first, last, dest);
 
-    internal static Proxy* bcwc(Proxy* first, Proxy* last, Proxy* dest, NativeLayouts.ProxyAllocatorBase* al) => bces(first, last, dest, al);
+    internal static Proxy* UninitializedCopyProxies(Proxy* first, Proxy* last, Proxy* dest, NativeLayouts.ProxyAllocatorBase* al) => UninitializedMoveProxies(first, last, dest, al);
 
-    internal static EventRecorderData* azuu(EventRecorderData* first, EventRecorderData* last, EventRecorderData* dest, NativeLayouts.cls* al) => (EventRecorderData*) MoveBytes(first, last, dest);
+    internal static EventRecorderData* UninitializedCopyEventRecords(EventRecorderData* first, EventRecorderData* last, EventRecorderData* dest, NativeLayouts.cls* al) => (EventRecorderData*) MoveBytes(first, last, dest);
 
-    internal static AudioByteBuffer* almp(AudioByteBuffer* first, AudioByteBuffer* last, AudioByteBuffer* dest, NativeLayouts.aez* al) => (AudioByteBuffer*) MoveBytes(first, last, dest);
+    internal static AudioByteBuffer* UninitializedCopyAudioBuffers(AudioByteBuffer* first, AudioByteBuffer* last, AudioByteBuffer* dest, NativeLayouts.aez* al) => (AudioByteBuffer*) MoveBytes(first, last, dest);
 
     // QueueEntry owns memory the code does not show and has no copy helper: a byte copy stands in.
-    internal static CryptoPP.QueueEntry* auib(CryptoPP.QueueEntry* first, CryptoPP.QueueEntry* last, CryptoPP.QueueEntry* dest, NativeLayouts.QueueEntryAllocator* al) => (CryptoPP.QueueEntry*) MoveBytes(first, last, dest);
+    internal static CryptoPP.QueueEntry* UninitializedCopyQueueEntries(CryptoPP.QueueEntry* first, CryptoPP.QueueEntry* last, CryptoPP.QueueEntry* dest, NativeLayouts.QueueEntryAllocator* al) => (CryptoPP.QueueEntry*) MoveBytes(first, last, dest);
 
-    internal static CryptoPP.HuffmanDecoder.LookupEntry* ayvk(CryptoPP.HuffmanDecoder.LookupEntry* first, CryptoPP.HuffmanDecoder.LookupEntry* last, CryptoPP.HuffmanDecoder.LookupEntry* dest, CryptoPP.LookupEntryAllocator* al) => (CryptoPP.HuffmanDecoder.LookupEntry*) MoveBytes(first, last, dest);
+    internal static CryptoPP.HuffmanDecoder.LookupEntry* UninitializedCopyLookupEntries(CryptoPP.HuffmanDecoder.LookupEntry* first, CryptoPP.HuffmanDecoder.LookupEntry* last, CryptoPP.HuffmanDecoder.LookupEntry* dest, CryptoPP.LookupEntryAllocator* al) => (CryptoPP.HuffmanDecoder.LookupEntry*) MoveBytes(first, last, dest);
 
-    internal static CryptoPP.HuffmanDecoder.CodeInfo* ayvm(CryptoPP.HuffmanDecoder.CodeInfo* first, CryptoPP.HuffmanDecoder.CodeInfo* last, CryptoPP.HuffmanDecoder.CodeInfo* dest, CryptoPP.CodeInfoAllocator* al) => (CryptoPP.HuffmanDecoder.CodeInfo*) MoveBytes(first, last, dest);
+    internal static CryptoPP.HuffmanDecoder.CodeInfo* UninitializedCopyCodeInfos(CryptoPP.HuffmanDecoder.CodeInfo* first, CryptoPP.HuffmanDecoder.CodeInfo* last, CryptoPP.HuffmanDecoder.CodeInfo* dest, CryptoPP.CodeInfoAllocator* al) => (CryptoPP.HuffmanDecoder.CodeInfo*) MoveBytes(first, last, dest);
 
     // Element by element where the type has its own constructor helper.
-    internal static Host* bdhh(Host* first, Host* last, Host* dest, NativeLayouts.HostAllocator* al)
+    internal static Host* UninitializedMoveHosts(Host* first, Host* last, Host* dest, NativeLayouts.HostAllocator* al)
     {
         for (; first != last; first++, dest++)
-            bbqv(dest, first);
+            CopyConstructHost(dest, first);
         return dest;
     }
 
-    internal static Host* bdhe(Host* first, Host* last, Host* dest, NativeLayouts.HostAllocator* al) => bdhh(first, last, dest, al);
+    internal static Host* UninitializedCopyHosts(Host* first, Host* last, Host* dest, NativeLayouts.HostAllocator* al) => UninitializedMoveHosts(first, last, dest, al);
 
-    internal static LANSource* bdhg(LANSource* first, LANSource* last, LANSource* dest, NativeLayouts.LanSourceAllocatorBase* al)
+    internal static LANSource* RelocateLanSources(LANSource* first, LANSource* last, LANSource* dest, NativeLayouts.LanSourceAllocatorBase* al)
     {
         for (; first != last; first++, dest++)
-            aldl(dest, first);
+            CopyConstructLanSource(dest, first);
         return dest;
     }
 
-    internal static LANSource* bdhb(LANSource* first, LANSource* last, LANSource* dest, NativeLayouts.LanSourceAllocatorBase* al) => bdhg(first, last, dest, al);
+    internal static LANSource* UninitializedMoveLanSources(LANSource* first, LANSource* last, LANSource* dest, NativeLayouts.LanSourceAllocatorBase* al) => RelocateLanSources(first, last, dest, al);
 
-    internal static CryptoPP.MessageQueue* audf(CryptoPP.MessageQueue* first, CryptoPP.MessageQueue* last, CryptoPP.MessageQueue* dest, NativeLayouts.MessageQueueAllocator* al)
+    internal static CryptoPP.MessageQueue* RelocateMessageQueues(CryptoPP.MessageQueue* first, CryptoPP.MessageQueue* last, CryptoPP.MessageQueue* dest, NativeLayouts.MessageQueueAllocator* al)
     {
         for (; first != last; first++, dest++)
-            bjxp(dest, first);
+            CopyConstructMessageQueue(dest, first);
         return dest;
     }
 
-    internal static CryptoPP.ByteQueue* auid(CryptoPP.ByteQueue* first, CryptoPP.ByteQueue* last, CryptoPP.ByteQueue* dest, NativeLayouts.ByteQueueAllocator* al)
+    internal static CryptoPP.ByteQueue* RelocateByteQueues(CryptoPP.ByteQueue* first, CryptoPP.ByteQueue* last, CryptoPP.ByteQueue* dest, NativeLayouts.ByteQueueAllocator* al)
     {
         for (; first != last; first++, dest++)
-            awcf(dest, first);
+            CopyConstructByteQueue(dest, first);
         return dest;
     }
 
-    internal static CryptoPP.ByteQueue* auhq(CryptoPP.ByteQueue* first, CryptoPP.ByteQueue* last, CryptoPP.ByteQueue* dest, NativeLayouts.ByteQueueAllocator* al) => auid(first, last, dest, al);
+    internal static CryptoPP.ByteQueue* UninitializedMoveByteQueues(CryptoPP.ByteQueue* first, CryptoPP.ByteQueue* last, CryptoPP.ByteQueue* dest, NativeLayouts.ByteQueueAllocator* al) => RelocateByteQueues(first, last, dest, al);
 
     /// <summary>Copies each CameraParams into raw storage; if one copy throws, those built are destroyed.</summary>
     internal static cv.detail.CameraParams* UninitializedCopyCameraParams(cv.detail.CameraParams* _First, cv.detail.CameraParams* _Last, cv.detail.CameraParams* _Dest, NativeLayouts.CameraParamsAllocator* al)
@@ -354,9 +354,9 @@ internal unsafe partial class Module1
         return (byte*) dest + count;
     }
 
-    internal static CryptoPP.HuffmanDecoder.LookupEntry* aytm(CryptoPP.HuffmanDecoder.LookupEntry* _Dest, ulong _Count, CryptoPP.LookupEntryAllocator* al) => (CryptoPP.HuffmanDecoder.LookupEntry*) ZeroBytes(_Dest, _Count * 24);
+    internal static CryptoPP.HuffmanDecoder.LookupEntry* ValueConstructLookupEntries(CryptoPP.HuffmanDecoder.LookupEntry* _Dest, ulong _Count, CryptoPP.LookupEntryAllocator* al) => (CryptoPP.HuffmanDecoder.LookupEntry*) ZeroBytes(_Dest, _Count * 24);
 
-    internal static CryptoPP.HuffmanDecoder.CodeInfo* ayto(CryptoPP.HuffmanDecoder.CodeInfo* _Dest, ulong _Count, CryptoPP.CodeInfoAllocator* al) => (CryptoPP.HuffmanDecoder.CodeInfo*) ZeroBytes(_Dest, _Count * 12);
+    internal static CryptoPP.HuffmanDecoder.CodeInfo* ValueConstructCodeInfos(CryptoPP.HuffmanDecoder.CodeInfo* _Dest, ulong _Count, CryptoPP.CodeInfoAllocator* al) => (CryptoPP.HuffmanDecoder.CodeInfo*) ZeroBytes(_Dest, _Count * 12);
 
     // _Destroy_range (the storage stays).
     internal static void DestroyCameraParamsItems(cv.detail.CameraParams* _First, cv.detail.CameraParams* _Last, NativeLayouts.CameraParamsAllocator* al)
@@ -373,33 +373,33 @@ internal unsafe partial class Module1
 
     // QueueEntry and GuEntry are plain stand-ins copied byte for byte (what they own is not
     // visible), so a copy shares the original's memory and destroying either releases nothing.
-    internal static void aubh(CryptoPP.QueueEntry* _First, CryptoPP.QueueEntry* _Last, NativeLayouts.QueueEntryAllocator* al)
+    internal static void DestroyQueueEntries(CryptoPP.QueueEntry* _First, CryptoPP.QueueEntry* _Last, NativeLayouts.QueueEntryAllocator* al)
     {
     }
 
-    internal static void aubk(NativeLayouts.GuEntry* _First, NativeLayouts.GuEntry* _Last, NativeLayouts.GuAllocator* al)
+    internal static void DestroyGuEntries(NativeLayouts.GuEntry* _First, NativeLayouts.GuEntry* _Last, NativeLayouts.GuAllocator* al)
     {
     }
 
     // Element constructors: copies of the element's bytes (ByteQueue, MessageQueue and GuEntry as
     // plain stand-ins, since what they own is not visible).
-    internal static void awcf(CryptoPP.ByteQueue* _Ptr, CryptoPP.ByteQueue* source) => CopyBytes(_Ptr, source, 80);
+    internal static void CopyConstructByteQueue(CryptoPP.ByteQueue* _Ptr, CryptoPP.ByteQueue* source) => CopyBytes(_Ptr, source, 80);
 
-    internal static void bjxp(CryptoPP.MessageQueue* _Ptr, CryptoPP.MessageQueue* source) => CopyBytes(_Ptr, source, 192);
+    internal static void CopyConstructMessageQueue(CryptoPP.MessageQueue* _Ptr, CryptoPP.MessageQueue* source) => CopyBytes(_Ptr, source, 192);
 
-    internal static void bjmu(NativeLayouts.GuEntry* _Ptr, NativeLayouts.GuEntry* source) => CopyBytes(_Ptr, source, 32);
+    internal static void CopyConstructGuEntry(NativeLayouts.GuEntry* _Ptr, NativeLayouts.GuEntry* source) => CopyBytes(_Ptr, source, 32);
 
-    internal static void bbqv(Host* _Ptr, Host* a) => CopyBytes(_Ptr, a, 96);
+    internal static void CopyConstructHost(Host* _Ptr, Host* a) => CopyBytes(_Ptr, a, 96);
 
-    internal static void aldl(LANSource* _Ptr, LANSource* a) => CopyBytes(_Ptr, a, 136);
+    internal static void CopyConstructLanSource(LANSource* _Ptr, LANSource* a) => CopyBytes(_Ptr, a, 136);
 
-    internal static void bcnc(ObjectResult* _Ptr, ObjectResult* a) => CopyBytes(_Ptr, a, 56);
+    internal static void CopyConstructObjectResult(ObjectResult* _Ptr, ObjectResult* a) => CopyBytes(_Ptr, a, 56);
 
-    internal static void bkgo(ObjectResult* _Ptr, ObjectResult* a) => bcnc(_Ptr, a);
+    internal static void MoveConstructObjectResult(ObjectResult* _Ptr, ObjectResult* a) => CopyConstructObjectResult(_Ptr, a);
 
     // Algorithms
     /// <summary>max_element: the first largest uint, or _Last for an empty range.</summary>
-    internal static uint* aymv(uint* _First, uint* _Last, NativeLayouts.ComparisonTag tag)
+    internal static uint* MaxElementUInt(uint* _First, uint* _Last, NativeLayouts.ComparisonTag tag)
     {
         uint* best = _First;
         for (uint* at = _First; at != _Last; at++)
@@ -409,7 +409,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>upper_bound: the first element of the ascending range greater than *_Val, or _Last.</summary>
-    internal static uint* aync(uint* _First, uint* _Last, uint* _Val, NativeLayouts.ComparisonTag tag)
+    internal static uint* UpperBoundUInt(uint* _First, uint* _Last, uint* _Val, NativeLayouts.ComparisonTag tag)
     {
         for (long count = _Last - _First; count > 0;)
         {
@@ -428,7 +428,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>mismatch: the first unequal pair, written to *self as two byte positions.</summary>
-    internal static NativeLayouts.ByteRangeResult* aymx(NativeLayouts.ByteRangeResult* self, stdext.ExtBox8 _First1, stdext.ExtBox8 _Last1, stdext.ExtBox8 _First2, NativeLayouts.ByteEqualityComparer comparer)
+    internal static NativeLayouts.ByteRangeResult* MismatchBytes(NativeLayouts.ByteRangeResult* self, stdext.ExtBox8 _First1, stdext.ExtBox8 _Last1, stdext.ExtBox8 _First2, NativeLayouts.ByteEqualityComparer comparer)
     {
         byte* left = *(byte**) &_First1;
         byte* right = *(byte**) &_First2;
@@ -441,16 +441,16 @@ internal unsafe partial class Module1
     }
 
     // sort of the 12-byte CodeInfos by code.
-    internal static void ayux(NativeLayouts.NativeBlock8_34 _First, NativeLayouts.NativeBlock8_34 _Last, NativeLayouts.ComparisonTag tag) =>
+    internal static void SortCodeInfos(NativeLayouts.NativeBlock8_34 _First, NativeLayouts.NativeBlock8_34 _Last, NativeLayouts.ComparisonTag tag) =>
         SortElements(*(byte**) &_First, *(byte**) &_Last, 12, (l, r) => CodeInfoLessThan((CryptoPP.HuffmanDecoder.CodeInfo*) l, (CryptoPP.HuffmanDecoder.CodeInfo*) r));
 
     // sort of a vector<int> range, signed.
-    internal static void baqe(NativeLayouts.NativeBlock8_47 first, NativeLayouts.NativeBlock8_47 last, NativeLayouts.ComparisonTag predicate) =>
+    internal static void SortInts(NativeLayouts.NativeBlock8_47 first, NativeLayouts.NativeBlock8_47 last, NativeLayouts.ComparisonTag predicate) =>
         SortElements(*(byte**) &first, *(byte**) &last, 4, (l, r) => IsLessInt(null, (int*) l, (int*) r));
 
     /// <summary>binary_search: the lower bound of *_Val in the ascending range holds an equal value.</summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool bckl(NativeLayouts.NativeBlock8_47 _First, NativeLayouts.NativeBlock8_47 _Last, int* _Val, NativeLayouts.ComparisonTag comparison)
+    internal static bool BinarySearchInt(NativeLayouts.NativeBlock8_47 _First, NativeLayouts.NativeBlock8_47 _Last, int* _Val, NativeLayouts.ComparisonTag comparison)
     {
         int* first = *(int**) &_First;
         int* last = *(int**) &_Last;
@@ -475,7 +475,7 @@ internal unsafe partial class Module1
     // as its parent and the smallest and largest nodes as its left and right.
 
     /// <summary>_Lbound: the first node whose key is not less than *_Keyval, or the head.</summary>
-    internal static long aubo(NativeLayouts.TreeHead* self, uint* _Keyval)
+    internal static long TreeLowerBound(NativeLayouts.TreeHead* self, uint* _Keyval)
     {
         byte* result = *(byte**) self;
         byte* node = *(byte**) (result + 8);
@@ -498,7 +498,7 @@ internal unsafe partial class Module1
     /// insert of the {key, mapped} pair at _Val unless the key is there; *result gets {node,
     /// inserted}. A plain ordered insert: the tree is not rebalanced.
     /// </summary>
-    internal static NativeLayouts.NodeBuilder* aufq(NativeLayouts.TreeHead* self, NativeLayouts.NodeBuilder* result, bool leftish, NativeLayouts.NodeValue* _Val, NativeLayouts._Not_a_node_tag tag)
+    internal static NativeLayouts.NodeBuilder* TreeInsertNode(NativeLayouts.TreeHead* self, NativeLayouts.NodeBuilder* result, bool leftish, NativeLayouts.NodeValue* _Val, NativeLayouts._Not_a_node_tag tag)
     {
         NativeLayouts.ListComparator* less = (NativeLayouts.ListComparator*) self;
         uint* key = (uint*) _Val;
@@ -545,7 +545,7 @@ internal unsafe partial class Module1
     }
 
     // The map iterator's default constructor: a null node.
-    internal static void atxi(NativeLayouts.TreeNodeLink* self) => InitTreeNodeLink(self, null, null);
+    internal static void ClearTreeNodeLink(NativeLayouts.TreeNodeLink* self) => InitTreeNodeLink(self, null, null);
 
     /// <summary>
     /// The deques' front element, on MSVC's layout {proxy @0, map @8, map size @16, offset @24,
@@ -558,7 +558,7 @@ internal unsafe partial class Module1
         return ((byte**) d[1])[d[3] / perBlock & (d[2] - 1)] + d[3] % perBlock * size;
     }
 
-    internal static uint* atut(NativeLayouts.DequeBase* self) => (uint*) DequeFront(self, 4);
+    internal static uint* DequeFrontUInt(NativeLayouts.DequeBase* self) => (uint*) DequeFront(self, 4);
 
-    internal static ulong* atvk(NativeLayouts.UlongDeque* self) => (ulong*) DequeFront(self, 8);
+    internal static ulong* DequeFrontUlong(NativeLayouts.UlongDeque* self) => (ulong*) DequeFront(self, 8);
 }

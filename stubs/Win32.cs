@@ -12,7 +12,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The window that handles the camera-index message (32885); set when that window is created.
     /// </summary>
-    internal static unsafe void* aimz;
+    internal static unsafe void* cameraIndexWindow;
 
     internal static int IsEqualGUID(_GUID* guidOne, _GUID* guidOther) =>
         *(long*)guidOne == *(long*)guidOther && *((long*)guidOne + 1) == *((long*)guidOther + 1) ? 1 : 0;
@@ -61,9 +61,9 @@ internal unsafe partial class Module1
     /// CSHA1 reset. Stand-in layout of the 96 bytes: uint state[5] @0, uint count[2] @20, byte
     /// buffer[64] @28. Everything hashed is wiped and the state goes back to SHA-1's initial value.
     /// </summary>
-    internal static void bcxi(CSHA1* a)
+    internal static void ResetSha1(CSHA1* a)
     {
-        bdur((ulong*)a, 96 / 8);
+        SecureWipeBuffer((ulong*)a, 96 / 8);
         uint* state = (uint*)a;
         state[0] = 0x67452301;
         state[1] = 0xEFCDAB89;

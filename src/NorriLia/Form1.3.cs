@@ -218,7 +218,7 @@ namespace NorriLia
 
         /// <summary>
         /// Stores the LAN-only option as 1 when checked and 0 when cleared, and passes the same
-        /// state to Module1.bdrq.
+        /// state to Module1.SetLanOnlyDisabled.
         /// </summary>
         private void DisableLANOnlyCheckBox_CheckedChanged(object sender, EventArgs e)
         {
@@ -229,12 +229,12 @@ namespace NorriLia
                 if (!this.DisableLANOnlyCheckBox.Checked)
                 {
                     this.m_icam_key.SetValue("LANOnlyDisabled", 0);
-                    Module1.bdrq(false);
+                    Module1.SetLanOnlyDisabled(false);
                 }
                 else
                 {
                     this.m_icam_key.SetValue("LANOnlyDisabled", 1);
-                    Module1.bdrq(true);
+                    Module1.SetLanOnlyDisabled(true);
                 }
             }
         }

@@ -37,7 +37,7 @@ namespace NorriLia
 			m_auto_update_enabled = ReadSetting("autoUpdateEnabled", 1) != 0;
 			AutoUpdateCheckBox.Checked = m_auto_update_enabled;
 			DisableLANOnlyCheckBox.Checked = ReadSetting("LANOnlyDisabled", 0) != 0;
-			Module1.bdrq(DisableLANOnlyCheckBox.Checked);
+			Module1.SetLanOnlyDisabled(DisableLANOnlyCheckBox.Checked);
 			proxyCheckbox.Checked = ReadSetting("publicProxyEnabled", 0) != 0;
 			publicProxyPanel.Visible = proxyCheckbox.Checked;
 			Module1.SetPublicProxyEnabled(proxyCheckbox.Checked);
@@ -76,7 +76,7 @@ namespace NorriLia
 				SaveCamera(cameraListbox.SelectedIndex);
 				notifyIcon1.Visible = false;
 			};
-			Module1.aimz = (void*)Handle;
+			Module1.cameraIndexWindow = (void*)Handle;
 		}
 
 		/// <summary>
