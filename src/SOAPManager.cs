@@ -40,8 +40,7 @@ class SOAPManager
         control = new OnvifLibrary.OnvifControl(false);
         control.Initialise(baseURL, username, password);
 
-        bool init = control.Initialised;
-        return init;
+        return control.Initialised;
     }
 
     /// <summary>

@@ -12,13 +12,13 @@ namespace NorriLia
 {
 	public partial class Form1 : System.Windows.Forms.Form
 	{
-		public void notifyIcon1_DoubleClick(Object A_0, EventArgs A_1)
+		public void notifyIcon1_DoubleClick(Object sender, EventArgs e)
 		{
 			// A double-click on the tray icon runs the same action as menuItem2.
-			menuItem2_Click(A_0, A_1);
+			menuItem2_Click(sender, e);
 		}
 
-		public void menuItem1_Click(Object A_0, EventArgs A_1)
+		public void menuItem1_Click(Object sender, EventArgs e)
 		{
 			// This is the only path shown here that sets m_allow_exit, so it is the only way for a
 			// user's close to get past the hide-on-close in Form1_FormClosing.
@@ -26,9 +26,9 @@ namespace NorriLia
 			Close();
 		}
 
-		public void menuItem3_Click(Object A_0, EventArgs A_1)
+		public void menuItem3_Click(Object sender, EventArgs e)
 		{
-			Start_CamCap_Click(A_0, A_1);
+			Start_CamCap_Click(sender, e);
 		}
 
 		public void LoadCameras()
@@ -151,7 +151,7 @@ namespace NorriLia
 
 		//CAMERA SCHEDULER PANEL METHODS
 
-		public static void ScheduleTimerEventProcessor(Object A_0, EventArgs A_1)
+		public static void ScheduleTimerEventProcessor(Object sender, EventArgs e)
 		{
 			DateTime now = DateTime.Now;
 			// The timer ticks several times a minute and drifts, so a minute's entries are applied

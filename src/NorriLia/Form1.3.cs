@@ -212,8 +212,7 @@ namespace NorriLia
         /// </summary>
         private void NetworkPanelButton_MouseHover(object sender, EventArgs e)
         {
-            System.Drawing.Color color = NetworkPanelButton.BackColor;
-            NetworkPanelTextButton.BackColor = color;
+            NetworkPanelTextButton.BackColor = NetworkPanelButton.BackColor;
         }
 
         /// <summary>
@@ -259,26 +258,25 @@ namespace NorriLia
         /// </summary>
         private void HelpToolbarButton_Click(object sender, EventArgs e)
         {
-            int selected_panel_index = m_selected_panel_index;
-            if (selected_panel_index == 0) 
+            if (m_selected_panel_index == 0)
             {
                 // Process.Start with a URL hands it to the shell, which opens it in the default
                 // browser.
                 Process.Start("http://vendor.example/icampro/help/");
             }
-            else if (selected_panel_index == 1)
+            else if (m_selected_panel_index == 1)
             {
                 Process.Start("http://vendor.example/icampro/help/detection.php");
             }
-            else if (selected_panel_index == 2)
+            else if (m_selected_panel_index == 2)
             {
                 Process.Start("http://vendor.example/icampro/help/detection.php#schedule");
             }
-            else if (selected_panel_index == 3)
+            else if (m_selected_panel_index == 3)
             {
                 Process.Start("http://vendor.example/icampro/help/cloud.php");
             }
-            else if (selected_panel_index == 4)
+            else if (m_selected_panel_index == 4)
             {
                 Process.Start("http://vendor.example/icampro/help/advanced.php");
             }
@@ -301,18 +299,17 @@ namespace NorriLia
         /// </summary>
         private void AutoUpdateCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool flag = true;
             // As with the LAN-only box, changes made before load are not stored.
             if (m_form_loaded)
             {
-                if (m_auto_update_enabled == flag && !AutoUpdateCheckBox.Checked)
+                if (m_auto_update_enabled && !AutoUpdateCheckBox.Checked)
                 {
                     m_icam_key.SetValue("autoUpdateEnabled", 0);
                     m_auto_update_enabled = false;
                 }
                 // This branch cannot run in the same call as the one above, because that one needs
                 // the box cleared and this one needs it checked.
-                if (!m_auto_update_enabled && AutoUpdateCheckBox.Checked == flag)
+                if (!m_auto_update_enabled && AutoUpdateCheckBox.Checked)
                 {
                     m_icam_key.SetValue("autoUpdateEnabled", 1);
                     m_auto_update_enabled = true;
@@ -409,10 +406,10 @@ namespace NorriLia
         /// runs the base disposal if that throws. With false, only the base class runs, since other
         /// managed objects must not be touched from a finalizer.
         /// </summary>
-        [System. Runtime. ExceptionServices. HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -292,7 +292,7 @@ namespace NorriLia
 		/// <summary>
 		/// The tray's Open (and the icon's double-click) shows the window that closing hid.
 		/// </summary>
-		public void menuItem2_Click(Object A_0, EventArgs A_1)
+		public void menuItem2_Click(Object sender, EventArgs e)
 		{
 			Visible = true;
 			ShowInTaskbar = true;

@@ -217,41 +217,38 @@ public class CookieAwareWebClient : WebClient
     [return: MarshalAs(UnmanagedType.U1)]
     public bool Login(string loginPageAddress, NameValueCollection loginData, int camera_index)
     {
-        HttpWebRequest request;
         // A fresh container is used so a failed login leaves the current session cookies in place.
-        CookieContainer Cookies = new CookieContainer();
-        request = (HttpWebRequest)WebRequest.Create(loginPageAddress);
+        CookieContainer cookies = new CookieContainer();
+        HttpWebRequest request = (HttpWebRequest)WebRequest.Create(loginPageAddress);
         request.Method = "POST";
         request.ContentType = "application/x-www-form-urlencoded";
 
-        string actual = "";
+        string postData = "";
         // Only the first value of each key is sent. Keys go in unencoded, values are URL-encoded
         // and pairs are joined by "&". For example, keys a and b with values "x y" and "z" give
         // "a=x+y&b=z".
         for (int i = 0; i < loginData.AllKeys.Length; i++)
         {
-            string str = loginData.GetKey(i);
-            string[] array = loginData.GetValues(str);
-            string text = array[0];
-            actual = actual + str;
-            actual += "=";
-            actual += WebUtility.UrlEncode(text);
+            string key = loginData.GetKey(i);
+            postData += key;
+            postData += "=";
+            postData += WebUtility.UrlEncode(loginData.GetValues(key)[0]);
             if (i < loginData.AllKeys.Length - 1)
             {
-                actual += "&";
+                postData += "&";
             }
         }
 
         // ASCII is enough because UrlEncode leaves only ASCII characters in the values.
-        byte[] array2 = System.Text.Encoding.ASCII.GetBytes(actual);
+        byte[] postBytes = System.Text.Encoding.ASCII.GetBytes(postData);
         // ContentLength must be set before GetRequestStream opens the body.
-        request.ContentLength = array2.LongLength;
+        request.ContentLength = postBytes.LongLength;
 
         Stream stream = request.GetRequestStream();
-        stream.Write(array2, 0, array2.Length);
+        stream.Write(postBytes, 0, postBytes.Length);
         stream.Close();
 
-        request.CookieContainer = Cookies;
+        request.CookieContainer = cookies;
 
         try
         {
@@ -265,17 +262,16 @@ public class CookieAwareWebClient : WebClient
         }
         // The camera's container is replaced too, so every client sharing this camera picks up the
         // new session through checkCookieContainer.
-        m_container = Cookies;
-        this.m_camera.m_cookie_container = Cookies;
+        m_container = cookies;
+        this.m_camera.m_cookie_container = cookies;
         return true;
     }
 
     public void checkCookieContainer()
     {
-        CookieContainer cornt = this.m_camera.m_cookie_container;
-        if (this.m_container != cornt)
+        if (this.m_container != this.m_camera.m_cookie_container)
         {
-            this.m_container = cornt;
+            this.m_container = this.m_camera.m_cookie_container;
         }
     }
 
@@ -337,16 +333,13 @@ public partial class CloudUploadEventWin
         images = new ArrayList();
         uploadTasks = new ArrayList();
 
-        CloudUploadCameraWin owner = m_camera;
         // The image client starts with the camera's current cookie container, so a session already
         // logged in is reused.
-        m_image_webclient = new CookieAwareWebClient(owner.m_cookie_container, owner);
+        m_image_webclient = new CookieAwareWebClient(m_camera.m_cookie_container, m_camera);
 
-        UploadImagestoCloudHandler uploadhandler;
-        uploadhandler = new UploadImagestoCloudHandler(this);
-        m_image_upload_handler = uploadhandler;
+        m_image_upload_handler = new UploadImagestoCloudHandler(this);
 
-        m_image_webclient.UploadDataCompleted += new UploadDataCompletedEventHandler(uploadhandler.UploadImagestoCloudCallback);
+        m_image_webclient.UploadDataCompleted += m_image_upload_handler.UploadImagestoCloudCallback;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -400,19 +393,17 @@ public partial class CloudUploadEventWin
         // A finishing event starts no new timer.
         if (!this.finishing)
         {
-            int totalImageCount = this.totalImageUploadCount;
-
             // The spacing grows with the total image count, using strict thresholds. For example,
             // 120 images give 60 s, 51 to 100 give 15 s, 11 to 50 give 5 s, and 10 or fewer start
             // no timer at all.
-            if (totalImageCount > 100)
+            if (this.totalImageUploadCount > 100)
             {
                 balanced_timeinterval = 60000;
-            } else if (totalImageCount > 50)
+            } else if (this.totalImageUploadCount > 50)
             {
                 balanced_timeinterval = 15000;
             }
-            else if (totalImageCount > 10)
+            else if (this.totalImageUploadCount > 10)
             {
                 balanced_timeinterval = 5000;
             }
@@ -420,16 +411,12 @@ public partial class CloudUploadEventWin
             {
                 return;
             }
-            CustomTimer timer = new CustomTimer((double)balanced_timeinterval, this);
-            this.timer = timer;
-            timer.BeginInit();
+            this.timer = new CustomTimer(balanced_timeinterval, this);
+            this.timer.BeginInit();
             // AutoReset is false, so the timer fires once per StartTimer call; a new delay needs
             // another StartTimer.
             this.timer.AutoReset = false;
-            {
-                System.Timers.ElapsedEventHandler handler = Module1.OnUploadTimerElapsed;
-                this.timer.Elapsed += handler;
-            }
+            this.timer.Elapsed += Module1.OnUploadTimerElapsed;
             this.timer.EndInit();
             this.timer.Start();
         }
