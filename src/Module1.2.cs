@@ -3,7 +3,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Distance in bytes, positive when self lies past _Right.
     /// </summary>
-    internal static long ByteDifference(stdext.ExtBox8* self, stdext.ExtBox8* _Right)
+    internal static long ByteDifference(stdext.ByteIterator* self, stdext.ByteIterator* _Right)
     {
         return (*(long*)(self) - *(long*)(_Right));
     }
@@ -11,7 +11,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Moves the stored byte address in place and returns the same pointer so calls can chain.
     /// </summary>
-    internal static stdext.ExtBox8* ByteAdvance(stdext.ExtBox8* self, long _Off)
+    internal static stdext.ByteIterator* ByteAdvance(stdext.ByteIterator* self, long _Off)
     {
         *(long*)(self) = (*(long*)(self) + _Off);
         return self;
@@ -166,13 +166,13 @@ internal unsafe partial class Module1
         return ((ushort)(result));
     }
 
-    internal static stdext.ExtBox8* SetByteIterator(stdext.ExtBox8* self, byte* _It)
+    internal static stdext.ByteIterator* SetByteIterator(stdext.ByteIterator* self, byte* _It)
     {
         *(long*)(self) = (long)_It;
         return self;
     }
 
-    internal static NativeLayouts.ByteRangeResult* CreateByteRangeCopy(NativeLayouts.ByteRangeResult* self, stdext.ExtBox8 _First1, stdext.ExtBox8 _Last1, stdext.ExtBox8 _First2)
+    internal static NativeLayouts.ByteRangeResult* CreateByteRangeCopy(NativeLayouts.ByteRangeResult* self, stdext.ByteIterator _First1, stdext.ByteIterator _Last1, stdext.ByteIterator _First2)
     {
         NativeLayouts.ByteEqualityComparer comparer = new NativeLayouts.ByteEqualityComparer();
         MismatchBytes(self, _First1, _Last1, _First2, comparer);
@@ -228,7 +228,7 @@ internal unsafe partial class Module1
         return (uint*)(*(long*)(self) - 4);
     }
 
-    internal static stdext.ExtBox8* SetByteIteratorFromSource(stdext.ExtBox8* self, byte* _Src)
+    internal static stdext.ByteIterator* SetByteIteratorFromSource(stdext.ByteIterator* self, byte* _Src)
     {
         *(long*)(self) = (long)_Src;
         return self;
@@ -269,12 +269,12 @@ internal unsafe partial class Module1
         *(long*)(_It) = (long)_UIt;
     }
 
-    internal static byte* GetBytePointer(stdext.ExtBox8* _It)
+    internal static byte* GetBytePointer(stdext.ByteIterator* _It)
     {
         return (byte*)(*(long*)(_It));
     }
 
-    internal static byte* GetByteCursor(stdext.ExtBox8* self)
+    internal static byte* GetByteCursor(stdext.ByteIterator* self)
     {
         return (byte*)(*(long*)(self));
     }
@@ -284,7 +284,7 @@ internal unsafe partial class Module1
         return (*(long*)(_Last) - *(long*)(_First));
     }
 
-    internal static byte* ByteAt(stdext.ExtBox8* _It, long offset)
+    internal static byte* ByteAt(stdext.ByteIterator* _It, long offset)
     {
         return (byte*)(*(long*)(_It));
     }
@@ -347,7 +347,7 @@ internal unsafe partial class Module1
         *(long*)(_It) = (long)_UIt;
     }
 
-    internal static void ClearByteRange(stdext.ExtBox8* _First, stdext.ExtBox8* _Last)
+    internal static void ClearByteRange(stdext.ByteIterator* _First, stdext.ByteIterator* _Last)
     {
     }
 
@@ -356,7 +356,7 @@ internal unsafe partial class Module1
         return (*(long*)(_Last) - *(long*)(_First));
     }
 
-    internal static void AssignByteIterator(stdext.ExtBox8* _It, byte** _UIt)
+    internal static void AssignByteIterator(stdext.ByteIterator* _It, byte** _UIt)
     {
         *(long*)(_It) = *(long*)(_UIt);
     }
@@ -371,7 +371,7 @@ internal unsafe partial class Module1
         return ((byte)(((*(long*)(_Left) == *(long*)(_Right)) ? 1 : 0)) != 0);
     }
 
-    internal static void SetByteIteratorValue(stdext.ExtBox8* self, byte* _It)
+    internal static void SetByteIteratorValue(stdext.ByteIterator* self, byte* _It)
     {
         *(long*)(self) = (long)_It;
     }
@@ -390,7 +390,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static void ClearByteRangeTagged(stdext.ExtBox8* first, stdext.ExtBox8* last, NativeLayouts.AlgorithmTag tag)
+    internal static void ClearByteRangeTagged(stdext.ByteIterator* first, stdext.ByteIterator* last, NativeLayouts.AlgorithmTag tag)
     {
     }
 
@@ -400,7 +400,7 @@ internal unsafe partial class Module1
         return ((byte)((((*_Left == *_Right)) ? 1 : 0)) != 0);
     }
 
-    internal static stdext.ExtBox8* PassThroughByteIterator(stdext.ExtBox8* _Arg)
+    internal static stdext.ByteIterator* PassThroughByteIterator(stdext.ByteIterator* _Arg)
     {
         return _Arg;
     }
@@ -527,7 +527,7 @@ internal unsafe partial class Module1
         return (CryptoPP.HuffmanDecoder.LookupEntry*)(((long)((_Pos * 24))) + *(long*)(self));
     }
 
-    internal static CryptoPP.HuffmanDecoder.LookupEntry* FillLookupEntries(std.Ranges.LengthBox8* self, CryptoPP.HuffmanDecoder.LookupEntry* _Dest,
+    internal static CryptoPP.HuffmanDecoder.LookupEntry* FillLookupEntries(std.LookupEntryFiller* self, CryptoPP.HuffmanDecoder.LookupEntry* _Dest,
         ulong _Count)
     {
         // The first 8 bytes of self hold the address of the owning vector. That vector is passed
@@ -536,13 +536,13 @@ internal unsafe partial class Module1
         return ValueConstructLookupEntries(_Dest, _Count, ((CryptoPP.LookupEntryAllocator*)(owner)));
     }
 
-    internal static std.Ranges.LengthBox8* SetLookupEntryVectorProxy(std.Ranges.LengthBox8* self, NativeLayouts.LookupEntryVector* _This)
+    internal static std.LookupEntryFiller* SetLookupEntryVectorProxy(std.LookupEntryFiller* self, NativeLayouts.LookupEntryVector* _This)
     {
         *(long*)(self) = (long)_This;
         return self;
     }
 
-    internal static CryptoPP.HuffmanDecoder.CodeInfo* GetCodeInfoPointer(NativeLayouts.NativeBlock8_08* self)
+    internal static CryptoPP.HuffmanDecoder.CodeInfo* GetCodeInfoPointer(NativeLayouts.CodeInfoConstIterator* self)
     {
         return (CryptoPP.HuffmanDecoder.CodeInfo*)(*(long*)(self));
     }
@@ -555,19 +555,19 @@ internal unsafe partial class Module1
         return (CryptoPP.HuffmanDecoder.CodeInfo*)(((long)((_Pos * 12))) + *(long*)(self));
     }
 
-    internal static NativeLayouts.NativeBlock8_08* CopyCodeInfoIterator(NativeLayouts.CodeInfoVector* self, NativeLayouts.NativeBlock8_08* result)
+    internal static NativeLayouts.CodeInfoConstIterator* CopyCodeInfoIterator(NativeLayouts.CodeInfoVector* self, NativeLayouts.CodeInfoConstIterator* result)
     {
         *(long*)(result) = *(long*)(self);
         return result;
     }
 
-    internal static NativeLayouts.NativeBlock8_34* CopyCodeInfoIterator(NativeLayouts.CodeInfoVector* self, NativeLayouts.NativeBlock8_34* result)
+    internal static NativeLayouts.CodeInfoIterator* CopyCodeInfoIterator(NativeLayouts.CodeInfoVector* self, NativeLayouts.CodeInfoIterator* result)
     {
         *(long*)(result) = *(long*)(self);
         return result;
     }
 
-    internal static CryptoPP.HuffmanDecoder.CodeInfo* FillCodeInfoEntries(std.Threading.LockBox8* self, CryptoPP.HuffmanDecoder.CodeInfo* _Dest,
+    internal static CryptoPP.HuffmanDecoder.CodeInfo* FillCodeInfoEntries(std.CodeInfoFiller* self, CryptoPP.HuffmanDecoder.CodeInfo* _Dest,
         ulong _Count)
     {
         // The first 8 bytes of self hold the address of the owning vector. That vector is passed
@@ -576,7 +576,7 @@ internal unsafe partial class Module1
         return ValueConstructCodeInfos(_Dest, _Count, ((CryptoPP.CodeInfoAllocator*)(owner)));
     }
 
-    internal static std.Threading.LockBox8* SetCodeInfoVectorProxy(std.Threading.LockBox8* self, NativeLayouts.CodeInfoVector* _This)
+    internal static std.CodeInfoFiller* SetCodeInfoVectorProxy(std.CodeInfoFiller* self, NativeLayouts.CodeInfoVector* _This)
     {
         *(long*)(self) = (long)_This;
         return self;
@@ -597,19 +597,19 @@ internal unsafe partial class Module1
     /// The offset is multiplied by -12, so a positive _Off moves backward. An _Off of 2 moves 24
     /// bytes, two CodeInfo entries, toward the start.
     /// </summary>
-    internal static NativeLayouts.NativeBlock8_08* RetreatCodeInfoIterator(NativeLayouts.NativeBlock8_08* self, long _Off)
+    internal static NativeLayouts.CodeInfoConstIterator* RetreatCodeInfoIterator(NativeLayouts.CodeInfoConstIterator* self, long _Off)
     {
         *(long*)(self) = (*(long*)(self) + (_Off * -12));
         return self;
     }
 
-    internal static NativeLayouts.NativeBlock8_08* SetCodeInfoIteratorFromPointer(NativeLayouts.NativeBlock8_08* self, CryptoPP.HuffmanDecoder.CodeInfo* _Parg, NativeLayouts._Container_base0* _Pvector)
+    internal static NativeLayouts.CodeInfoConstIterator* SetCodeInfoIteratorFromPointer(NativeLayouts.CodeInfoConstIterator* self, CryptoPP.HuffmanDecoder.CodeInfo* _Parg, NativeLayouts._Container_base0* _Pvector)
     {
         *(long*)(self) = (long)_Parg;
         return self;
     }
 
-    internal static NativeLayouts.NativeBlock8_34* SetCodeInfoConstIteratorFromPointer(NativeLayouts.NativeBlock8_34* self, CryptoPP.HuffmanDecoder.CodeInfo* _Parg, NativeLayouts._Container_base0* _Pvector)
+    internal static NativeLayouts.CodeInfoIterator* SetCodeInfoConstIteratorFromPointer(NativeLayouts.CodeInfoIterator* self, CryptoPP.HuffmanDecoder.CodeInfo* _Parg, NativeLayouts._Container_base0* _Pvector)
     {
         *(long*)(self) = (long)_Parg;
         return self;
@@ -634,23 +634,23 @@ internal unsafe partial class Module1
     /// <summary>
     /// Forward counterpart of RetreatCodeInfoIterator, at 12 bytes per entry.
     /// </summary>
-    internal static NativeLayouts.NativeBlock8_08* AdvanceCodeInfoIterator(NativeLayouts.NativeBlock8_08* self, long _Off)
+    internal static NativeLayouts.CodeInfoConstIterator* AdvanceCodeInfoIterator(NativeLayouts.CodeInfoConstIterator* self, long _Off)
     {
         *(long*)(self) = (*(long*)(self) + (_Off * 12));
         return self;
     }
 
-    internal static void SkipCodeInfoIterator(NativeLayouts.NativeBlock8_08* self, long _Off)
+    internal static void SkipCodeInfoIterator(NativeLayouts.CodeInfoConstIterator* self, long _Off)
     {
     }
 
-    internal static void ClearCodeInfoRange(NativeLayouts.NativeBlock8_34 _First, NativeLayouts.NativeBlock8_34 _Last)
+    internal static void ClearCodeInfoRange(NativeLayouts.CodeInfoIterator _First, NativeLayouts.CodeInfoIterator _Last)
     {
         NativeLayouts.ComparisonTag tag = new NativeLayouts.ComparisonTag();
         SortCodeInfos(_First, _Last, tag);
     }
 
-    internal static CryptoPP.HuffmanDecoder.CodeInfo* DereferenceCodeInfo(NativeLayouts.NativeBlock8_08* _It)
+    internal static CryptoPP.HuffmanDecoder.CodeInfo* DereferenceCodeInfo(NativeLayouts.CodeInfoConstIterator* _It)
     {
         return (CryptoPP.HuffmanDecoder.CodeInfo*)(*(long*)(_It));
     }
@@ -728,7 +728,7 @@ internal unsafe partial class Module1
         return ((CryptoPP.HuffmanDecoder.LookupEntry*)(UnalignedAllocate((n * 24))));
     }
 
-    internal static CryptoPP.HuffmanDecoder.CodeInfo* DereferenceCodeInfoPtr(NativeLayouts.NativeBlock8_08* self)
+    internal static CryptoPP.HuffmanDecoder.CodeInfo* DereferenceCodeInfoPtr(NativeLayouts.CodeInfoConstIterator* self)
     {
         return (CryptoPP.HuffmanDecoder.CodeInfo*)(*(long*)(self));
     }
@@ -833,16 +833,16 @@ internal unsafe partial class Module1
         return 1537228672809129301u;
     }
 
-    internal static CryptoPP.HuffmanDecoder.CodeInfo* DereferenceCodeInfoConstIterator(NativeLayouts.NativeBlock8_34* _It)
+    internal static CryptoPP.HuffmanDecoder.CodeInfo* DereferenceCodeInfoConstIterator(NativeLayouts.CodeInfoIterator* _It)
     {
         return (CryptoPP.HuffmanDecoder.CodeInfo*)(*(long*)(_It));
     }
 
-    internal static void ClearCodeInfoIteratorRange(NativeLayouts.NativeBlock8_08* _First, NativeLayouts.NativeBlock8_08* _Last)
+    internal static void ClearCodeInfoIteratorRange(NativeLayouts.CodeInfoConstIterator* _First, NativeLayouts.CodeInfoConstIterator* _Last)
     {
     }
 
-    internal static void SetCodeInfoIteratorFromHandle(NativeLayouts.NativeBlock8_08* _It, CryptoPP.HuffmanDecoder.CodeInfo** _UIt)
+    internal static void SetCodeInfoIteratorFromHandle(NativeLayouts.CodeInfoConstIterator* _It, CryptoPP.HuffmanDecoder.CodeInfo** _UIt)
     {
         *(long*)(_It) = *(long*)(_UIt);
     }
@@ -887,7 +887,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static void SetCodeInfoIteratorValue(NativeLayouts.NativeBlock8_08* self, CryptoPP.HuffmanDecoder.CodeInfo* _It)
+    internal static void SetCodeInfoIteratorValue(NativeLayouts.CodeInfoConstIterator* self, CryptoPP.HuffmanDecoder.CodeInfo* _It)
     {
         *(long*)(self) = (long)_It;
     }
@@ -897,16 +897,16 @@ internal unsafe partial class Module1
         return _Ptr;
     }
 
-    internal static CryptoPP.HuffmanDecoder.CodeInfo* DereferenceCodeInfoConstIteratorAlt(NativeLayouts.NativeBlock8_34* self)
+    internal static CryptoPP.HuffmanDecoder.CodeInfo* DereferenceCodeInfoConstIteratorAlt(NativeLayouts.CodeInfoIterator* self)
     {
         return (CryptoPP.HuffmanDecoder.CodeInfo*)(*(long*)(self));
     }
 
-    internal static void ClearCodeInfoConstIteratorRange(NativeLayouts.NativeBlock8_34* _First, NativeLayouts.NativeBlock8_34* _Last)
+    internal static void ClearCodeInfoConstIteratorRange(NativeLayouts.CodeInfoIterator* _First, NativeLayouts.CodeInfoIterator* _Last)
     {
     }
 
-    internal static void ClearCodeInfoIteratorRangeTagged(NativeLayouts.NativeBlock8_08* first, NativeLayouts.NativeBlock8_08* last, NativeLayouts.AlgorithmTag tag)
+    internal static void ClearCodeInfoIteratorRangeTagged(NativeLayouts.CodeInfoConstIterator* first, NativeLayouts.CodeInfoConstIterator* last, NativeLayouts.AlgorithmTag tag)
     {
     }
 
@@ -985,7 +985,7 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static void ClearCodeInfoConstIteratorRangeTagged(NativeLayouts.NativeBlock8_34* first, NativeLayouts.NativeBlock8_34* last, NativeLayouts.AlgorithmTag tag)
+    internal static void ClearCodeInfoConstIteratorRangeTagged(NativeLayouts.CodeInfoIterator* first, NativeLayouts.CodeInfoIterator* last, NativeLayouts.AlgorithmTag tag)
     {
     }
 
@@ -1142,22 +1142,22 @@ internal unsafe partial class Module1
         TidyProxySocketVector(self);
     }
 
-    internal static ProxySocket*** ToProxySocketPointerPtr(NativeLayouts.NativeBlock24_26* self)
+    internal static ProxySocket*** ToProxySocketPointerPtr(NativeLayouts.ProxySocketVectorBase* self)
     {
         return ((ProxySocket***)(self));
     }
 
-    internal static ProxySocket*** ToProxySocketPointerPtrAlt(NativeLayouts.NativeBlock24_26* self)
+    internal static ProxySocket*** ToProxySocketPointerPtrAlt(NativeLayouts.ProxySocketVectorBase* self)
     {
         return ((ProxySocket***)(self));
     }
 
-    internal static NativeLayouts.ProxySocketIterator* ToProxySocketIterator(NativeLayouts.NativeBlock24_26* self)
+    internal static NativeLayouts.ProxySocketIterator* ToProxySocketIterator(NativeLayouts.ProxySocketVectorBase* self)
     {
         return ((NativeLayouts.ProxySocketIterator*)(self));
     }
 
-    internal static void ResetProxySocketVectorPointer(NativeLayouts.NativeBlock24_26* self)
+    internal static void ResetProxySocketVectorPointer(NativeLayouts.ProxySocketVectorBase* self)
     {
     }
 
@@ -1174,12 +1174,12 @@ internal unsafe partial class Module1
         return ((NativeLayouts.ProxySocketIterator*)(self));
     }
 
-    internal static NativeLayouts.ProxySocketPointerIterator* ToProxySocketPointerIterator(NativeLayouts.NativeBlock24_26* self)
+    internal static NativeLayouts.ProxySocketPointerIterator* ToProxySocketPointerIterator(NativeLayouts.ProxySocketVectorBase* self)
     {
         return ((NativeLayouts.ProxySocketPointerIterator*)(self));
     }
 
-    internal static NativeLayouts.ProxySocketPointerIterator* ToProxySocketPointerIteratorAlt(NativeLayouts.NativeBlock24_26* self)
+    internal static NativeLayouts.ProxySocketPointerIterator* ToProxySocketPointerIteratorAlt(NativeLayouts.ProxySocketVectorBase* self)
     {
         return ((NativeLayouts.ProxySocketPointerIterator*)(self));
     }

@@ -129,14 +129,14 @@ internal partial class Module1
 		return (Camera***)core;
 	}
 
-	internal static unsafe NativeLayouts.NativeBlock24_61* CoreToIteratorBase(NativeLayouts.CameraVectorCore* core)
+	internal static unsafe NativeLayouts.CameraVectorValue* CoreToIteratorBase(NativeLayouts.CameraVectorCore* core)
 	{
-		return (NativeLayouts.NativeBlock24_61*)core;
+		return (NativeLayouts.CameraVectorValue*)core;
 	}
 
-	internal static unsafe NativeLayouts.NativeBlock24_61* CoreToCameraStorage(NativeLayouts.CameraVectorCore* core)
+	internal static unsafe NativeLayouts.CameraVectorValue* CoreToCameraStorage(NativeLayouts.CameraVectorCore* core)
 	{
-		return (NativeLayouts.NativeBlock24_61*)core;
+		return (NativeLayouts.CameraVectorValue*)core;
 	}
 
 	internal static unsafe NativeLayouts.CameraAllocator* CoreToAllocator(NativeLayouts.CameraVectorCore* core)
@@ -161,14 +161,14 @@ internal partial class Module1
 		return pointer;
 	}
 
-	internal static unsafe NativeLayouts.NativeBlock24_61* AllocatorBaseToStorage(NativeLayouts.CameraAllocatorBase* allocatorBase)
+	internal static unsafe NativeLayouts.CameraVectorValue* AllocatorBaseToStorage(NativeLayouts.CameraAllocatorBase* allocatorBase)
 	{
-		return (NativeLayouts.NativeBlock24_61*)allocatorBase;
+		return (NativeLayouts.CameraVectorValue*)allocatorBase;
 	}
 
-	internal static unsafe NativeLayouts.NativeBlock24_61* AllocatorBaseToProxy(NativeLayouts.CameraAllocatorBase* allocatorBase)
+	internal static unsafe NativeLayouts.CameraVectorValue* AllocatorBaseToProxy(NativeLayouts.CameraAllocatorBase* allocatorBase)
 	{
-		return (NativeLayouts.NativeBlock24_61*)allocatorBase;
+		return (NativeLayouts.CameraVectorValue*)allocatorBase;
 	}
 
 	internal static unsafe Camera** PassThroughCameraPtr(Camera** pointer)
@@ -380,7 +380,7 @@ internal partial class Module1
 	/// Copies the vector's first stored pointer, the address of element 0, into the iterator,
 	/// giving a begin position.
 	/// </summary>
-	internal static unsafe NativeLayouts.NativeBlock8_47* IntVectorToIterator(NativeLayouts.IntVector* vector, NativeLayouts.NativeBlock8_47* iterator)
+	internal static unsafe NativeLayouts.IntIterator* IntVectorToIterator(NativeLayouts.IntVector* vector, NativeLayouts.IntIterator* iterator)
 	{
 		*(long*)iterator = *(long*)vector;
 		return iterator;
@@ -399,7 +399,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe NativeLayouts.NativeBlock8_47* InitIntIterator(NativeLayouts.NativeBlock8_47* iterator, int* pointer, NativeLayouts._Container_base0* container)
+	internal static unsafe NativeLayouts.IntIterator* InitIntIterator(NativeLayouts.IntIterator* iterator, int* pointer, NativeLayouts._Container_base0* container)
 	{
 		*(long*)iterator = (long)pointer;
 		return iterator;
@@ -409,7 +409,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe NativeLayouts.NativeBlock8_21* InitIntIteratorBase(NativeLayouts.NativeBlock8_21* iterator, int* pointer, NativeLayouts._Container_base0* container)
+	internal static unsafe NativeLayouts.IntConstIterator* InitIntIteratorBase(NativeLayouts.IntConstIterator* iterator, int* pointer, NativeLayouts._Container_base0* container)
 	{
 		*(long*)iterator = (long)pointer;
 		return iterator;
@@ -422,7 +422,7 @@ internal partial class Module1
 		*right = temp;
 	}
 
-	internal static void SortIntIterators(NativeLayouts.NativeBlock8_47 first, NativeLayouts.NativeBlock8_47 last)
+	internal static void SortIntIterators(NativeLayouts.IntIterator first, NativeLayouts.IntIterator last)
 	{
 		NativeLayouts.ComparisonTag predicate = default(NativeLayouts.ComparisonTag);
 		SortInts(first, last, predicate);
@@ -639,7 +639,7 @@ internal partial class Module1
 		return 4611686018427387903uL;
 	}
 
-	internal static unsafe NativeLayouts.IntAllocator* IntVectorBaseToAllocator(NativeLayouts.NativeBlock24_42* vectorBase)
+	internal static unsafe NativeLayouts.IntAllocator* IntVectorBaseToAllocator(NativeLayouts.IntVectorBase* vectorBase)
 	{
 		return (NativeLayouts.IntAllocator*)vectorBase;
 	}
@@ -669,7 +669,7 @@ internal partial class Module1
 		return pointer;
 	}
 
-	internal static unsafe int* IntIteratorValue(NativeLayouts.NativeBlock8_47* iterator)
+	internal static unsafe int* IntIteratorValue(NativeLayouts.IntIterator* iterator)
 	{
 		return (int*)*(long*)iterator;
 	}
@@ -697,12 +697,12 @@ internal partial class Module1
 		return UninitializedCopyInts(first, last, dest, (NativeLayouts.IntAllocator*)vector);
 	}
 
-	internal static unsafe int* IntIteratorBase(NativeLayouts.NativeBlock8_47* iterator)
+	internal static unsafe int* IntIteratorBase(NativeLayouts.IntIterator* iterator)
 	{
 		return (int*)*(long*)iterator;
 	}
 
-	internal static unsafe void UninitIntIteratorRange(NativeLayouts.NativeBlock8_47* first, NativeLayouts.NativeBlock8_47* last)
+	internal static unsafe void UninitIntIteratorRange(NativeLayouts.IntIterator* first, NativeLayouts.IntIterator* last)
 	{
 	}
 
@@ -781,7 +781,7 @@ internal partial class Module1
 		return zone;
 	}
 
-	internal static unsafe void UninitIntIteratorRangeTagged(NativeLayouts.NativeBlock8_47* first, NativeLayouts.NativeBlock8_47* last, NativeLayouts.AlgorithmTag tag)
+	internal static unsafe void UninitIntIteratorRangeTagged(NativeLayouts.IntIterator* first, NativeLayouts.IntIterator* last, NativeLayouts.AlgorithmTag tag)
 	{
 	}
 
@@ -811,7 +811,7 @@ internal partial class Module1
 		return zone;
 	}
 
-	internal static unsafe void UninitIntVectorBase(NativeLayouts.NativeBlock24_42* vectorBase, NativeLayouts.NativeBlock24_42* other)
+	internal static unsafe void UninitIntVectorBase(NativeLayouts.IntVectorBase* vectorBase, NativeLayouts.IntVectorBase* other)
 	{
 	}
 
@@ -922,7 +922,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe void ClearSocketVector(NativeLayouts.SocketAllocator* vector)
+	internal static unsafe void ClearSocketVector(NativeLayouts.SocketVector* vector)
 	{
 		TidySocketVector(vector);
 	}
@@ -960,21 +960,21 @@ internal partial class Module1
 		return (NativeLayouts.ChunkRangeAllocatorBase*)allocator;
 	}
 
-	internal static unsafe USocket*** CastToSocketPtrPtr(NativeLayouts.NativeBlock24_29* vector)
+	internal static unsafe USocket*** CastToSocketPtrPtr(NativeLayouts.SocketVectorBase* vector)
 	{
 		return (USocket***)vector;
 	}
 
-	internal static unsafe NativeLayouts.SocketAllocator2* SocketVectorToAllocator(NativeLayouts.NativeBlock24_29* vector)
+	internal static unsafe NativeLayouts.USocketAllocator* SocketVectorToAllocator(NativeLayouts.SocketVectorBase* vector)
 	{
-		return (NativeLayouts.SocketAllocator2*)vector;
+		return (NativeLayouts.USocketAllocator*)vector;
 	}
 
 	internal static unsafe void UninitChunkRangeRange(NativeLayouts.ChunkRangeVector* vector, ChunkRange* first, ChunkRange* last)
 	{
 	}
 
-	internal static unsafe void ResetSocketVector(NativeLayouts.NativeBlock24_29* vector)
+	internal static unsafe void ResetSocketVector(NativeLayouts.SocketVectorBase* vector)
 	{
 	}
 
@@ -983,36 +983,36 @@ internal partial class Module1
 		return (NativeLayouts.ChunkRangeAllocatorBase*)vectorBase;
 	}
 
-	internal static unsafe void UninitSocketRange(NativeLayouts.SocketAllocator* vector, USocket** first, USocket** last)
+	internal static unsafe void UninitSocketRange(NativeLayouts.SocketVector* vector, USocket** first, USocket** last)
 	{
 	}
 
-	internal static unsafe NativeLayouts.NativeBlock24_64* ChunkAllocatorToCore(NativeLayouts.ChunkRangeAllocator* allocator)
+	internal static unsafe NativeLayouts.ChunkRangeVectorValue* ChunkAllocatorToCore(NativeLayouts.ChunkRangeAllocator* allocator)
 	{
-		return (NativeLayouts.NativeBlock24_64*)allocator;
+		return (NativeLayouts.ChunkRangeVectorValue*)allocator;
 	}
 
-	internal static unsafe NativeLayouts.NativeBlock24_64* ChunkAllocatorToCoreRef(NativeLayouts.ChunkRangeAllocator* allocator)
+	internal static unsafe NativeLayouts.ChunkRangeVectorValue* ChunkAllocatorToCoreRef(NativeLayouts.ChunkRangeAllocator* allocator)
 	{
-		return (NativeLayouts.NativeBlock24_64*)allocator;
+		return (NativeLayouts.ChunkRangeVectorValue*)allocator;
 	}
 
-	internal static unsafe NativeLayouts.NativeBlock24_64* ChunkVectorToCore(NativeLayouts.ChunkRangeVectorBase* vectorBase)
+	internal static unsafe NativeLayouts.ChunkRangeVectorValue* ChunkVectorToCore(NativeLayouts.ChunkRangeVectorBase* vectorBase)
 	{
-		return (NativeLayouts.NativeBlock24_64*)vectorBase;
+		return (NativeLayouts.ChunkRangeVectorValue*)vectorBase;
 	}
 
-	internal static unsafe NativeLayouts.NativeBlock24_64* ChunkVectorToCoreRef(NativeLayouts.ChunkRangeVectorBase* vectorBase)
+	internal static unsafe NativeLayouts.ChunkRangeVectorValue* ChunkVectorToCoreRef(NativeLayouts.ChunkRangeVectorBase* vectorBase)
 	{
-		return (NativeLayouts.NativeBlock24_64*)vectorBase;
+		return (NativeLayouts.ChunkRangeVectorValue*)vectorBase;
 	}
 
-	internal static unsafe NativeLayouts.SocketAllocator2* SocketVectorBaseToAllocator(NativeLayouts.SocketStoreAlias* store)
+	internal static unsafe NativeLayouts.USocketAllocator* SocketVectorBaseToAllocator(NativeLayouts.SocketVectorPair* store)
 	{
-		return (NativeLayouts.SocketAllocator2*)store;
+		return (NativeLayouts.USocketAllocator*)store;
 	}
 
-	internal static unsafe USocket*** SocketPtrPtrCast(NativeLayouts.NativeBlock24_29* vector)
+	internal static unsafe USocket*** SocketPtrPtrCast(NativeLayouts.SocketVectorBase* vector)
 	{
 		return (USocket***)vector;
 	}
@@ -1021,24 +1021,24 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe NativeLayouts.SocketAllocatorCore* SocketVectorToAllocatorCore(NativeLayouts.NativeBlock24_29* vector)
+	internal static unsafe NativeLayouts.SocketVectorValue* SocketVectorToAllocatorCore(NativeLayouts.SocketVectorBase* vector)
 	{
-		return (NativeLayouts.SocketAllocatorCore*)vector;
+		return (NativeLayouts.SocketVectorValue*)vector;
 	}
 
-	internal static unsafe NativeLayouts.SocketAllocatorCore* SocketVectorBaseToAllocatorCore(NativeLayouts.SocketStoreAlias* store)
+	internal static unsafe NativeLayouts.SocketVectorValue* SocketVectorBaseToAllocatorCore(NativeLayouts.SocketVectorPair* store)
 	{
-		return (NativeLayouts.SocketAllocatorCore*)store;
+		return (NativeLayouts.SocketVectorValue*)store;
 	}
 
-	internal static unsafe NativeLayouts.SocketAllocatorCore* SocketVectorToAllocatorRef(NativeLayouts.NativeBlock24_29* vector)
+	internal static unsafe NativeLayouts.SocketVectorValue* SocketVectorToAllocatorRef(NativeLayouts.SocketVectorBase* vector)
 	{
-		return (NativeLayouts.SocketAllocatorCore*)vector;
+		return (NativeLayouts.SocketVectorValue*)vector;
 	}
 
-	internal static unsafe NativeLayouts.SocketAllocatorCore* SocketVectorBaseToAllocatorRef(NativeLayouts.SocketStoreAlias* store)
+	internal static unsafe NativeLayouts.SocketVectorValue* SocketVectorBaseToAllocatorRef(NativeLayouts.SocketVectorPair* store)
 	{
-		return (NativeLayouts.SocketAllocatorCore*)store;
+		return (NativeLayouts.SocketVectorValue*)store;
 	}
 
 	internal static unsafe void ResetChunkAllocator(NativeLayouts.ChunkRangeAllocator* allocator)
@@ -1069,7 +1069,7 @@ internal partial class Module1
 		return vector;
 	}
 
-	internal static unsafe void DeallocateSocketRange(USocket** first, USocket** last, NativeLayouts.SocketAllocator2* allocator)
+	internal static unsafe void DeallocateSocketRange(USocket** first, USocket** last, NativeLayouts.USocketAllocator* allocator)
 	{
 	}
 
@@ -1077,7 +1077,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe NativeLayouts.SocketAllocator2* IdentitySocketAllocator(NativeLayouts.SocketAllocator2* allocator)
+	internal static unsafe NativeLayouts.USocketAllocator* IdentitySocketAllocator(NativeLayouts.USocketAllocator* allocator)
 	{
 		return allocator;
 	}
@@ -1150,7 +1150,7 @@ internal partial class Module1
 		return allocator;
 	}
 
-	internal static unsafe void DeallocateSocketRangeTagged(USocket** first, USocket** last, NativeLayouts.SocketAllocator2* allocator, NativeLayouts.AllocatorTag tag)
+	internal static unsafe void DeallocateSocketRangeTagged(USocket** first, USocket** last, NativeLayouts.USocketAllocator* allocator, NativeLayouts.AllocatorTag tag)
 	{
 	}
 
@@ -1223,7 +1223,7 @@ internal partial class Module1
 	/// <summary>
 	/// The stride is 8 bytes, one pointer per socket, and the index is not checked.
 	/// </summary>
-	internal static unsafe USocket** GetSocketSlot(NativeLayouts.SocketAllocator* vector, ulong index)
+	internal static unsafe USocket** GetSocketSlot(NativeLayouts.SocketVector* vector, ulong index)
 	{
 		return (USocket**)((long)(index * 8UL) + *(long*)vector);
 	}
@@ -1231,7 +1231,7 @@ internal partial class Module1
 	/// <summary>
 	/// The result is the begin iterator, copied from the vector's first 8 bytes.
 	/// </summary>
-	internal static unsafe NativeLayouts.NativeBlock8_46* SocketVectorToIterator(NativeLayouts.SocketAllocator* vector, NativeLayouts.NativeBlock8_46* iterator)
+	internal static unsafe NativeLayouts.SocketIterator* SocketVectorToIterator(NativeLayouts.SocketVector* vector, NativeLayouts.SocketIterator* iterator)
 	{
 		*(long*)iterator = *(long*)vector;
 		return iterator;
@@ -1248,7 +1248,7 @@ internal partial class Module1
 	/// <summary>
 	/// The result is the begin iterator, copied from the vector's first 8 bytes.
 	/// </summary>
-	internal static unsafe NativeLayouts.NativeBlock8_29* ClientVectorToIterator(NativeLayouts.ClientVector* vector, NativeLayouts.NativeBlock8_29* iterator)
+	internal static unsafe NativeLayouts.ClientIterator* ClientVectorToIterator(NativeLayouts.ClientVector* vector, NativeLayouts.ClientIterator* iterator)
 	{
 		*(long*)iterator = *(long*)vector;
 		return iterator;
@@ -1263,13 +1263,13 @@ internal partial class Module1
 	/// offset counts elements. Each element is an 8-byte pointer, so offset 3 moves 24 bytes and a
 	/// negative offset moves backwards.
 	/// </summary>
-	internal static unsafe NativeLayouts.NativeBlock8_46* AdvanceSocketIterator(NativeLayouts.NativeBlock8_46* iterator, long offset)
+	internal static unsafe NativeLayouts.SocketIterator* AdvanceSocketIterator(NativeLayouts.SocketIterator* iterator, long offset)
 	{
 		*(long*)iterator += offset * 8;
 		return iterator;
 	}
 
-	internal static unsafe NativeLayouts.NativeBlock8_46* InitSocketIterator(NativeLayouts.NativeBlock8_46* iterator, USocket** pointer, NativeLayouts._Container_base0* container)
+	internal static unsafe NativeLayouts.SocketIterator* InitSocketIterator(NativeLayouts.SocketIterator* iterator, USocket** pointer, NativeLayouts._Container_base0* container)
 	{
 		*(long*)iterator = (long)pointer;
 		return iterator;
@@ -1278,13 +1278,13 @@ internal partial class Module1
 	/// <summary>
 	/// The step is 8 bytes per element, as in AdvanceSocketIterator.
 	/// </summary>
-	internal static unsafe NativeLayouts.NativeBlock8_29* AdvanceClientIterator(NativeLayouts.NativeBlock8_29* iterator, long offset)
+	internal static unsafe NativeLayouts.ClientIterator* AdvanceClientIterator(NativeLayouts.ClientIterator* iterator, long offset)
 	{
 		*(long*)iterator += offset * 8;
 		return iterator;
 	}
 
-	internal static unsafe NativeLayouts.NativeBlock8_29* InitClientIterator(NativeLayouts.NativeBlock8_29* iterator, ClientConnection** pointer, NativeLayouts._Container_base0* container)
+	internal static unsafe NativeLayouts.ClientIterator* InitClientIterator(NativeLayouts.ClientIterator* iterator, ClientConnection** pointer, NativeLayouts._Container_base0* container)
 	{
 		*(long*)iterator = (long)pointer;
 		return iterator;
@@ -1300,9 +1300,9 @@ internal partial class Module1
 		return (ClientConnection***)vectorBase;
 	}
 
-	internal static unsafe NativeLayouts.NativeBlock24_65* ClientVectorBaseToAllocator(NativeLayouts.ClientVectorBase* vectorBase)
+	internal static unsafe NativeLayouts.ClientVectorValue* ClientVectorBaseToAllocator(NativeLayouts.ClientVectorBase* vectorBase)
 	{
-		return (NativeLayouts.NativeBlock24_65*)vectorBase;
+		return (NativeLayouts.ClientVectorValue*)vectorBase;
 	}
 
 	internal static unsafe NativeLayouts.ClientAllocatorBase* ClientVectorBaseToStorage(NativeLayouts.ClientVectorBase* vectorBase)
@@ -1321,21 +1321,21 @@ internal partial class Module1
 	/// <summary>
 	/// The step is 8 bytes per element, as in AdvanceSocketIterator.
 	/// </summary>
-	internal static unsafe NativeLayouts.NativeBlock8_20* AdvanceSocketIteratorBase(NativeLayouts.NativeBlock8_20* iterator, long offset)
+	internal static unsafe NativeLayouts.SocketConstIterator* AdvanceSocketIteratorBase(NativeLayouts.SocketConstIterator* iterator, long offset)
 	{
 		*(long*)iterator += offset * 8;
 		return iterator;
 	}
 
-	internal static unsafe NativeLayouts.NativeBlock8_20* InitSocketIteratorBase(NativeLayouts.NativeBlock8_20* iterator, USocket** pointer, NativeLayouts._Container_base0* container)
+	internal static unsafe NativeLayouts.SocketConstIterator* InitSocketIteratorBase(NativeLayouts.SocketConstIterator* iterator, USocket** pointer, NativeLayouts._Container_base0* container)
 	{
 		*(long*)iterator = (long)pointer;
 		return iterator;
 	}
 
-	internal static unsafe NativeLayouts.NativeBlock24_65* SocketVectorCoreToAllocator(NativeLayouts.ConnectionStoreBase* store)
+	internal static unsafe NativeLayouts.ClientVectorValue* SocketVectorCoreToAllocator(NativeLayouts.ConnectionStoreBase* store)
 	{
-		return (NativeLayouts.NativeBlock24_65*)store;
+		return (NativeLayouts.ClientVectorValue*)store;
 	}
 
 	internal static unsafe NativeLayouts.ClientAllocatorBase* SocketVectorCoreToStorage(NativeLayouts.ConnectionStoreBase* store)
@@ -1346,33 +1346,33 @@ internal partial class Module1
 	/// <summary>
 	/// The step is 8 bytes per element, as in AdvanceSocketIterator.
 	/// </summary>
-	internal static unsafe NativeLayouts.NativeBlock8_03* AdvanceClientIteratorBase(NativeLayouts.NativeBlock8_03* iterator, long offset)
+	internal static unsafe NativeLayouts.ClientConstIterator* AdvanceClientIteratorBase(NativeLayouts.ClientConstIterator* iterator, long offset)
 	{
 		*(long*)iterator += offset * 8;
 		return iterator;
 	}
 
-	internal static unsafe NativeLayouts.NativeBlock8_03* InitClientIteratorBase(NativeLayouts.NativeBlock8_03* iterator, ClientConnection** pointer, NativeLayouts._Container_base0* container)
+	internal static unsafe NativeLayouts.ClientConstIterator* InitClientIteratorBase(NativeLayouts.ClientConstIterator* iterator, ClientConnection** pointer, NativeLayouts._Container_base0* container)
 	{
 		*(long*)iterator = (long)pointer;
 		return iterator;
 	}
 
-	internal static unsafe NativeLayouts.NativeBlock24_65* ClientVectorBaseToAllocatorRef(NativeLayouts.ClientVectorBase* vectorBase)
+	internal static unsafe NativeLayouts.ClientVectorValue* ClientVectorBaseToAllocatorRef(NativeLayouts.ClientVectorBase* vectorBase)
 	{
-		return (NativeLayouts.NativeBlock24_65*)vectorBase;
+		return (NativeLayouts.ClientVectorValue*)vectorBase;
 	}
 
-	internal static unsafe void SkipSocketIterator(NativeLayouts.NativeBlock8_20* iterator, long offset)
+	internal static unsafe void SkipSocketIterator(NativeLayouts.SocketConstIterator* iterator, long offset)
 	{
 	}
 
-	internal static unsafe NativeLayouts.NativeBlock24_65* SocketVectorCoreToAllocatorRef(NativeLayouts.ConnectionStoreBase* store)
+	internal static unsafe NativeLayouts.ClientVectorValue* SocketVectorCoreToAllocatorRef(NativeLayouts.ConnectionStoreBase* store)
 	{
-		return (NativeLayouts.NativeBlock24_65*)store;
+		return (NativeLayouts.ClientVectorValue*)store;
 	}
 
-	internal static unsafe void SkipClientIterator(NativeLayouts.NativeBlock8_03* iterator, long offset)
+	internal static unsafe void SkipClientIterator(NativeLayouts.ClientConstIterator* iterator, long offset)
 	{
 	}
 }

@@ -6,7 +6,7 @@
 
 internal unsafe partial class Module1
 {
-    internal static NativeLayouts.SocketAllocatorCore* PassThroughCtcPointer(NativeLayouts.SocketAllocatorCore* _Val)
+    internal static NativeLayouts.SocketVectorValue* PassThroughCtcPointer(NativeLayouts.SocketVectorValue* _Val)
     {
         return _Val;
     }
@@ -16,11 +16,11 @@ internal unsafe partial class Module1
         return _Ptr;
     }
 
-    internal static void DestroySocketBuffer(NativeLayouts.SocketAllocator2* allocator, USocket** _Ptr)
+    internal static void DestroySocketBuffer(NativeLayouts.USocketAllocator* allocator, USocket** _Ptr)
     {
     }
 
-    internal static NativeLayouts.NativeBlock24_65* PassThroughCujPointer(NativeLayouts.NativeBlock24_65* _Val)
+    internal static NativeLayouts.ClientVectorValue* PassThroughCujPointer(NativeLayouts.ClientVectorValue* _Val)
     {
         return _Val;
     }
@@ -62,17 +62,17 @@ internal unsafe partial class Module1
         TidySendQueue(self);
     }
 
-    internal static SendPacket** CastToSendPacketPointers(NativeLayouts.NativeBlock24_27* self)
+    internal static SendPacket** CastToSendPacketPointers(NativeLayouts.SendPacketVectorBase* self)
     {
         return (SendPacket**)self;
     }
 
-    internal static NativeLayouts.SendPacketAllocator* CastToSendPacketBuffer(NativeLayouts.NativeBlock24_27* self)
+    internal static NativeLayouts.SendPacketAllocator* CastToSendPacketBuffer(NativeLayouts.SendPacketVectorBase* self)
     {
         return (NativeLayouts.SendPacketAllocator*)self;
     }
 
-    internal static void DestroySendPacketBuffer(NativeLayouts.NativeBlock24_27* self)
+    internal static void DestroySendPacketBuffer(NativeLayouts.SendPacketVectorBase* self)
     {
     }
 
@@ -86,12 +86,12 @@ internal unsafe partial class Module1
         return (NativeLayouts.SendPacketAllocator*)self;
     }
 
-    internal static SendPacket** CastToSendPacketPointersAlt(NativeLayouts.NativeBlock24_27* self)
+    internal static SendPacket** CastToSendPacketPointersAlt(NativeLayouts.SendPacketVectorBase* self)
     {
         return (SendPacket**)self;
     }
 
-    internal static NativeLayouts.SendPacketVectorValue* CastToSendPacketVector(NativeLayouts.NativeBlock24_27* self)
+    internal static NativeLayouts.SendPacketVectorValue* CastToSendPacketVector(NativeLayouts.SendPacketVectorBase* self)
     {
         return (NativeLayouts.SendPacketVectorValue*)self;
     }
@@ -101,7 +101,7 @@ internal unsafe partial class Module1
         return (NativeLayouts.SendPacketVectorValue*)self;
     }
 
-    internal static NativeLayouts.SendPacketVectorValue* CastToSendPacketVectorKey(NativeLayouts.NativeBlock24_27* self)
+    internal static NativeLayouts.SendPacketVectorValue* CastToSendPacketVectorKey(NativeLayouts.SendPacketVectorBase* self)
     {
         return (NativeLayouts.SendPacketVectorValue*)self;
     }
@@ -493,7 +493,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copies only the first pointer-sized field of the vector into the result.
     /// </summary>
-    internal static NativeLayouts.NativeBlock8_28* CopyIteratorFromCli(NativeLayouts.ScheduleVector* self, NativeLayouts.NativeBlock8_28* result)
+    internal static NativeLayouts.ScheduleIterator* CopyIteratorFromCli(NativeLayouts.ScheduleVector* self, NativeLayouts.ScheduleIterator* result)
     {
         *(void**)result = *(void**)self;
         return result;
@@ -529,17 +529,17 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static cv.detail.CameraParams** CastToCameraParamsPointers(NativeLayouts.NativeBlock24_38* self)
+    internal static cv.detail.CameraParams** CastToCameraParamsPointers(NativeLayouts.CameraParamsVectorBase* self)
     {
         return (cv.detail.CameraParams**)self;
     }
 
-    internal static cv.detail.CameraParams** CastToCameraParamsPointersAlt(NativeLayouts.NativeBlock24_38* self)
+    internal static cv.detail.CameraParams** CastToCameraParamsPointersAlt(NativeLayouts.CameraParamsVectorBase* self)
     {
         return (cv.detail.CameraParams**)self;
     }
 
-    internal static NativeLayouts.CameraParamsAllocator* CastToDbsBuffer(NativeLayouts.NativeBlock24_38* self)
+    internal static NativeLayouts.CameraParamsAllocator* CastToDbsBuffer(NativeLayouts.CameraParamsVectorBase* self)
     {
         return (NativeLayouts.CameraParamsAllocator*)self;
     }
@@ -561,7 +561,7 @@ internal unsafe partial class Module1
     /// Elements are 16 bytes apart, so an offset of 3 moves the pointer 48 bytes. A negative offset
     /// moves it back.
     /// </summary>
-    internal static NativeLayouts.NativeBlock8_28* AdvanceDbgIterator(NativeLayouts.NativeBlock8_28* self, long _Off)
+    internal static NativeLayouts.ScheduleIterator* AdvanceDbgIterator(NativeLayouts.ScheduleIterator* self, long _Off)
     {
         *(long*)self += _Off * 16;
         return self;
@@ -570,7 +570,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Only the element pointer is stored; the container argument is not read.
     /// </summary>
-    internal static NativeLayouts.NativeBlock8_28* InitDbgIterator(NativeLayouts.NativeBlock8_28* self, CameraSettings.ScheduleItem* _Parg, NativeLayouts._Container_base0* _Pvector)
+    internal static NativeLayouts.ScheduleIterator* InitDbgIterator(NativeLayouts.ScheduleIterator* self, CameraSettings.ScheduleItem* _Parg, NativeLayouts._Container_base0* _Pvector)
     {
         *(CameraSettings.ScheduleItem**)self = _Parg;
         return self;
@@ -581,22 +581,22 @@ internal unsafe partial class Module1
         return (NativeLayouts.CameraParamsAllocator*)self;
     }
 
-    internal static NativeLayouts.CameraParamsVectorValue* CastDbtToDdj(NativeLayouts.NativeBlock24_38* self)
+    internal static NativeLayouts.CameraParamsVectorValue* CastDbtToDdj(NativeLayouts.CameraParamsVectorBase* self)
     {
         return (NativeLayouts.CameraParamsVectorValue*)self;
     }
 
-    internal static NativeLayouts.CameraParamsVectorValue* CastDbtToDdjAlt(NativeLayouts.NativeBlock24_38* self)
+    internal static NativeLayouts.CameraParamsVectorValue* CastDbtToDdjAlt(NativeLayouts.CameraParamsVectorBase* self)
     {
         return (NativeLayouts.CameraParamsVectorValue*)self;
     }
 
-    internal static NativeLayouts.CameraParamsAllocator* CastDbtToDbs(NativeLayouts.NativeBlock24_38* self)
+    internal static NativeLayouts.CameraParamsAllocator* CastDbtToDbs(NativeLayouts.CameraParamsVectorBase* self)
     {
         return (NativeLayouts.CameraParamsAllocator*)self;
     }
 
-    internal static void ReleaseDbtStorage(NativeLayouts.NativeBlock24_38* self)
+    internal static void ReleaseDbtStorage(NativeLayouts.CameraParamsVectorBase* self)
     {
     }
 
@@ -652,17 +652,17 @@ internal unsafe partial class Module1
         delete(_Pnode, 32);
     }
 
-    internal static float** CastDcaToFloatPointers(NativeLayouts.NativeBlock24_41* self)
+    internal static float** CastDcaToFloatPointers(NativeLayouts.FloatVectorBase* self)
     {
         return (float**)self;
     }
 
-    internal static NativeLayouts.FloatAllocator* CastDcaToDds(NativeLayouts.NativeBlock24_41* self)
+    internal static NativeLayouts.FloatAllocator* CastDcaToDds(NativeLayouts.FloatVectorBase* self)
     {
         return (NativeLayouts.FloatAllocator*)self;
     }
 
-    internal static void ReleaseDcaStorage(NativeLayouts.NativeBlock24_41* self)
+    internal static void ReleaseDcaStorage(NativeLayouts.FloatVectorBase* self)
     {
     }
 
@@ -678,13 +678,13 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same 16-byte stride as AdvanceDbgIterator.
     /// </summary>
-    internal static NativeLayouts.NativeBlock8_02* AdvanceCwyIterator(NativeLayouts.NativeBlock8_02* self, long _Off)
+    internal static NativeLayouts.ScheduleConstIterator* AdvanceCwyIterator(NativeLayouts.ScheduleConstIterator* self, long _Off)
     {
         *(long*)self += _Off * 16;
         return self;
     }
 
-    internal static NativeLayouts.NativeBlock8_02* InitCwyIterator(NativeLayouts.NativeBlock8_02* self, CameraSettings.ScheduleItem* _Parg, NativeLayouts._Container_base0* _Pvector)
+    internal static NativeLayouts.ScheduleConstIterator* InitCwyIterator(NativeLayouts.ScheduleConstIterator* self, CameraSettings.ScheduleItem* _Parg, NativeLayouts._Container_base0* _Pvector)
     {
         *(CameraSettings.ScheduleItem**)self = _Parg;
         return self;
@@ -735,12 +735,12 @@ internal unsafe partial class Module1
         return (NativeLayouts.FloatAllocator*)self;
     }
 
-    internal static float** CastDcaToFloatPointersAlt(NativeLayouts.NativeBlock24_41* self)
+    internal static float** CastDcaToFloatPointersAlt(NativeLayouts.FloatVectorBase* self)
     {
         return (float**)self;
     }
 
-    internal static NativeLayouts.FloatVectorValue* CastDcaToDew(NativeLayouts.NativeBlock24_41* self)
+    internal static NativeLayouts.FloatVectorValue* CastDcaToDew(NativeLayouts.FloatVectorBase* self)
     {
         return (NativeLayouts.FloatVectorValue*)self;
     }
@@ -750,7 +750,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void NoOpAdvanceCwy(NativeLayouts.NativeBlock8_02* self, long _Off)
+    internal static void NoOpAdvanceCwy(NativeLayouts.ScheduleConstIterator* self, long _Off)
     {
     }
 
@@ -769,7 +769,7 @@ internal unsafe partial class Module1
         return (NativeLayouts.FloatVectorValue*)self;
     }
 
-    internal static NativeLayouts.FloatVectorValue* CastDcaToDewAlt(NativeLayouts.NativeBlock24_41* self)
+    internal static NativeLayouts.FloatVectorValue* CastDcaToDewAlt(NativeLayouts.FloatVectorBase* self)
     {
         return (NativeLayouts.FloatVectorValue*)self;
     }

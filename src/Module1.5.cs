@@ -54,19 +54,19 @@ internal partial class Module1
         return (ClientConnection**)result;
     }
 
-    internal unsafe static ulong MaxSocketStoreCount(NativeLayouts.SocketAllocator2* A_0)
+    internal unsafe static ulong MaxSocketStoreCount(NativeLayouts.USocketAllocator* A_0)
     {
         return 2305843009213693951UL;
     }
 
-    internal unsafe static NativeLayouts.SocketAllocator2* CastToSocketStoreHandle(NativeLayouts.NativeBlock24_29* a)
+    internal unsafe static NativeLayouts.USocketAllocator* CastToSocketStoreHandle(NativeLayouts.SocketVectorBase* a)
     {
-        return (NativeLayouts.SocketAllocator2*)a;
+        return (NativeLayouts.USocketAllocator*)a;
     }
 
-    internal unsafe static void MoveSockets(NativeLayouts.SocketAllocator* a, USocket** _First, USocket** _Last, USocket** _Dest, NativeLayouts.AllocatorTag __unnamed003)
+    internal unsafe static void MoveSockets(NativeLayouts.SocketVector* a, USocket** _First, USocket** _Last, USocket** _Dest, NativeLayouts.AllocatorTag __unnamed003)
     {
-        UninitializedMoveSockets(_First, _Last, _Dest, (NativeLayouts.SocketAllocator2*)a);
+        UninitializedMoveSockets(_First, _Last, _Dest, (NativeLayouts.USocketAllocator*)a);
     }
 
     internal unsafe static ulong MaxSocketAllocatorCount(NativeLayouts.ClientAllocatorBase* A_0)
@@ -84,9 +84,9 @@ internal partial class Module1
         UninitializedMoveClients(_First, _Last, _Dest, (NativeLayouts.ClientAllocatorBase*)a);
     }
 
-    internal unsafe static NativeLayouts.SocketAllocator2* CastToSocketStoreAlias(NativeLayouts.SocketStoreAlias* a)
+    internal unsafe static NativeLayouts.USocketAllocator* CastToSocketStoreAlias(NativeLayouts.SocketVectorPair* a)
     {
-        return (NativeLayouts.SocketAllocator2*)a;
+        return (NativeLayouts.USocketAllocator*)a;
     }
 
     internal unsafe static NativeLayouts.ClientAllocatorBase* CastToConnectionStoreBase(NativeLayouts.ConnectionStoreBase* a)
@@ -178,12 +178,12 @@ internal partial class Module1
         return num;
     }
 
-    internal unsafe static void ResetAllocator(NativeLayouts.NativeBlock24_42* a, NativeLayouts.IntAllocator* _Al)
+    internal unsafe static void ResetAllocator(NativeLayouts.IntVectorBase* a, NativeLayouts.IntAllocator* _Al)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool ContainsValue(NativeLayouts.NativeBlock8_47 _First, NativeLayouts.NativeBlock8_47 _Last, int* _Val)
+    internal unsafe static bool ContainsValue(NativeLayouts.IntIterator _First, NativeLayouts.IntIterator _Last, int* _Val)
     {
         NativeLayouts.ComparisonTag comparison;
         return BinarySearchInt(_First, _Last, _Val, comparison);
@@ -286,16 +286,16 @@ internal partial class Module1
         return (void**)pp;
     }
 
-    internal unsafe static void ConstructObjectResult(NativeLayouts.ObjectResultAllocatorBase* a, ObjectResult* _Val)
+    internal unsafe static void ConstructObjectResult(NativeLayouts.ObjectResultVector* a, ObjectResult* _Val)
     {
         PushBackObjectResult(a, _Val);
     }
 
-    internal unsafe static void FillObjectResults(NativeLayouts.ObjectResultAllocatorBase* a, ObjectResult* A_0, ObjectResult* A_1)
+    internal unsafe static void FillObjectResults(NativeLayouts.ObjectResultVector* a, ObjectResult* A_0, ObjectResult* A_1)
     {
     }
 
-    internal unsafe static void ReleaseObjectResultPair(NativeLayouts.NativeBlock24_20* a, NativeLayouts.NativeBlock24_20* _Right)
+    internal unsafe static void ReleaseObjectResultPair(NativeLayouts.ObjectResultVectorBase* a, NativeLayouts.ObjectResultVectorBase* _Right)
     {
     }
 
@@ -314,17 +314,17 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static NativeLayouts.ObjectResultAllocatorBase* AllocatorIdentity(NativeLayouts.ObjectResultAllocatorBase* _Arg)
+    internal unsafe static NativeLayouts.ObjectResultVector* AllocatorIdentity(NativeLayouts.ObjectResultVector* _Arg)
     {
         return _Arg;
     }
 
-    internal unsafe static void MoveObjectResults(NativeLayouts.ObjectResultAllocatorBase* a, ObjectResult* _First, ObjectResult* _Last, ObjectResult* _Dest)
+    internal unsafe static void MoveObjectResults(NativeLayouts.ObjectResultVector* a, ObjectResult* _First, ObjectResult* _Last, ObjectResult* _Dest)
     {
         UninitializedMoveObjectResults(_First, _Last, _Dest, (NativeLayouts.ObjectResultAllocator*)a);
     }
 
-    internal unsafe static ObjectResult* MoveObjectResultsTo(NativeLayouts.ObjectResultAllocatorBase* a, ObjectResult* _First, ObjectResult* _Last, ObjectResult* _Dest)
+    internal unsafe static ObjectResult* MoveObjectResultsTo(NativeLayouts.ObjectResultVector* a, ObjectResult* _First, ObjectResult* _Last, ObjectResult* _Dest)
     {
         return UninitializedMoveObjectResults(_First, _Last, _Dest, (NativeLayouts.ObjectResultAllocator*)a);
     }
@@ -332,7 +332,7 @@ internal partial class Module1
     /// <summary>
     /// Must match the limit checked in AllocateObjectResults, or sizes above it would wrap.
     /// </summary>
-    internal unsafe static ulong MaxObjectResultCount(NativeLayouts.ObjectResultAllocatorBase* a)
+    internal unsafe static ulong MaxObjectResultCount(NativeLayouts.ObjectResultVector* a)
     {
         return 329406144173384850UL;
     }
@@ -374,12 +374,12 @@ internal partial class Module1
         return 329406144173384850UL;
     }
 
-    internal unsafe static NativeLayouts.ObjectResultAllocator* CastToObjectResultBase(NativeLayouts.NativeBlock24_20* a)
+    internal unsafe static NativeLayouts.ObjectResultAllocator* CastToObjectResultBase(NativeLayouts.ObjectResultVectorBase* a)
     {
         return (NativeLayouts.ObjectResultAllocator*)a;
     }
 
-    internal unsafe static void MoveObjectResultsWithTag(NativeLayouts.ObjectResultAllocatorBase* a, ObjectResult* _First, ObjectResult* _Last, ObjectResult* _Dest, NativeLayouts.AllocatorTag __unnamed003)
+    internal unsafe static void MoveObjectResultsWithTag(NativeLayouts.ObjectResultVector* a, ObjectResult* _First, ObjectResult* _Last, ObjectResult* _Dest, NativeLayouts.AllocatorTag __unnamed003)
     {
         UninitializedMoveObjectResults(_First, _Last, _Dest, (NativeLayouts.ObjectResultAllocator*)a);
     }
@@ -461,7 +461,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static cqm* AllocateBitmapHandle(cqm* a, Bitmap t)
+    internal unsafe static BitmapRoot* AllocateBitmapHandle(BitmapRoot* a, Bitmap t)
     {
         // A normal GCHandle keeps the Bitmap reachable until GCHandle.Free is called on the stored
         // value. Each call allocates a new handle and overwrites the first 8 bytes of a.
@@ -514,30 +514,30 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static Source* SourceAt(NativeLayouts.SourceAllocator* a, ulong _Pos)
+    internal unsafe static Source* SourceAt(NativeLayouts.SourceVector* a, ulong _Pos)
     {
         // The first 8 bytes hold the start of the Source array. Position 3 is 336 bytes past it.
         // Nothing checks _Pos against the size.
         return (Source*)((long)(_Pos * 112UL) + *(long*)a);
     }
 
-    internal unsafe static NativeLayouts.NativeBlock8_45* CopySourceIterator(NativeLayouts.SourceAllocator* a, NativeLayouts.NativeBlock8_45* b)
+    internal unsafe static NativeLayouts.SourceIterator* CopySourceIterator(NativeLayouts.SourceVector* a, NativeLayouts.SourceIterator* b)
     {
         *(long*)b = *(long*)a;
         return b;
     }
 
-    internal unsafe static void SetSourceValue(NativeLayouts.SourceAllocator* a, Source* _Val)
+    internal unsafe static void SetSourceValue(NativeLayouts.SourceVector* a, Source* _Val)
     {
         PushBackSource(a, _Val);
     }
 
-    internal unsafe static void ClearSources(NativeLayouts.SourceAllocator* a)
+    internal unsafe static void ClearSources(NativeLayouts.SourceVector* a)
     {
         TidySourceVector(a);
     }
 
-    internal unsafe static void SetProxyValue(NativeLayouts.ProxyAllocator* a, Proxy* _Val)
+    internal unsafe static void SetProxyValue(NativeLayouts.ProxyVector* a, Proxy* _Val)
     {
         PushBackProxy(a, _Val);
     }
@@ -546,48 +546,48 @@ internal partial class Module1
     /// Moves by whole 112-byte Sources, and a negative _Off moves backward. For example, _Off 2
     /// adds 224 bytes.
     /// </summary>
-    internal unsafe static NativeLayouts.NativeBlock8_45* AdvanceSourceIterator(NativeLayouts.NativeBlock8_45* a, long _Off)
+    internal unsafe static NativeLayouts.SourceIterator* AdvanceSourceIterator(NativeLayouts.SourceIterator* a, long _Off)
     {
         *(long*)a += _Off * 112L;
         return a;
     }
 
-    internal unsafe static NativeLayouts.NativeBlock8_45* SetSourceIterator(NativeLayouts.NativeBlock8_45* a, Source* _Parg, NativeLayouts._Container_base0* _Pvector)
+    internal unsafe static NativeLayouts.SourceIterator* SetSourceIterator(NativeLayouts.SourceIterator* a, Source* _Parg, NativeLayouts._Container_base0* _Pvector)
     {
         *(long*)a = (long)_Parg;
         return a;
     }
 
-    internal unsafe static Source** SourcePointer(NativeLayouts.NativeBlock24_28* a)
+    internal unsafe static Source** SourcePointer(NativeLayouts.SourceVectorBase* a)
     {
         return (Source**)a;
     }
 
-    internal unsafe static Source** SourcePointerAlt(NativeLayouts.NativeBlock24_28* a)
+    internal unsafe static Source** SourcePointerAlt(NativeLayouts.SourceVectorBase* a)
     {
         return (Source**)a;
     }
 
-    internal unsafe static NativeLayouts.dtu* CastToSourceBase(NativeLayouts.NativeBlock24_28* a)
+    internal unsafe static NativeLayouts.SourceVectorValue* CastToSourceBase(NativeLayouts.SourceVectorBase* a)
     {
-        return (NativeLayouts.dtu*)a;
+        return (NativeLayouts.SourceVectorValue*)a;
     }
 
-    internal unsafe static NativeLayouts.SourceAllocatorBase* CastToSourceAllocator(NativeLayouts.NativeBlock24_28* a)
-    {
-        return (NativeLayouts.SourceAllocatorBase*)a;
-    }
-
-    internal unsafe static NativeLayouts.SourceAllocatorBase* CastToSourceAllocatorAlt(NativeLayouts.NativeBlock24_28* a)
+    internal unsafe static NativeLayouts.SourceAllocatorBase* CastToSourceAllocator(NativeLayouts.SourceVectorBase* a)
     {
         return (NativeLayouts.SourceAllocatorBase*)a;
     }
 
-    internal unsafe static void ReleaseSourceAllocator(NativeLayouts.NativeBlock24_28* a, NativeLayouts.SourceAllocatorBase* _Al)
+    internal unsafe static NativeLayouts.SourceAllocatorBase* CastToSourceAllocatorAlt(NativeLayouts.SourceVectorBase* a)
+    {
+        return (NativeLayouts.SourceAllocatorBase*)a;
+    }
+
+    internal unsafe static void ReleaseSourceAllocator(NativeLayouts.SourceVectorBase* a, NativeLayouts.SourceAllocatorBase* _Al)
     {
     }
 
-    internal unsafe static void ConstructSources(NativeLayouts.SourceAllocator* a, Source* A_0, Source* A_1)
+    internal unsafe static void ConstructSources(NativeLayouts.SourceVector* a, Source* A_0, Source* A_1)
     {
     }
 
@@ -596,60 +596,60 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static void ConstructProxies(NativeLayouts.ProxyAllocator* a, Proxy* A_0, Proxy* A_1)
+    internal unsafe static void ConstructProxies(NativeLayouts.ProxyVector* a, Proxy* A_0, Proxy* A_1)
     {
     }
 
-    internal unsafe static NativeLayouts.dtu* CastToSourceVectorData(NativeLayouts.dtw* a)
+    internal unsafe static NativeLayouts.SourceVectorValue* CastToSourceVectorData(NativeLayouts.SourceVectorPair* a)
     {
-        return (NativeLayouts.dtu*)a;
+        return (NativeLayouts.SourceVectorValue*)a;
     }
 
-    internal unsafe static NativeLayouts.SourceAllocatorBase* CastToSourceAllocatorFromVector(NativeLayouts.dtw* a)
-    {
-        return (NativeLayouts.SourceAllocatorBase*)a;
-    }
-
-    internal unsafe static NativeLayouts.SourceAllocatorBase* CastToSourceAllocatorFromVectorAlt(NativeLayouts.dtw* a)
+    internal unsafe static NativeLayouts.SourceAllocatorBase* CastToSourceAllocatorFromVector(NativeLayouts.SourceVectorPair* a)
     {
         return (NativeLayouts.SourceAllocatorBase*)a;
     }
 
-    internal unsafe static NativeLayouts.NativeBlock8_19* AdvanceConstSourceIterator(NativeLayouts.NativeBlock8_19* a, long _Off)
+    internal unsafe static NativeLayouts.SourceAllocatorBase* CastToSourceAllocatorFromVectorAlt(NativeLayouts.SourceVectorPair* a)
+    {
+        return (NativeLayouts.SourceAllocatorBase*)a;
+    }
+
+    internal unsafe static NativeLayouts.SourceConstIterator* AdvanceConstSourceIterator(NativeLayouts.SourceConstIterator* a, long _Off)
     {
         *(long*)a += _Off * 112L;
         return a;
     }
 
-    internal unsafe static NativeLayouts.NativeBlock8_19* SetConstSourceIterator(NativeLayouts.NativeBlock8_19* a, Source* _Parg, NativeLayouts._Container_base0* _Pvector)
+    internal unsafe static NativeLayouts.SourceConstIterator* SetConstSourceIterator(NativeLayouts.SourceConstIterator* a, Source* _Parg, NativeLayouts._Container_base0* _Pvector)
     {
         *(long*)a = (long)_Parg;
         return a;
     }
 
-    internal unsafe static NativeLayouts.dtu* CastToSourceBaseAlt(NativeLayouts.NativeBlock24_28* a)
+    internal unsafe static NativeLayouts.SourceVectorValue* CastToSourceBaseAlt(NativeLayouts.SourceVectorBase* a)
     {
-        return (NativeLayouts.dtu*)a;
+        return (NativeLayouts.SourceVectorValue*)a;
     }
 
-    internal unsafe static void ReleaseSourceStorage(NativeLayouts.NativeBlock24_28* a)
-    {
-    }
-
-    internal unsafe static void DestroySourceRange(NativeLayouts.SourceAllocator* a, Source* _First, Source* _Last)
+    internal unsafe static void ReleaseSourceStorage(NativeLayouts.SourceVectorBase* a)
     {
     }
 
-    internal unsafe static NativeLayouts.dtu* CastToSourceVectorDataAlt(NativeLayouts.dtw* a)
-    {
-        return (NativeLayouts.dtu*)a;
-    }
-
-    internal unsafe static void VerifySourceOffset(NativeLayouts.NativeBlock8_19* a, long _Off)
+    internal unsafe static void DestroySourceRange(NativeLayouts.SourceVector* a, Source* _First, Source* _Last)
     {
     }
 
-    internal unsafe static NativeLayouts.dtu* SourceDataIdentity(NativeLayouts.dtu* _Val)
+    internal unsafe static NativeLayouts.SourceVectorValue* CastToSourceVectorDataAlt(NativeLayouts.SourceVectorPair* a)
+    {
+        return (NativeLayouts.SourceVectorValue*)a;
+    }
+
+    internal unsafe static void VerifySourceOffset(NativeLayouts.SourceConstIterator* a, long _Off)
+    {
+    }
+
+    internal unsafe static NativeLayouts.SourceVectorValue* SourceDataIdentity(NativeLayouts.SourceVectorValue* _Val)
     {
         return _Val;
     }
@@ -663,12 +663,12 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static NativeLayouts.SourceAllocator* SourceVectorIdentity(NativeLayouts.SourceAllocator* _Val)
+    internal unsafe static NativeLayouts.SourceVector* SourceVectorIdentity(NativeLayouts.SourceVector* _Val)
     {
         return _Val;
     }
 
-    internal unsafe static void AssignSourceRange(NativeLayouts.SourceAllocator* a, Source* _First, Source* _Last)
+    internal unsafe static void AssignSourceRange(NativeLayouts.SourceVector* a, Source* _First, Source* _Last)
     {
         NativeLayouts.forward_iterator_tag forward_iterator_tag;
         AssignSourceVectorRange(a, _First, _Last, forward_iterator_tag);
@@ -697,17 +697,17 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static void MoveSources(NativeLayouts.SourceAllocator* a, Source* _First, Source* _Last, Source* _Dest)
+    internal unsafe static void MoveSources(NativeLayouts.SourceVector* a, Source* _First, Source* _Last, Source* _Dest)
     {
         UninitializedMoveSources(_First, _Last, _Dest, (NativeLayouts.SourceAllocatorBase*)a);
     }
 
-    internal unsafe static Source* CopySourcesTo(NativeLayouts.SourceAllocator* a, Source* _First, Source* _Last, Source* _Dest)
+    internal unsafe static Source* CopySourcesTo(NativeLayouts.SourceVector* a, Source* _First, Source* _Last, Source* _Dest)
     {
         return UninitializedCopySources(_First, _Last, _Dest, (NativeLayouts.SourceAllocatorBase*)a);
     }
 
-    internal unsafe static ulong MaxSourceCount(NativeLayouts.SourceAllocator* a)
+    internal unsafe static ulong MaxSourceCount(NativeLayouts.SourceVector* a)
     {
         return 164703072086692425UL;
     }
@@ -743,12 +743,12 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static void MoveProxies(NativeLayouts.ProxyAllocator* a, Proxy* _First, Proxy* _Last, Proxy* _Dest)
+    internal unsafe static void MoveProxies(NativeLayouts.ProxyVector* a, Proxy* _First, Proxy* _Last, Proxy* _Dest)
     {
         UninitializedMoveProxies(_First, _Last, _Dest, (NativeLayouts.ProxyAllocatorBase*)a);
     }
 
-    internal unsafe static Proxy* CopyProxiesTo(NativeLayouts.ProxyAllocator* a, Proxy* _First, Proxy* _Last, Proxy* _Dest)
+    internal unsafe static Proxy* CopyProxiesTo(NativeLayouts.ProxyVector* a, Proxy* _First, Proxy* _Last, Proxy* _Dest)
     {
         return UninitializedCopyProxies(_First, _Last, _Dest, (NativeLayouts.ProxyAllocatorBase*)a);
     }
@@ -758,12 +758,12 @@ internal partial class Module1
         return 164703072086692425UL;
     }
 
-    internal unsafe static void MoveSourcesWithTag(NativeLayouts.SourceAllocator* a, Source* _First, Source* _Last, Source* _Dest, NativeLayouts.AlgorithmTag __unnamed003)
+    internal unsafe static void MoveSourcesWithTag(NativeLayouts.SourceVector* a, Source* _First, Source* _Last, Source* _Dest, NativeLayouts.AlgorithmTag __unnamed003)
     {
         UninitializedMoveSources(_First, _Last, _Dest, (NativeLayouts.SourceAllocatorBase*)a);
     }
 
-    internal unsafe static void MoveProxiesWithTag(NativeLayouts.ProxyAllocator* a, Proxy* _First, Proxy* _Last, Proxy* _Dest, NativeLayouts.AlgorithmTag __unnamed003)
+    internal unsafe static void MoveProxiesWithTag(NativeLayouts.ProxyVector* a, Proxy* _First, Proxy* _Last, Proxy* _Dest, NativeLayouts.AlgorithmTag __unnamed003)
     {
         UninitializedMoveProxies(_First, _Last, _Dest, (NativeLayouts.ProxyAllocatorBase*)a);
     }
@@ -820,7 +820,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static Source* MoveSourcesTo(NativeLayouts.SourceAllocator* a, Source* _First, Source* _Last, Source* _Dest)
+    internal unsafe static Source* MoveSourcesTo(NativeLayouts.SourceVector* a, Source* _First, Source* _Last, Source* _Dest)
     {
         return UninitializedMoveSources(_First, _Last, _Dest, (NativeLayouts.SourceAllocatorBase*)a);
     }
@@ -893,7 +893,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal unsafe static SOAPManager GetSoapManager(dvj* a)
+    internal unsafe static SOAPManager GetSoapManager(SoapManagerHandle* a)
     {
         // The first 8 bytes of a hold a GCHandle as an IntPtr. After FreeSoapManagerHandle has
         // zeroed it, this conversion throws InvalidOperationException.
@@ -904,7 +904,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal unsafe static dvj* SetSoapManager(dvj* a, SOAPManager t)
+    internal unsafe static SoapManagerHandle* SetSoapManager(SoapManagerHandle* a, SOAPManager t)
     {
         IntPtr ptr = new IntPtr(*(long*)a);
         GCHandle gchandle = (GCHandle)ptr;
@@ -916,7 +916,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal unsafe static void FreeSoapManagerHandle(dvj* a)
+    internal unsafe static void FreeSoapManagerHandle(SoapManagerHandle* a)
     {
         IntPtr ptr = new IntPtr(*(long*)a);
         GCHandle gchandle = (GCHandle)ptr;
@@ -928,7 +928,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal unsafe static dvj* CreateSoapManagerHandle(dvj* a)
+    internal unsafe static SoapManagerHandle* CreateSoapManagerHandle(SoapManagerHandle* a)
     {
         // Starts with a null target; SetSoapManager fills it in later. Each handle created here
         // must be freed once with FreeSoapManagerHandle.
@@ -957,55 +957,55 @@ internal partial class Module1
         PostMessageW(cameraIndexWindow, 32885U, (ulong)camera_index, camera_index);
     }
 
-    internal unsafe static void AssignLanSource(NativeLayouts.LanSourceAllocator* a, LANSource* _Val)
+    internal unsafe static void AssignLanSource(NativeLayouts.LanSourceVector* a, LANSource* _Val)
     {
         PushBackLanSource(a, _Val);
     }
 
-    internal unsafe static void AssignHost(NativeLayouts.dom* a, Host* _Val)
+    internal unsafe static void AssignHost(NativeLayouts.HostVector* a, Host* _Val)
     {
         PushBackHost(a, _Val);
     }
 
-    internal unsafe static void ConstructLanSources(NativeLayouts.LanSourceAllocator* a, LANSource* A_0, LANSource* A_1)
+    internal unsafe static void ConstructLanSources(NativeLayouts.LanSourceVector* a, LANSource* A_0, LANSource* A_1)
     {
     }
 
-    internal unsafe static NativeLayouts.HostAllocator* CastToHostAllocator(NativeLayouts.NativeBlock24_16* a)
-    {
-        return (NativeLayouts.HostAllocator*)a;
-    }
-
-    internal unsafe static void ResetHostAllocator(NativeLayouts.NativeBlock24_16* a, NativeLayouts.HostAllocator* _Al)
-    {
-    }
-
-    internal unsafe static void ConstructHosts(NativeLayouts.dom* a, Host* A_0, Host* A_1)
-    {
-    }
-
-    internal unsafe static void ResetEventAllocator(NativeLayouts.NativeBlock24_15* a, NativeLayouts.cls* _Al)
-    {
-    }
-
-    internal unsafe static void ResetAudioAllocator(NativeLayouts.aey* a, NativeLayouts.aez* _Al)
-    {
-    }
-
-    internal unsafe static void ReleaseLanSourcePair(NativeLayouts.NativeBlock24_19* a, NativeLayouts.NativeBlock24_19* _Right)
-    {
-    }
-
-    internal unsafe static NativeLayouts.HostAllocator* CastToHostAllocatorAlt(NativeLayouts.dor* a)
+    internal unsafe static NativeLayouts.HostAllocator* CastToHostAllocator(NativeLayouts.HostVectorBase* a)
     {
         return (NativeLayouts.HostAllocator*)a;
     }
 
-    internal unsafe static void ReleaseHostPair(NativeLayouts.NativeBlock24_16* a, NativeLayouts.NativeBlock24_16* _Right)
+    internal unsafe static void ResetHostAllocator(NativeLayouts.HostVectorBase* a, NativeLayouts.HostAllocator* _Al)
     {
     }
 
-    internal unsafe static void ReleaseEventPair(NativeLayouts.NativeBlock24_15* a, NativeLayouts.NativeBlock24_15* _Right)
+    internal unsafe static void ConstructHosts(NativeLayouts.HostVector* a, Host* A_0, Host* A_1)
+    {
+    }
+
+    internal unsafe static void ResetEventAllocator(NativeLayouts.EventRecordVectorBase* a, NativeLayouts.EventRecordAllocator* _Al)
+    {
+    }
+
+    internal unsafe static void ResetAudioAllocator(NativeLayouts.AudioByteBufferVectorBase* a, NativeLayouts.AudioByteBufferAllocator* _Al)
+    {
+    }
+
+    internal unsafe static void ReleaseLanSourcePair(NativeLayouts.LanSourceVectorBase* a, NativeLayouts.LanSourceVectorBase* _Right)
+    {
+    }
+
+    internal unsafe static NativeLayouts.HostAllocator* CastToHostAllocatorAlt(NativeLayouts.HostVectorPair* a)
+    {
+        return (NativeLayouts.HostAllocator*)a;
+    }
+
+    internal unsafe static void ReleaseHostPair(NativeLayouts.HostVectorBase* a, NativeLayouts.HostVectorBase* _Right)
+    {
+    }
+
+    internal unsafe static void ReleaseEventPair(NativeLayouts.EventRecordVectorBase* a, NativeLayouts.EventRecordVectorBase* _Right)
     {
     }
 
@@ -1024,17 +1024,17 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static NativeLayouts.LanSourceAllocator* LanSourceAllocatorIdentity(NativeLayouts.LanSourceAllocator* _Arg)
+    internal unsafe static NativeLayouts.LanSourceVector* LanSourceAllocatorIdentity(NativeLayouts.LanSourceVector* _Arg)
     {
         return _Arg;
     }
 
-    internal unsafe static NativeLayouts.dom* HostVectorIdentity(NativeLayouts.dom* _Val)
+    internal unsafe static NativeLayouts.HostVector* HostVectorIdentity(NativeLayouts.HostVector* _Val)
     {
         return _Val;
     }
 
-    internal unsafe static void AssignHostRange(NativeLayouts.dom* a, Host* _First, Host* _Last)
+    internal unsafe static void AssignHostRange(NativeLayouts.HostVector* a, Host* _First, Host* _Last)
     {
         NativeLayouts.forward_iterator_tag forward_iterator_tag;
         AssignHostVectorRange(a, _First, _Last, forward_iterator_tag);
@@ -1060,38 +1060,38 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static NativeLayouts.dom* HostVectorIdentityArg(NativeLayouts.dom* _Arg)
+    internal unsafe static NativeLayouts.HostVector* HostVectorIdentityArg(NativeLayouts.HostVector* _Arg)
     {
         return _Arg;
     }
 
-    internal unsafe static NativeLayouts.clk* EventVectorIdentity(NativeLayouts.clk* _Val)
+    internal unsafe static NativeLayouts.EventRecordVector* EventVectorIdentity(NativeLayouts.EventRecordVector* _Val)
     {
         return _Val;
     }
 
-    internal unsafe static void AssignEventRange(NativeLayouts.clk* a, EventRecorderData* _First, EventRecorderData* _Last)
+    internal unsafe static void AssignEventRange(NativeLayouts.EventRecordVector* a, EventRecorderData* _First, EventRecorderData* _Last)
     {
         NativeLayouts.forward_iterator_tag forward_iterator_tag;
         AssignEventVectorRange(a, _First, _Last, forward_iterator_tag);
     }
 
-    internal unsafe static NativeLayouts.cls* EventAllocatorIdentity(NativeLayouts.cls* _Arg)
+    internal unsafe static NativeLayouts.EventRecordAllocator* EventAllocatorIdentity(NativeLayouts.EventRecordAllocator* _Arg)
     {
         return _Arg;
     }
 
-    internal unsafe static NativeLayouts.clk* EventVectorIdentityArg(NativeLayouts.clk* _Arg)
+    internal unsafe static NativeLayouts.EventRecordVector* EventVectorIdentityArg(NativeLayouts.EventRecordVector* _Arg)
     {
         return _Arg;
     }
 
-    internal unsafe static NativeLayouts.AudioBufferAllocator* AudioVectorIdentity(NativeLayouts.AudioBufferAllocator* _Val)
+    internal unsafe static NativeLayouts.AudioByteBufferVector* AudioVectorIdentity(NativeLayouts.AudioByteBufferVector* _Val)
     {
         return _Val;
     }
 
-    internal unsafe static void AssignAudioRange(NativeLayouts.AudioBufferAllocator* a, AudioByteBuffer* _First, AudioByteBuffer* _Last)
+    internal unsafe static void AssignAudioRange(NativeLayouts.AudioByteBufferVector* a, AudioByteBuffer* _First, AudioByteBuffer* _Last)
     {
         NativeLayouts.forward_iterator_tag forward_iterator_tag;
         AssignAudioVectorRange(a, _First, _Last, forward_iterator_tag);
@@ -1101,25 +1101,25 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static void SwapEventAllocators(NativeLayouts.cls* _Left, NativeLayouts.cls* _Right)
+    internal unsafe static void SwapEventAllocators(NativeLayouts.EventRecordAllocator* _Left, NativeLayouts.EventRecordAllocator* _Right)
     {
     }
 
-    internal unsafe static void SwapAudioAllocators(NativeLayouts.aez* _Left, NativeLayouts.aez* _Right)
+    internal unsafe static void SwapAudioAllocators(NativeLayouts.AudioByteBufferAllocator* _Left, NativeLayouts.AudioByteBufferAllocator* _Right)
     {
     }
 
-    internal unsafe static void MoveLanSources(NativeLayouts.LanSourceAllocator* a, LANSource* _First, LANSource* _Last, LANSource* _Dest)
+    internal unsafe static void MoveLanSources(NativeLayouts.LanSourceVector* a, LANSource* _First, LANSource* _Last, LANSource* _Dest)
     {
         RelocateLanSources(_First, _Last, _Dest, (NativeLayouts.LanSourceAllocatorBase*)a);
     }
 
-    internal unsafe static LANSource* MoveLanSourcesTo(NativeLayouts.LanSourceAllocator* a, LANSource* _First, LANSource* _Last, LANSource* _Dest)
+    internal unsafe static LANSource* MoveLanSourcesTo(NativeLayouts.LanSourceVector* a, LANSource* _First, LANSource* _Last, LANSource* _Dest)
     {
         return UninitializedMoveLanSources(_First, _Last, _Dest, (NativeLayouts.LanSourceAllocatorBase*)a);
     }
 
-    internal unsafe static ulong LanSourceCapacityLimit(NativeLayouts.LanSourceAllocator* a)
+    internal unsafe static ulong LanSourceCapacityLimit(NativeLayouts.LanSourceVector* a)
     {
         return 135637824071393761UL;
     }
@@ -1155,17 +1155,17 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static void MoveHosts(NativeLayouts.dom* a, Host* _First, Host* _Last, Host* _Dest)
+    internal unsafe static void MoveHosts(NativeLayouts.HostVector* a, Host* _First, Host* _Last, Host* _Dest)
     {
         UninitializedMoveHosts(_First, _Last, _Dest, (NativeLayouts.HostAllocator*)a);
     }
 
-    internal unsafe static Host* CopyHostsTo(NativeLayouts.dom* a, Host* _First, Host* _Last, Host* _Dest)
+    internal unsafe static Host* CopyHostsTo(NativeLayouts.HostVector* a, Host* _First, Host* _Last, Host* _Dest)
     {
         return UninitializedCopyHosts(_First, _Last, _Dest, (NativeLayouts.HostAllocator*)a);
     }
 
-    internal unsafe static ulong MaxHostCount(NativeLayouts.dom* a)
+    internal unsafe static ulong MaxHostCount(NativeLayouts.HostVector* a)
     {
         return 192153584101141162UL;
     }
@@ -1201,7 +1201,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static NativeLayouts.cls* EventAllocatorRef(NativeLayouts.cls* a)
+    internal unsafe static NativeLayouts.EventRecordAllocator* EventAllocatorRef(NativeLayouts.EventRecordAllocator* a)
     {
         return a;
     }
@@ -1211,12 +1211,12 @@ internal partial class Module1
         return 135637824071393761UL;
     }
 
-    internal unsafe static NativeLayouts.LanSourceAllocatorBase* CastToLanSourceAllocatorBase(NativeLayouts.NativeBlock24_19* a)
+    internal unsafe static NativeLayouts.LanSourceAllocatorBase* CastToLanSourceAllocatorBase(NativeLayouts.LanSourceVectorBase* a)
     {
         return (NativeLayouts.LanSourceAllocatorBase*)a;
     }
 
-    internal unsafe static void MoveLanSourcesWithTag(NativeLayouts.LanSourceAllocator* a, LANSource* _First, LANSource* _Last, LANSource* _Dest, NativeLayouts.AlgorithmTag __unnamed003)
+    internal unsafe static void MoveLanSourcesWithTag(NativeLayouts.LanSourceVector* a, LANSource* _First, LANSource* _Last, LANSource* _Dest, NativeLayouts.AlgorithmTag __unnamed003)
     {
         RelocateLanSources(_First, _Last, _Dest, (NativeLayouts.LanSourceAllocatorBase*)a);
     }
@@ -1226,12 +1226,12 @@ internal partial class Module1
         return 192153584101141162UL;
     }
 
-    internal unsafe static void MoveHostsWithTag(NativeLayouts.dom* a, Host* _First, Host* _Last, Host* _Dest, NativeLayouts.AlgorithmTag __unnamed003)
+    internal unsafe static void MoveHostsWithTag(NativeLayouts.HostVector* a, Host* _First, Host* _Last, Host* _Dest, NativeLayouts.AlgorithmTag __unnamed003)
     {
         UninitializedMoveHosts(_First, _Last, _Dest, (NativeLayouts.HostAllocator*)a);
     }
 
-    internal unsafe static NativeLayouts.LanSourceAllocatorBase* CastToLanSourceAllocatorBaseAlt(NativeLayouts.adf* a)
+    internal unsafe static NativeLayouts.LanSourceAllocatorBase* CastToLanSourceAllocatorBaseAlt(NativeLayouts.LanSourceVectorPair* a)
     {
         return (NativeLayouts.LanSourceAllocatorBase*)a;
     }
@@ -1259,7 +1259,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static NativeLayouts.cls* EventAllocatorIdentityArg(NativeLayouts.cls* _Arg)
+    internal unsafe static NativeLayouts.EventRecordAllocator* EventAllocatorIdentityArg(NativeLayouts.EventRecordAllocator* _Arg)
     {
         return _Arg;
     }
@@ -1272,11 +1272,11 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static void SwapEventAllocators(NativeLayouts.cls* A_0, NativeLayouts.cls* A_1, NativeLayouts.AlgorithmTag A_2)
+    internal unsafe static void SwapEventAllocators(NativeLayouts.EventRecordAllocator* A_0, NativeLayouts.EventRecordAllocator* A_1, NativeLayouts.AlgorithmTag A_2)
     {
     }
 
-    internal unsafe static void SwapAudioAllocators(NativeLayouts.aez* A_0, NativeLayouts.aez* A_1, NativeLayouts.AlgorithmTag A_2)
+    internal unsafe static void SwapAudioAllocators(NativeLayouts.AudioByteBufferAllocator* A_0, NativeLayouts.AudioByteBufferAllocator* A_1, NativeLayouts.AlgorithmTag A_2)
     {
     }
 
@@ -1316,7 +1316,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static Host* MoveHostsTo(NativeLayouts.dom* a, Host* _First, Host* _Last, Host* _Dest)
+    internal unsafe static Host* MoveHostsTo(NativeLayouts.HostVector* a, Host* _First, Host* _Last, Host* _Dest)
     {
         return UninitializedMoveHosts(_First, _Last, _Dest, (NativeLayouts.HostAllocator*)a);
     }
@@ -1325,18 +1325,18 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static EventRecorderData* MoveEventRecords(NativeLayouts.clk* a, EventRecorderData* _First, EventRecorderData* _Last, EventRecorderData* _Dest)
+    internal unsafe static EventRecorderData* MoveEventRecords(NativeLayouts.EventRecordVector* a, EventRecorderData* _First, EventRecorderData* _Last, EventRecorderData* _Dest)
     {
-        return UninitializedCopyEventRecords(_First, _Last, _Dest, (NativeLayouts.cls*)a);
+        return UninitializedCopyEventRecords(_First, _Last, _Dest, (NativeLayouts.EventRecordAllocator*)a);
     }
 
     internal unsafe static void VerifyAudioRangeTagged(AudioByteBuffer** A_0, AudioByteBuffer** A_1, NativeLayouts.AlgorithmTag A_2)
     {
     }
 
-    internal unsafe static AudioByteBuffer* MoveAudioBuffers(NativeLayouts.AudioBufferAllocator* a, AudioByteBuffer* _First, AudioByteBuffer* _Last, AudioByteBuffer* _Dest)
+    internal unsafe static AudioByteBuffer* MoveAudioBuffers(NativeLayouts.AudioByteBufferVector* a, AudioByteBuffer* _First, AudioByteBuffer* _Last, AudioByteBuffer* _Dest)
     {
-        return UninitializedCopyAudioBuffers(_First, _Last, _Dest, (NativeLayouts.aez*)a);
+        return UninitializedCopyAudioBuffers(_First, _Last, _Dest, (NativeLayouts.AudioByteBufferAllocator*)a);
     }
 
     internal unsafe static LANSource* LanSourceIdentity(LANSource* _Ptr)

@@ -144,7 +144,7 @@ internal unsafe partial class Module1
       return (CryptoPP.QueueEntry*) (*(byte**) self + _Pos * 24UL);
     }
 
-    internal static std.Strings.ValueBox8* SetOwnerRef(std.Strings.ValueBox8* self, NativeLayouts.QueueEntryContainer* _This)
+    internal static std.QueueEntryContainerRef* SetOwnerRef(std.QueueEntryContainerRef* self, NativeLayouts.QueueEntryContainer* _This)
     {
       *(long*) self = (long) _This;
       return self;
@@ -217,11 +217,11 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.NodeValue* PassThroughNodeValueRef(NativeLayouts.NodeValue* _Val) => _Val;
 
-    internal static CryptoPP.QueueEntry** ReinterpretAsQueueEntryPtr(NativeLayouts.NativeBlock24_11* self) => (CryptoPP.QueueEntry**) self;
+    internal static CryptoPP.QueueEntry** ReinterpretAsQueueEntryPtr(NativeLayouts.QueueEntryVectorBase* self) => (CryptoPP.QueueEntry**) self;
 
-    internal static CryptoPP.QueueEntry** ReinterpretAsQueueEntryPtrAlt(NativeLayouts.NativeBlock24_11* self) => (CryptoPP.QueueEntry**) self;
+    internal static CryptoPP.QueueEntry** ReinterpretAsQueueEntryPtrAlt(NativeLayouts.QueueEntryVectorBase* self) => (CryptoPP.QueueEntry**) self;
 
-    internal static void ResetQueueEntryPointer(NativeLayouts.NativeBlock24_11* self)
+    internal static void ResetQueueEntryPointer(NativeLayouts.QueueEntryVectorBase* self)
     {
     }
 
@@ -233,11 +233,11 @@ internal unsafe partial class Module1
       DestroyQueueEntries(_First, _Last, (NativeLayouts.QueueEntryAllocator*) self);
     }
 
-    internal static CryptoPP.ByteQueue** ReinterpretAsByteQueuePtr(NativeLayouts.NativeBlock24_01* self) => (CryptoPP.ByteQueue**) self;
+    internal static CryptoPP.ByteQueue** ReinterpretAsByteQueuePtr(NativeLayouts.ByteQueueVectorBase* self) => (CryptoPP.ByteQueue**) self;
 
-    internal static NativeLayouts.ByteQueueAllocator* ReinterpretAsByteQueueAllocator(NativeLayouts.NativeBlock24_01* self) => (NativeLayouts.ByteQueueAllocator*) self;
+    internal static NativeLayouts.ByteQueueAllocator* ReinterpretAsByteQueueAllocator(NativeLayouts.ByteQueueVectorBase* self) => (NativeLayouts.ByteQueueAllocator*) self;
 
-    internal static void ResetByteQueueStorage(NativeLayouts.NativeBlock24_01* self)
+    internal static void ResetByteQueueStorage(NativeLayouts.ByteQueueVectorBase* self)
     {
     }
 
@@ -248,11 +248,11 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static NativeLayouts.GuEntry** ReinterpretAsGuPtr(NativeLayouts.NativeBlock24_43* self) => (NativeLayouts.GuEntry**) self;
+    internal static NativeLayouts.GuEntry** ReinterpretAsGuPtr(NativeLayouts.GuEntryVectorBase* self) => (NativeLayouts.GuEntry**) self;
 
-    internal static NativeLayouts.GuAllocator* ReinterpretAsGuAllocator(NativeLayouts.NativeBlock24_43* self) => (NativeLayouts.GuAllocator*) self;
+    internal static NativeLayouts.GuAllocator* ReinterpretAsGuAllocator(NativeLayouts.GuEntryVectorBase* self) => (NativeLayouts.GuAllocator*) self;
 
-    internal static void ResetGuStorage(NativeLayouts.NativeBlock24_43* self)
+    internal static void ResetGuStorage(NativeLayouts.GuEntryVectorBase* self)
     {
     }
 
@@ -269,13 +269,13 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static CryptoPP.MessageQueue** ReinterpretAsMessageQueuePtr(NativeLayouts.NativeBlock24_08* self) => (CryptoPP.MessageQueue**) self;
+    internal static CryptoPP.MessageQueue** ReinterpretAsMessageQueuePtr(NativeLayouts.MessageQueueVectorBase* self) => (CryptoPP.MessageQueue**) self;
 
-    internal static CryptoPP.MessageQueue** ReinterpretAsMessageQueuePtrAlt(NativeLayouts.NativeBlock24_08* self) => (CryptoPP.MessageQueue**) self;
+    internal static CryptoPP.MessageQueue** ReinterpretAsMessageQueuePtrAlt(NativeLayouts.MessageQueueVectorBase* self) => (CryptoPP.MessageQueue**) self;
 
-    internal static NativeLayouts.MessageQueueAllocator* ReinterpretAsMessageQueueAllocator(NativeLayouts.NativeBlock24_08* self) => (NativeLayouts.MessageQueueAllocator*) self;
+    internal static NativeLayouts.MessageQueueAllocator* ReinterpretAsMessageQueueAllocator(NativeLayouts.MessageQueueVectorBase* self) => (NativeLayouts.MessageQueueAllocator*) self;
 
-    internal static void AssignMessageQueueStorage(NativeLayouts.NativeBlock24_08* self, NativeLayouts.NativeBlock24_08* _Right)
+    internal static void AssignMessageQueueStorage(NativeLayouts.MessageQueueVectorBase* self, NativeLayouts.MessageQueueVectorBase* _Right)
     {
     }
 
@@ -300,7 +300,7 @@ internal unsafe partial class Module1
     /// _Plist is not stored. Only the node pointer is kept, so the iterator carries no link back to
     /// its list.
     /// </summary>
-    internal static NativeLayouts.NodeIterator* InitNodeIterator(NativeLayouts.NodeIterator* self, NativeLayouts.BmgNode* _Pnode, NativeLayouts.ListHead* _Plist)
+    internal static NativeLayouts.NodeIterator* InitNodeIterator(NativeLayouts.NodeIterator* self, NativeLayouts.TreeNode* _Pnode, NativeLayouts.ListHead* _Plist)
     {
       *(long*) self = (long) _Pnode;
       return self;
@@ -308,7 +308,7 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.NodeValue* GetNodeHandleHead(NativeLayouts.NodeHandle* self) => (NativeLayouts.NodeValue*) (*(byte**) self + 28);
 
-    internal static NativeLayouts.NodeHandle* InitNodeHandle(NativeLayouts.NodeHandle* self, NativeLayouts.BmgNode* _Pnode, NativeLayouts.ListHead* _Plist)
+    internal static NativeLayouts.NodeHandle* InitNodeHandle(NativeLayouts.NodeHandle* self, NativeLayouts.TreeNode* _Pnode, NativeLayouts.ListHead* _Plist)
     {
       *(long*) self = (long) _Pnode;
       return self;
@@ -318,11 +318,11 @@ internal unsafe partial class Module1
     /// The list slots lie at byte offsets 0, 8 and 16 of the node the head points to.
     /// GetListFirstSlot uses offset 0 and GetListLinkSlot uses offset 8.
     /// </summary>
-    internal static NativeLayouts.BmgNode** GetListTailSlot(NativeLayouts.ListHead* self) => (NativeLayouts.BmgNode**) (*(byte**) self + 16);
+    internal static NativeLayouts.TreeNode** GetListTailSlot(NativeLayouts.ListHead* self) => (NativeLayouts.TreeNode**) (*(byte**) self + 16);
 
-    internal static NativeLayouts.BmgNode** GetListFirstSlot(NativeLayouts.ListHead* self) => *(NativeLayouts.BmgNode***) self;
+    internal static NativeLayouts.TreeNode** GetListFirstSlot(NativeLayouts.ListHead* self) => *(NativeLayouts.TreeNode***) self;
 
-    internal static NativeLayouts.BmgNode** GetListLinkSlot(NativeLayouts.ListHead* self) => (NativeLayouts.BmgNode**) (*(byte**) self + 8);
+    internal static NativeLayouts.TreeNode** GetListLinkSlot(NativeLayouts.ListHead* self) => (NativeLayouts.TreeNode**) (*(byte**) self + 8);
 
     internal static NativeLayouts.ListHead* ReinterpretAsListHead(NativeLayouts.ListNodeStorage* self) => (NativeLayouts.ListHead*) self;
 
@@ -349,7 +349,7 @@ internal unsafe partial class Module1
 
     internal static uint* GetSequenceBeginPointer(NativeLayouts.SequenceBase* self) => DequeFrontUInt((NativeLayouts.DequeBase*) self);
 
-    internal static NativeLayouts.FixedVector* ReinterpretAsJxPointer(NativeLayouts.UintPointerStorage* self) => (NativeLayouts.FixedVector*) self;
+    internal static NativeLayouts.UintAllocator* ReinterpretAsJxPointer(NativeLayouts.UintPointerStorage* self) => (NativeLayouts.UintAllocator*) self;
 
     internal static void ResetUintPointerStorage(NativeLayouts.UintPointerStorage* self)
     {
@@ -390,31 +390,31 @@ internal unsafe partial class Module1
       return (ulong*) heapPtr;
     }
 
-    internal static NativeLayouts.NativeBlock24_80* ReinterpretAsBmkPointer(NativeLayouts.NativeBlock24_11* self) => (NativeLayouts.NativeBlock24_80*) self;
+    internal static NativeLayouts.QueueEntryVectorValue* ReinterpretAsBmkPointer(NativeLayouts.QueueEntryVectorBase* self) => (NativeLayouts.QueueEntryVectorValue*) self;
 
-    internal static NativeLayouts.NativeBlock24_80* ReinterpretAsBmkPointerAlt(NativeLayouts.NativeBlock24_11* self) => (NativeLayouts.NativeBlock24_80*) self;
+    internal static NativeLayouts.QueueEntryVectorValue* ReinterpretAsBmkPointerAlt(NativeLayouts.QueueEntryVectorBase* self) => (NativeLayouts.QueueEntryVectorValue*) self;
 
-    internal static NativeLayouts.QueueEntryAllocator* ReinterpretAsBmlPointer(NativeLayouts.NativeBlock24_11* self) => (NativeLayouts.QueueEntryAllocator*) self;
+    internal static NativeLayouts.QueueEntryAllocator* ReinterpretAsBmlPointer(NativeLayouts.QueueEntryVectorBase* self) => (NativeLayouts.QueueEntryAllocator*) self;
 
-    internal static NativeLayouts.ByteQueueAllocator* ReinterpretAsBmmAllocator(NativeLayouts.BmmStorage* self) => (NativeLayouts.ByteQueueAllocator*) self;
+    internal static NativeLayouts.ByteQueueAllocator* ReinterpretAsBmmAllocator(NativeLayouts.ByteQueueVectorPair* self) => (NativeLayouts.ByteQueueAllocator*) self;
 
-    internal static NativeLayouts.NativeBlock24_70* ReinterpretAsByteQueueNode(NativeLayouts.NativeBlock24_01* self) => (NativeLayouts.NativeBlock24_70*) self;
+    internal static NativeLayouts.ByteQueueVectorValue* ReinterpretAsByteQueueNode(NativeLayouts.ByteQueueVectorBase* self) => (NativeLayouts.ByteQueueVectorValue*) self;
 
-    internal static NativeLayouts.GuAllocator* ReinterpretAsBmoAllocator(NativeLayouts.BmoStorage* self) => (NativeLayouts.GuAllocator*) self;
+    internal static NativeLayouts.GuAllocator* ReinterpretAsBmoAllocator(NativeLayouts.GuEntryVectorPair* self) => (NativeLayouts.GuAllocator*) self;
 
-    internal static NativeLayouts.GuNodeAllocator* ReinterpretAsGuNodeAllocator(NativeLayouts.NativeBlock24_43* self) => (NativeLayouts.GuNodeAllocator*) self;
+    internal static NativeLayouts.GuEntryVectorValue* ReinterpretAsGuNodeAllocator(NativeLayouts.GuEntryVectorBase* self) => (NativeLayouts.GuEntryVectorValue*) self;
 
-    internal static NativeLayouts.MessageQueueAllocator* ReinterpretAsMessageQueueAllocatorAlt(NativeLayouts.MessageQueueAltStorage* self) => (NativeLayouts.MessageQueueAllocator*) self;
+    internal static NativeLayouts.MessageQueueAllocator* ReinterpretAsMessageQueueAllocatorAlt(NativeLayouts.MessageQueueVectorPair* self) => (NativeLayouts.MessageQueueAllocator*) self;
 
     internal static ulong GetBmfMaxCount(NativeLayouts.MessageQueueAllocator* allocator) => 96076792050570581;
 
-    internal static NativeLayouts.NativeBlock24_77* ReinterpretAsMessageQueueNode(NativeLayouts.NativeBlock24_08* self) => (NativeLayouts.NativeBlock24_77*) self;
+    internal static NativeLayouts.MessageQueueVectorValue* ReinterpretAsMessageQueueNode(NativeLayouts.MessageQueueVectorBase* self) => (NativeLayouts.MessageQueueVectorValue*) self;
 
-    internal static NativeLayouts.NativeBlock24_77* ReinterpretAsMessageQueueNodeAlt(NativeLayouts.NativeBlock24_08* self) => (NativeLayouts.NativeBlock24_77*) self;
+    internal static NativeLayouts.MessageQueueVectorValue* ReinterpretAsMessageQueueNodeAlt(NativeLayouts.MessageQueueVectorBase* self) => (NativeLayouts.MessageQueueVectorValue*) self;
 
-    internal static NativeLayouts.MessageQueueAllocator* ReinterpretAsMessageQueueAllocatorCopy(NativeLayouts.NativeBlock24_08* self) => (NativeLayouts.MessageQueueAllocator*) self;
+    internal static NativeLayouts.MessageQueueAllocator* ReinterpretAsMessageQueueAllocatorCopy(NativeLayouts.MessageQueueVectorBase* self) => (NativeLayouts.MessageQueueAllocator*) self;
 
-    internal static void ResetMessageQueueStorage(NativeLayouts.NativeBlock24_08* self)
+    internal static void ResetMessageQueueStorage(NativeLayouts.MessageQueueVectorBase* self)
     {
     }
 
@@ -459,17 +459,17 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.ListHead* ReinterpretAsListHeadFromNodeAlt(NativeLayouts.ListNode* self) => (NativeLayouts.ListHead*) self;
 
-    internal static NativeLayouts.TreeNodeLink* InitTreeNodeLink(NativeLayouts.TreeNodeLink* self, NativeLayouts.BmgNode* _Pnode, NativeLayouts.ListHead* _Plist)
+    internal static NativeLayouts.TreeNodeLink* InitTreeNodeLink(NativeLayouts.TreeNodeLink* self, NativeLayouts.TreeNode* _Pnode, NativeLayouts.ListHead* _Plist)
     {
       *(long*) self = (long) _Pnode;
       return self;
     }
 
-    internal static NativeLayouts.BmgAllocator* ReinterpretAsBmxStorage(NativeLayouts.ListNodeStorage* self) => (NativeLayouts.BmgAllocator*) self;
+    internal static NativeLayouts.TreeNodeAllocator* ReinterpretAsBmxStorage(NativeLayouts.ListNodeStorage* self) => (NativeLayouts.TreeNodeAllocator*) self;
 
     internal static uint* ReinterpretNodeAsUintPointer(NativeLayouts.TreeHead* self, NativeLayouts.NodeValue* _Val) => (uint*) _Val;
 
-    internal static NativeLayouts.FixedVector* ReinterpretAsJxFromVector(NativeLayouts.UintPointerVector* self) => (NativeLayouts.FixedVector*) self;
+    internal static NativeLayouts.UintAllocator* ReinterpretAsJxFromVector(NativeLayouts.UintPointerVector* self) => (NativeLayouts.UintAllocator*) self;
 
     internal static uint** AllocateUintPointerArray(NativeLayouts.UintPointerAllocator* self, ulong _Count)
     {
@@ -540,29 +540,29 @@ internal unsafe partial class Module1
     /// </summary>
     internal static ulong GetDoubleMaxCount(NativeLayouts.DoubleAllocator* self) => 2305843009213693951;
 
-    internal static NativeLayouts.NativeBlock24_80* ReinterpretAsBmkFromBmy(NativeLayouts.BmyStorage* self) => (NativeLayouts.NativeBlock24_80*) self;
+    internal static NativeLayouts.QueueEntryVectorValue* ReinterpretAsBmkFromBmy(NativeLayouts.QueueEntryVectorPair* self) => (NativeLayouts.QueueEntryVectorValue*) self;
 
-    internal static NativeLayouts.NativeBlock24_80* ReinterpretAsBmkFromBmyAlt(NativeLayouts.BmyStorage* self) => (NativeLayouts.NativeBlock24_80*) self;
+    internal static NativeLayouts.QueueEntryVectorValue* ReinterpretAsBmkFromBmyAlt(NativeLayouts.QueueEntryVectorPair* self) => (NativeLayouts.QueueEntryVectorValue*) self;
 
-    internal static NativeLayouts.QueueEntryAllocator* ReinterpretAsBmlFromBmy(NativeLayouts.BmyStorage* self) => (NativeLayouts.QueueEntryAllocator*) self;
+    internal static NativeLayouts.QueueEntryAllocator* ReinterpretAsBmlFromBmy(NativeLayouts.QueueEntryVectorPair* self) => (NativeLayouts.QueueEntryAllocator*) self;
 
-    internal static NativeLayouts.NativeBlock24_70* ReinterpretAsBmnFromBmm(NativeLayouts.BmmStorage* self) => (NativeLayouts.NativeBlock24_70*) self;
+    internal static NativeLayouts.ByteQueueVectorValue* ReinterpretAsBmnFromBmm(NativeLayouts.ByteQueueVectorPair* self) => (NativeLayouts.ByteQueueVectorValue*) self;
 
-    internal static CryptoPP.ByteQueue** ReinterpretAsByteQueuePtrCopy(NativeLayouts.NativeBlock24_01* self) => (CryptoPP.ByteQueue**) self;
+    internal static CryptoPP.ByteQueue** ReinterpretAsByteQueuePtrCopy(NativeLayouts.ByteQueueVectorBase* self) => (CryptoPP.ByteQueue**) self;
 
-    internal static NativeLayouts.NativeBlock24_70* ReinterpretAsBmaNodeAlt(NativeLayouts.NativeBlock24_01* self) => (NativeLayouts.NativeBlock24_70*) self;
+    internal static NativeLayouts.ByteQueueVectorValue* ReinterpretAsBmaNodeAlt(NativeLayouts.ByteQueueVectorBase* self) => (NativeLayouts.ByteQueueVectorValue*) self;
 
-    internal static NativeLayouts.GuNodeAllocator* ReinterpretAsBmqFromBmo(NativeLayouts.BmoStorage* self) => (NativeLayouts.GuNodeAllocator*) self;
+    internal static NativeLayouts.GuEntryVectorValue* ReinterpretAsBmqFromBmo(NativeLayouts.GuEntryVectorPair* self) => (NativeLayouts.GuEntryVectorValue*) self;
 
-    internal static NativeLayouts.GuEntry** ReinterpretAsGuPtrAlt(NativeLayouts.NativeBlock24_43* self) => (NativeLayouts.GuEntry**) self;
+    internal static NativeLayouts.GuEntry** ReinterpretAsGuPtrAlt(NativeLayouts.GuEntryVectorBase* self) => (NativeLayouts.GuEntry**) self;
 
-    internal static NativeLayouts.GuNodeAllocator* ReinterpretAsBmqFromBmc(NativeLayouts.NativeBlock24_43* self) => (NativeLayouts.GuNodeAllocator*) self;
+    internal static NativeLayouts.GuEntryVectorValue* ReinterpretAsBmqFromBmc(NativeLayouts.GuEntryVectorBase* self) => (NativeLayouts.GuEntryVectorValue*) self;
 
-    internal static NativeLayouts.NativeBlock24_77* ReinterpretAsBmtFromBmr(NativeLayouts.MessageQueueAltStorage* self) => (NativeLayouts.NativeBlock24_77*) self;
+    internal static NativeLayouts.MessageQueueVectorValue* ReinterpretAsBmtFromBmr(NativeLayouts.MessageQueueVectorPair* self) => (NativeLayouts.MessageQueueVectorValue*) self;
 
-    internal static NativeLayouts.NativeBlock24_77* ReinterpretAsBmtFromBmrAlt(NativeLayouts.MessageQueueAltStorage* self) => (NativeLayouts.NativeBlock24_77*) self;
+    internal static NativeLayouts.MessageQueueVectorValue* ReinterpretAsBmtFromBmrAlt(NativeLayouts.MessageQueueVectorPair* self) => (NativeLayouts.MessageQueueVectorValue*) self;
 
-    internal static NativeLayouts.MessageQueueAllocator* ReinterpretAsBmfFromBmr(NativeLayouts.MessageQueueAltStorage* self) => (NativeLayouts.MessageQueueAllocator*) self;
+    internal static NativeLayouts.MessageQueueAllocator* ReinterpretAsBmfFromBmr(NativeLayouts.MessageQueueVectorPair* self) => (NativeLayouts.MessageQueueAllocator*) self;
 
     internal static void MoveMessageQueueRangeTagged(
       NativeLayouts.MessageQueueContainer* self,
@@ -575,7 +575,7 @@ internal unsafe partial class Module1
       RelocateMessageQueues(_First, _Last, _Dest, (NativeLayouts.MessageQueueAllocator*) self);
     }
 
-    internal static NativeLayouts.BmgAllocator* ReinterpretAsBmxFromNode(NativeLayouts.ListNode* self) => (NativeLayouts.BmgAllocator*) self;
+    internal static NativeLayouts.TreeNodeAllocator* ReinterpretAsBmxFromNode(NativeLayouts.ListNode* self) => (NativeLayouts.TreeNodeAllocator*) self;
 
     internal static NativeLayouts.DequeState* ReinterpretAsAutFromVector(NativeLayouts.UintPointerVector* self) => (NativeLayouts.DequeState*) self;
 
@@ -593,7 +593,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static NativeLayouts.FixedVector* ReinterpretAsJxFromStorage(NativeLayouts.UintPointerStorage* self) => (NativeLayouts.FixedVector*) self;
+    internal static NativeLayouts.UintAllocator* ReinterpretAsJxFromStorage(NativeLayouts.UintPointerStorage* self) => (NativeLayouts.UintAllocator*) self;
 
     internal static NativeLayouts._Container_proxy** ReinterpretAsContainerProxyPtr(NativeLayouts.UintPointerStorage* self) => (NativeLayouts._Container_proxy**) self;
 
@@ -637,15 +637,15 @@ internal unsafe partial class Module1
       return (NativeLayouts._Container_proxy*) heapPtr;
     }
 
-    internal static NativeLayouts.NativeBlock24_70* ReinterpretAsBmnFromBmmAlt(NativeLayouts.BmmStorage* self) => (NativeLayouts.NativeBlock24_70*) self;
+    internal static NativeLayouts.ByteQueueVectorValue* ReinterpretAsBmnFromBmmAlt(NativeLayouts.ByteQueueVectorPair* self) => (NativeLayouts.ByteQueueVectorValue*) self;
 
-    internal static NativeLayouts.GuNodeAllocator* ReinterpretAsBmqFromBmoAlt(NativeLayouts.BmoStorage* self) => (NativeLayouts.GuNodeAllocator*) self;
+    internal static NativeLayouts.GuEntryVectorValue* ReinterpretAsBmqFromBmoAlt(NativeLayouts.GuEntryVectorPair* self) => (NativeLayouts.GuEntryVectorValue*) self;
 
-    internal static NativeLayouts.FixedVector* ReinterpretAsJxFromVectorAlt(NativeLayouts.UintPointerVector* self) => (NativeLayouts.FixedVector*) self;
+    internal static NativeLayouts.UintAllocator* ReinterpretAsJxFromVectorAlt(NativeLayouts.UintPointerVector* self) => (NativeLayouts.UintAllocator*) self;
 
     internal static NativeLayouts.UlongAllocator* ReinterpretAsAucFromVectorAlt(NativeLayouts.UlongVectorStorage* self) => (NativeLayouts.UlongAllocator*) self;
 
-    internal static NativeLayouts.BmgNode* AllocateBmgArray(NativeLayouts.BmgAllocator* self, ulong _Count)
+    internal static NativeLayouts.TreeNode* AllocateBmgArray(NativeLayouts.TreeNodeAllocator* self, ulong _Count)
     {
       ulong sz = _Count * 40UL;
       void* heapPtr;
@@ -660,7 +660,7 @@ internal unsafe partial class Module1
         sz = ulong.MaxValue;
         heapPtr = AllocateLargeBlock(sz);
       }
-      return (NativeLayouts.BmgNode*) heapPtr;
+      return (NativeLayouts.TreeNode*) heapPtr;
     }
 
     internal static NativeLayouts.NodeBuilder* ConstructBmzNode(NativeLayouts.TreeHead* self, NativeLayouts.NodeBuilder* result, NativeLayouts.NodeValue* _Val)
@@ -707,7 +707,7 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.NodeRecord24* ForwardJw(NativeLayouts.NodeRecord24* _Val) => _Val;
 
-    internal static void SwapJx(NativeLayouts.FixedVector* _Left, NativeLayouts.FixedVector* _Right)
+    internal static void SwapJx(NativeLayouts.UintAllocator* _Left, NativeLayouts.UintAllocator* _Right)
     {
     }
 
@@ -763,11 +763,11 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.NodeValue* ForwardNodeValueCopy(NativeLayouts.NodeValue* _Val) => _Val;
 
-    internal static void DestroyBmxNode(NativeLayouts.BmgAllocator* allocator, NativeLayouts.NodeValue* _Ptr)
+    internal static void DestroyBmxNode(NativeLayouts.TreeNodeAllocator* allocator, NativeLayouts.NodeValue* _Ptr)
     {
     }
 
-    internal static void FreeBmgNode(NativeLayouts.BmgAllocator* _Al, NativeLayouts.BmgNode* _Ptr)
+    internal static void FreeBmgNode(NativeLayouts.TreeNodeAllocator* _Al, NativeLayouts.TreeNode* _Ptr)
     {
       ulong sz = 40;
       void* ptr = (void*) _Ptr;
@@ -776,7 +776,7 @@ internal unsafe partial class Module1
       delete(ptr, sz);
     }
 
-    internal static NativeLayouts.UintPointerAllocator* ForwardUuAllocator(NativeLayouts.UintPointerAllocator* self, NativeLayouts.FixedVector* other) => self;
+    internal static NativeLayouts.UintPointerAllocator* ForwardUuAllocator(NativeLayouts.UintPointerAllocator* self, NativeLayouts.UintAllocator* other) => self;
 
     internal static uint** PassThroughUintPointerRef(uint** _Val) => _Val;
 
@@ -830,7 +830,7 @@ internal unsafe partial class Module1
 
     internal static uint* ReinterpretNodeAsUint(NativeLayouts.NodeValue* _Val) => (uint*) _Val;
 
-    internal static NativeLayouts.ContainerProxyAllocator* ForwardQwAllocator(NativeLayouts.ContainerProxyAllocator* self, NativeLayouts.FixedVector* other) => self;
+    internal static NativeLayouts.ContainerProxyAllocator* ForwardQwAllocator(NativeLayouts.ContainerProxyAllocator* self, NativeLayouts.UintAllocator* other) => self;
 
     internal static void DestroyQwProxy(NativeLayouts.ContainerProxyAllocator* allocator, NativeLayouts._Container_proxy* _Ptr)
     {
@@ -844,7 +844,7 @@ internal unsafe partial class Module1
       delete(ptr, sz);
     }
 
-    internal static void DestroyUintAt(NativeLayouts.FixedVector* allocator, uint* _Ptr)
+    internal static void DestroyUintAt(NativeLayouts.UintAllocator* allocator, uint* _Ptr)
     {
     }
 
@@ -867,9 +867,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static long CountMessageQueueRange(CryptoPP.MessageQueue** _First, CryptoPP.MessageQueue** _Last) => ((long) *_Last - (long) *_First) / 192L;
 
-    internal static NativeLayouts.BmgNode** PassThroughBmgPointerRef(NativeLayouts.BmgNode** _Val) => _Val;
+    internal static NativeLayouts.TreeNode** PassThroughBmgPointerRef(NativeLayouts.TreeNode** _Val) => _Val;
 
-    internal static void AssignBmgPointer(NativeLayouts.BmgAllocator* allocator, NativeLayouts.BmgNode** _Ptr, NativeLayouts.BmgNode** source)
+    internal static void AssignBmgPointer(NativeLayouts.TreeNodeAllocator* allocator, NativeLayouts.TreeNode** _Ptr, NativeLayouts.TreeNode** source)
     {
       *_Ptr = *source;
     }

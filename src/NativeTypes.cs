@@ -30,6 +30,6 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 40)] internal struct PTZSocket { }
 [StructLayout(LayoutKind.Sequential, Size = 40)] internal struct MacSocket { }
 [StructLayout(LayoutKind.Sequential, Size = 1776)] internal struct Crypt { }
-[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct dvj { }
-[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct cqm { }
+[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct SoapManagerHandle { }
+[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct BitmapRoot { }
 [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct SourceReaderCB { }

@@ -151,21 +151,21 @@ internal unsafe partial class Module1
     internal static void PushBackProxySocket(NativeLayouts.ProxySocketVector* self, ProxySocket** _Val) =>
         PushBack(self, _Val, 8, 2305843009213693951, n => AllocateElements(n, 8), (f, l, d) => MoveBytes(f, l, d));
 
-    internal static void PushBackSource(NativeLayouts.SourceAllocator* a, Source* _Val) =>
+    internal static void PushBackSource(NativeLayouts.SourceVector* a, Source* _Val) =>
         PushBack(a, _Val, 112, MaxSourceCount(a), n => AllocateSources((NativeLayouts.SourceAllocatorBase*) a, n), (f, l, d) => MoveSources(a, (Source*) f, (Source*) l, (Source*) d));
 
-    internal static void PushBackProxy(NativeLayouts.ProxyAllocator* a, Proxy* _Val) =>
+    internal static void PushBackProxy(NativeLayouts.ProxyVector* a, Proxy* _Val) =>
         PushBack(a, _Val, (ulong) sizeof(Proxy), ulong.MaxValue / (ulong) sizeof(Proxy), n => AllocateElements(n, (ulong) sizeof(Proxy)), (f, l, d) => MoveProxies(a, (Proxy*) f, (Proxy*) l, (Proxy*) d));
 
-    internal static void PushBackLanSource(NativeLayouts.LanSourceAllocator* a, LANSource* _Val) =>
+    internal static void PushBackLanSource(NativeLayouts.LanSourceVector* a, LANSource* _Val) =>
         PushBack(a, _Val, 136, LanSourceCapacityLimit(a), n => AllocateLanSources((NativeLayouts.LanSourceAllocatorBase*) a, n), (f, l, d) => MoveLanSources(a, (LANSource*) f, (LANSource*) l, (LANSource*) d),
             (d, s) => ConstructLanSourceAt((NativeLayouts.LanSourceAllocatorBase*) a, (LANSource*) d, (LANSource*) s));
 
-    internal static void PushBackHost(NativeLayouts.dom* a, Host* _Val) =>
+    internal static void PushBackHost(NativeLayouts.HostVector* a, Host* _Val) =>
         PushBack(a, _Val, 96, MaxHostCount(a), n => AllocateHosts((NativeLayouts.HostAllocator*) a, n), (f, l, d) => MoveHosts(a, (Host*) f, (Host*) l, (Host*) d),
             (d, s) => ConstructHostAt((NativeLayouts.HostAllocator*) a, (Host*) d, (Host*) s));
 
-    internal static void PushBackObjectResult(NativeLayouts.ObjectResultAllocatorBase* a, ObjectResult* _Val) =>
+    internal static void PushBackObjectResult(NativeLayouts.ObjectResultVector* a, ObjectResult* _Val) =>
         PushBack(a, _Val, 56, MaxObjectResultCount(a), n => AllocateObjectResults((NativeLayouts.ObjectResultAllocator*) a, n), (f, l, d) => MoveObjectResults(a, (ObjectResult*) f, (ObjectResult*) l, (ObjectResult*) d),
             (d, s) => ConstructObjectResultAt((NativeLayouts.ObjectResultAllocator*) a, (ObjectResult*) d, (ObjectResult*) s));
 
@@ -192,22 +192,22 @@ internal unsafe partial class Module1
     internal static void AssignIntVectorRange(NativeLayouts.IntVector* a, int* _First, int* _Last, NativeLayouts.forward_iterator_tag tag) =>
         AssignRange(a, _First, _Last, 4, IntMaxSize(a), n => AllocateIntArray((NativeLayouts.IntAllocator*) a, n), (f, l, d) => MoveIntRangeDirect(a, (int*) f, (int*) l, (int*) d));
 
-    internal static void AssignSourceVectorRange(NativeLayouts.SourceAllocator* a, Source* _First, Source* _Last, NativeLayouts.forward_iterator_tag tag) =>
+    internal static void AssignSourceVectorRange(NativeLayouts.SourceVector* a, Source* _First, Source* _Last, NativeLayouts.forward_iterator_tag tag) =>
         AssignRange(a, _First, _Last, 112, MaxSourceCount(a), n => AllocateSources((NativeLayouts.SourceAllocatorBase*) a, n), (f, l, d) => CopySourcesTo(a, (Source*) f, (Source*) l, (Source*) d));
 
-    internal static void AssignHostVectorRange(NativeLayouts.dom* a, Host* _First, Host* _Last, NativeLayouts.forward_iterator_tag tag) =>
+    internal static void AssignHostVectorRange(NativeLayouts.HostVector* a, Host* _First, Host* _Last, NativeLayouts.forward_iterator_tag tag) =>
         AssignRange(a, _First, _Last, 96, MaxHostCount(a), n => AllocateHosts((NativeLayouts.HostAllocator*) a, n), (f, l, d) => CopyHostsTo(a, (Host*) f, (Host*) l, (Host*) d));
 
-    internal static void AssignEventVectorRange(NativeLayouts.clk* a, EventRecorderData* _First, EventRecorderData* _Last, NativeLayouts.forward_iterator_tag tag) =>
+    internal static void AssignEventVectorRange(NativeLayouts.EventRecordVector* a, EventRecorderData* _First, EventRecorderData* _Last, NativeLayouts.forward_iterator_tag tag) =>
         AssignRange(a, _First, _Last, (ulong) sizeof(EventRecorderData), ulong.MaxValue / (ulong) sizeof(EventRecorderData), n => AllocateElements(n, (ulong) sizeof(EventRecorderData)), (f, l, d) => MoveEventRecords(a, (EventRecorderData*) f, (EventRecorderData*) l, (EventRecorderData*) d));
 
-    internal static void AssignAudioVectorRange(NativeLayouts.AudioBufferAllocator* a, AudioByteBuffer* _First, AudioByteBuffer* _Last, NativeLayouts.forward_iterator_tag tag) =>
+    internal static void AssignAudioVectorRange(NativeLayouts.AudioByteBufferVector* a, AudioByteBuffer* _First, AudioByteBuffer* _Last, NativeLayouts.forward_iterator_tag tag) =>
         AssignRange(a, _First, _Last, (ulong) sizeof(AudioByteBuffer), ulong.MaxValue / (ulong) sizeof(AudioByteBuffer), n => AllocateElements(n, (ulong) sizeof(AudioByteBuffer)), (f, l, d) => MoveAudioBuffers(a, (AudioByteBuffer*) f, (AudioByteBuffer*) l, (AudioByteBuffer*) d));
 
     // _Tidy. Pointer vectors free only their arrays; the objects pointed at are untouched.
     internal static void TidyCameraVector(NativeLayouts.CameraVectorBase* vector) => Tidy(vector);
 
-    internal static void TidySocketVector(NativeLayouts.SocketAllocator* vector) => Tidy(vector);
+    internal static void TidySocketVector(NativeLayouts.SocketVector* vector) => Tidy(vector);
 
     internal static void TidyChunkRangeVector(NativeLayouts.ChunkRangeVector* vector) => Tidy(vector);
 
@@ -215,7 +215,7 @@ internal unsafe partial class Module1
 
     internal static void TidyProxySocketVector(NativeLayouts.ProxySocketVector* self) => Tidy(self);
 
-    internal static void TidySourceVector(NativeLayouts.SourceAllocator* a) => Tidy(a);
+    internal static void TidySourceVector(NativeLayouts.SourceVector* a) => Tidy(a);
 
     internal static void TidyFloatVector(NativeLayouts.FloatVector* self) => Tidy(self);
 
@@ -271,7 +271,7 @@ internal unsafe partial class Module1
 
     internal static ClientConnection** UninitializedMoveClients(ClientConnection** first, ClientConnection** last, ClientConnection** dest, NativeLayouts.ClientAllocatorBase* al) => (ClientConnection**) MoveBytes(first, last, dest);
 
-    internal static USocket** UninitializedMoveSockets(USocket** first, USocket** last, USocket** dest, NativeLayouts.SocketAllocator2* al) => (USocket**) MoveBytes(first, last, dest);
+    internal static USocket** UninitializedMoveSockets(USocket** first, USocket** last, USocket** dest, NativeLayouts.USocketAllocator* al) => (USocket**) MoveBytes(first, last, dest);
 
     internal static ObjectResult* UninitializedMoveObjectResults(ObjectResult* first, ObjectResult* last, ObjectResult* dest, NativeLayouts.ObjectResultAllocator* al) => (ObjectResult*) MoveBytes(first, last, dest);
 
@@ -283,9 +283,9 @@ internal unsafe partial class Module1
 
     internal static Proxy* UninitializedCopyProxies(Proxy* first, Proxy* last, Proxy* dest, NativeLayouts.ProxyAllocatorBase* al) => UninitializedMoveProxies(first, last, dest, al);
 
-    internal static EventRecorderData* UninitializedCopyEventRecords(EventRecorderData* first, EventRecorderData* last, EventRecorderData* dest, NativeLayouts.cls* al) => (EventRecorderData*) MoveBytes(first, last, dest);
+    internal static EventRecorderData* UninitializedCopyEventRecords(EventRecorderData* first, EventRecorderData* last, EventRecorderData* dest, NativeLayouts.EventRecordAllocator* al) => (EventRecorderData*) MoveBytes(first, last, dest);
 
-    internal static AudioByteBuffer* UninitializedCopyAudioBuffers(AudioByteBuffer* first, AudioByteBuffer* last, AudioByteBuffer* dest, NativeLayouts.aez* al) => (AudioByteBuffer*) MoveBytes(first, last, dest);
+    internal static AudioByteBuffer* UninitializedCopyAudioBuffers(AudioByteBuffer* first, AudioByteBuffer* last, AudioByteBuffer* dest, NativeLayouts.AudioByteBufferAllocator* al) => (AudioByteBuffer*) MoveBytes(first, last, dest);
 
     // QueueEntry owns memory the code does not show and has no copy helper: a byte copy stands in.
     internal static CryptoPP.QueueEntry* UninitializedCopyQueueEntries(CryptoPP.QueueEntry* first, CryptoPP.QueueEntry* last, CryptoPP.QueueEntry* dest, NativeLayouts.QueueEntryAllocator* al) => (CryptoPP.QueueEntry*) MoveBytes(first, last, dest);
@@ -428,7 +428,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>mismatch: the first unequal pair, written to *self as two byte positions.</summary>
-    internal static NativeLayouts.ByteRangeResult* MismatchBytes(NativeLayouts.ByteRangeResult* self, stdext.ExtBox8 _First1, stdext.ExtBox8 _Last1, stdext.ExtBox8 _First2, NativeLayouts.ByteEqualityComparer comparer)
+    internal static NativeLayouts.ByteRangeResult* MismatchBytes(NativeLayouts.ByteRangeResult* self, stdext.ByteIterator _First1, stdext.ByteIterator _Last1, stdext.ByteIterator _First2, NativeLayouts.ByteEqualityComparer comparer)
     {
         byte* left = *(byte**) &_First1;
         byte* right = *(byte**) &_First2;
@@ -441,16 +441,16 @@ internal unsafe partial class Module1
     }
 
     // sort of the 12-byte CodeInfos by code.
-    internal static void SortCodeInfos(NativeLayouts.NativeBlock8_34 _First, NativeLayouts.NativeBlock8_34 _Last, NativeLayouts.ComparisonTag tag) =>
+    internal static void SortCodeInfos(NativeLayouts.CodeInfoIterator _First, NativeLayouts.CodeInfoIterator _Last, NativeLayouts.ComparisonTag tag) =>
         SortElements(*(byte**) &_First, *(byte**) &_Last, 12, (l, r) => CodeInfoLessThan((CryptoPP.HuffmanDecoder.CodeInfo*) l, (CryptoPP.HuffmanDecoder.CodeInfo*) r));
 
     // sort of a vector<int> range, signed.
-    internal static void SortInts(NativeLayouts.NativeBlock8_47 first, NativeLayouts.NativeBlock8_47 last, NativeLayouts.ComparisonTag predicate) =>
+    internal static void SortInts(NativeLayouts.IntIterator first, NativeLayouts.IntIterator last, NativeLayouts.ComparisonTag predicate) =>
         SortElements(*(byte**) &first, *(byte**) &last, 4, (l, r) => IsLessInt(null, (int*) l, (int*) r));
 
     /// <summary>binary_search: the lower bound of *_Val in the ascending range holds an equal value.</summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool BinarySearchInt(NativeLayouts.NativeBlock8_47 _First, NativeLayouts.NativeBlock8_47 _Last, int* _Val, NativeLayouts.ComparisonTag comparison)
+    internal static bool BinarySearchInt(NativeLayouts.IntIterator _First, NativeLayouts.IntIterator _Last, int* _Val, NativeLayouts.ComparisonTag comparison)
     {
         int* first = *(int**) &_First;
         int* last = *(int**) &_Last;
@@ -516,7 +516,7 @@ internal unsafe partial class Module1
                 return result;
             }
         }
-        byte* added = (byte*) AllocateBmgArray((NativeLayouts.BmgAllocator*) self, 1);
+        byte* added = (byte*) AllocateBmgArray((NativeLayouts.TreeNodeAllocator*) self, 1);
         *(byte**) added = *(byte**) (added + 16) = head;
         *(byte**) (added + 8) = parent;
         added[24] = added[25] = 0;

@@ -4,21 +4,12 @@ using System.Runtime.InteropServices;
 
 namespace std
 {
-    namespace Ranges
-    {
-        [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct LengthBox8 { }
-    }
-    namespace Strings
-    {
-        [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ValueBox8 { }
-    }
-    namespace Threading
-    {
-        [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct LockBox8 { }
-    }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct LookupEntryFiller { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct QueueEntryContainerRef { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct CodeInfoFiller { }
 }
 
 namespace stdext
 {
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ExtBox8 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ByteIterator { }
 }

@@ -47,7 +47,7 @@ namespace NorriLia.Tests
         public void SortIntIterators_SortsSignedAndContainsValueFindsOnlyPresentValues()
         {
             int* values = stackalloc int[] { 5, -3, 9, 0, -3 };
-            NativeLayouts.NativeBlock8_47 first, last;
+            NativeLayouts.IntIterator first, last;
             *(int**) &first = values;
             *(int**) &last = values + 5;
             Module1.SortIntIterators(first, last);
