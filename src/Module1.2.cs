@@ -34,7 +34,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void DeallocateEncodedMatches(CryptoPP.EncodedMatchAllocator* self, void* p, ulong n)
     {
-        DeallocateMatchBuffer((CryptoPP.Deflator.EncodedMatch*)p, n);
+        SecureWipeEncodedMatches((CryptoPP.Deflator.EncodedMatch*)p, n);
         UnalignedDeallocate(p);
     }
 
@@ -65,7 +65,7 @@ internal unsafe partial class Module1
 
     internal static void DeallocateCodes(CryptoPP.HuffmanCodeAllocator* self, void* p, ulong n)
     {
-        DeallocateCodeBuffer((CryptoPP.HuffmanEncoder.Code*)p, n);
+        SecureWipeCodes((CryptoPP.HuffmanEncoder.Code*)p, n);
         UnalignedDeallocate(p);
     }
 
@@ -82,17 +82,17 @@ internal unsafe partial class Module1
         return ((CryptoPP.HuffmanEncoder.Code*)(UnalignedAllocate((n * 8))));
     }
 
-    internal static uint* ToUIntPointerA(CryptoPP.UIntHolderA* self)
+    internal static uint* ToUIntPointer(CryptoPP.UIntHolderA* self)
     {
         return ((uint*)(self));
     }
 
-    internal static uint* ToUIntPointerB(CryptoPP.UIntHolderB* self)
+    internal static uint* ToUIntPointer(CryptoPP.UIntHolderB* self)
     {
         return ((uint*)(self));
     }
 
-    internal static uint* ToUIntPointerC(CryptoPP.UIntHolderC* self)
+    internal static uint* ToUIntPointer(CryptoPP.UIntHolderC* self)
     {
         return ((uint*)(self));
     }
@@ -104,16 +104,16 @@ internal unsafe partial class Module1
 
     internal static void DeallocateHuffmanNodes(CryptoPP.NodeAllocator* self, void* p, ulong n)
     {
-        DeallocateNodeBuffer((CryptoPP.HuffmanNode*)p, n);
+        SecureWipeHuffmanNodes((CryptoPP.HuffmanNode*)p, n);
         UnalignedDeallocate(p);
     }
 
-    internal static uint* ToUIntPointerD(CryptoPP.UIntHolderD* self)
+    internal static uint* ToUIntPointer(CryptoPP.UIntHolderD* self)
     {
         return ((uint*)(self));
     }
 
-    internal static uint* ToUIntPointerE(CryptoPP.UIntHolderE* self)
+    internal static uint* ToUIntPointer(CryptoPP.UIntHolderE* self)
     {
         return ((uint*)(self));
     }
@@ -136,11 +136,11 @@ internal unsafe partial class Module1
         return ((CryptoPP.HuffmanNode*)(UnalignedAllocate((n * 16))));
     }
 
-    internal static void ClearUShortPointerRange(ushort** _First, ushort** _Last)
+    internal static void VerifyUShortRange(ushort** _First, ushort** _Last)
     {
     }
 
-    internal static uint* UnguardedUIntRange(uint* _First, uint* _Last)
+    internal static uint* FindMaxUInt(uint* _First, uint* _Last)
     {
         NativeLayouts.ComparisonTag tag = new NativeLayouts.ComparisonTag();
         return MaxElementUInt(_First, _Last, tag);
@@ -172,14 +172,14 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static NativeLayouts.ByteRangeResult* CreateByteRangeCopy(NativeLayouts.ByteRangeResult* self, stdext.ByteIterator _First1, stdext.ByteIterator _Last1, stdext.ByteIterator _First2)
+    internal static NativeLayouts.ByteRangeResult* FindByteMismatch(NativeLayouts.ByteRangeResult* self, stdext.ByteIterator _First1, stdext.ByteIterator _Last1, stdext.ByteIterator _First2)
     {
         NativeLayouts.ByteEqualityComparer comparer = new NativeLayouts.ByteEqualityComparer();
         MismatchBytes(self, _First1, _Last1, _First2, comparer);
         return self;
     }
 
-    internal static uint* FindUInt(uint* _First, uint* _Last, uint* _Val)
+    internal static uint* FindUpperBoundUInt(uint* _First, uint* _Last, uint* _Val)
     {
         NativeLayouts.ComparisonTag tag = new NativeLayouts.ComparisonTag();
         return UpperBoundUInt(_First, _Last, _Val, tag);
@@ -189,7 +189,7 @@ internal unsafe partial class Module1
     /// The count is in 8-byte words. One 16-byte HuffmanNode spans two of them, so n nodes pass n *
     /// 2, matching the n * 16 bytes taken in AllocateHuffmanNodes.
     /// </summary>
-    internal static void DeallocateNodeBuffer(CryptoPP.HuffmanNode* buf, ulong n)
+    internal static void SecureWipeHuffmanNodes(CryptoPP.HuffmanNode* buf, ulong n)
     {
         SecureWipeBuffer(((ulong*)(buf)), (n * 2));
     }
@@ -198,7 +198,7 @@ internal unsafe partial class Module1
     /// One 4-byte EncodedMatch is one uint, so n passes unchanged, matching the n * 4 bytes in
     /// AllocateEncodedMatches.
     /// </summary>
-    internal static void DeallocateMatchBuffer(CryptoPP.Deflator.EncodedMatch* buf, ulong n)
+    internal static void SecureWipeEncodedMatches(CryptoPP.Deflator.EncodedMatch* buf, ulong n)
     {
         SecureWipeBuffer(((uint*)(buf)), n);
     }
@@ -206,7 +206,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// One 8-byte Code is one ulong, matching the n * 8 bytes in AllocateCodes.
     /// </summary>
-    internal static void DeallocateCodeBuffer(CryptoPP.HuffmanEncoder.Code* buf, ulong n)
+    internal static void SecureWipeCodes(CryptoPP.HuffmanEncoder.Code* buf, ulong n)
     {
         SecureWipeBuffer(((ulong*)(buf)), n);
     }
@@ -246,11 +246,11 @@ internal unsafe partial class Module1
         return ((byte)(result) != 0);
     }
 
-    internal static void ClearUShortRangeTagged(ushort** first, ushort** last, NativeLayouts.AlgorithmTag tag)
+    internal static void VerifyUShortRangeTagged(ushort** first, ushort** last, NativeLayouts.AlgorithmTag tag)
     {
     }
 
-    internal static void ClearNodeRange(CryptoPP.HuffmanNode** _First, CryptoPP.HuffmanNode** _Last)
+    internal static void VerifyNodeRange(CryptoPP.HuffmanNode** _First, CryptoPP.HuffmanNode** _Last)
     {
     }
 
@@ -284,12 +284,12 @@ internal unsafe partial class Module1
         return (*(long*)(_Last) - *(long*)(_First));
     }
 
-    internal static byte* ByteAt(stdext.ByteIterator* _It, long offset)
+    internal static byte* UnwrapBytePointerWithCount(stdext.ByteIterator* _It, long offset)
     {
         return (byte*)(*(long*)(_It));
     }
 
-    internal static void ClearIteratorRange(NativeLayouts.UIntIterator* _First, NativeLayouts.UIntIterator* _Last)
+    internal static void VerifyUIntIteratorRange(NativeLayouts.UIntIterator* _First, NativeLayouts.UIntIterator* _Last)
     {
     }
 
@@ -306,22 +306,22 @@ internal unsafe partial class Module1
         return ((byte)((((byte)(((*(long*)(_Left) == *(long*)(_Right)) ? 1 : 0)) == 0) ? 1 : 0)) != 0);
     }
 
-    internal static uint NodeSize(CryptoPP.HuffmanNode* dummy)
+    internal static uint HuffmanNodeAlignment(CryptoPP.HuffmanNode* dummy)
     {
         return 8u;
     }
 
-    internal static uint MatchSize(CryptoPP.Deflator.EncodedMatch* dummy)
+    internal static uint EncodedMatchAlignment(CryptoPP.Deflator.EncodedMatch* dummy)
     {
         return 1u;
     }
 
-    internal static uint CodeSize(CryptoPP.HuffmanEncoder.Code* dummy)
+    internal static uint HuffmanCodeAlignment(CryptoPP.HuffmanEncoder.Code* dummy)
     {
         return 1u;
     }
 
-    internal static void ClearNodeRangeTagged(CryptoPP.HuffmanNode** first, CryptoPP.HuffmanNode** last, NativeLayouts.AlgorithmTag tag)
+    internal static void VerifyNodeRangeTagged(CryptoPP.HuffmanNode** first, CryptoPP.HuffmanNode** last, NativeLayouts.AlgorithmTag tag)
     {
     }
 
@@ -333,7 +333,7 @@ internal unsafe partial class Module1
         *(long*)(_Where) = (*(long*)(_Where) + (_Off * 16));
     }
 
-    internal static void ClearUIntRange(uint** _First, uint** _Last)
+    internal static void VerifyUIntRange(uint** _First, uint** _Last)
     {
     }
 
@@ -347,7 +347,7 @@ internal unsafe partial class Module1
         *(long*)(_It) = (long)_UIt;
     }
 
-    internal static void ClearByteRange(stdext.ByteIterator* _First, stdext.ByteIterator* _Last)
+    internal static void VerifyByteRange(stdext.ByteIterator* _First, stdext.ByteIterator* _Last)
     {
     }
 
@@ -361,7 +361,7 @@ internal unsafe partial class Module1
         *(long*)(_It) = *(long*)(_UIt);
     }
 
-    internal static void ClearIteratorRangeTagged(NativeLayouts.UIntIterator* first, NativeLayouts.UIntIterator* last, NativeLayouts.AlgorithmTag tag)
+    internal static void VerifyUIntIteratorRangeTagged(NativeLayouts.UIntIterator* first, NativeLayouts.UIntIterator* last, NativeLayouts.AlgorithmTag tag)
     {
     }
 
@@ -386,11 +386,11 @@ internal unsafe partial class Module1
         *(long*)(_Where) = (*(long*)(_Where) + (_Off * 16));
     }
 
-    internal static void ClearUIntRangeTagged(uint** first, uint** last, NativeLayouts.AlgorithmTag tag)
+    internal static void VerifyUIntRangeTagged(uint** first, uint** last, NativeLayouts.AlgorithmTag tag)
     {
     }
 
-    internal static void ClearByteRangeTagged(stdext.ByteIterator* first, stdext.ByteIterator* last, NativeLayouts.AlgorithmTag tag)
+    internal static void VerifyByteRangeTagged(stdext.ByteIterator* first, stdext.ByteIterator* last, NativeLayouts.AlgorithmTag tag)
     {
     }
 
@@ -443,21 +443,21 @@ internal unsafe partial class Module1
         return ((byte)((((uint)(*(int*)(self)) < (uint)(*(int*)(rhs))) ? 1 : 0)) != 0);
     }
 
-    internal static uint GetInflatorZeroCount(CryptoPP.Inflator* self)
+    internal static uint GetInflatorHeaderSize(CryptoPP.Inflator* self)
     {
         return 0u;
     }
 
-    internal static void ResetInflator2(CryptoPP.Inflator* self)
+    internal static void ProcessInflatorHeader(CryptoPP.Inflator* self)
     {
     }
 
-    internal static uint GetInflatorCapacity(CryptoPP.Inflator* self)
+    internal static uint GetInflatorTrailerSize(CryptoPP.Inflator* self)
     {
         return 0u;
     }
 
-    internal static void ClearInflatorBuffer(CryptoPP.Inflator* self)
+    internal static void ProcessInflatorTrailer(CryptoPP.Inflator* self)
     {
     }
 
@@ -527,7 +527,7 @@ internal unsafe partial class Module1
         return (CryptoPP.HuffmanDecoder.LookupEntry*)(((long)((_Pos * 24))) + *(long*)(self));
     }
 
-    internal static CryptoPP.HuffmanDecoder.LookupEntry* FillLookupEntries(std.LookupEntryFiller* self, CryptoPP.HuffmanDecoder.LookupEntry* _Dest,
+    internal static CryptoPP.HuffmanDecoder.LookupEntry* FillLookupEntriesFromProxy(std.LookupEntryFiller* self, CryptoPP.HuffmanDecoder.LookupEntry* _Dest,
         ulong _Count)
     {
         // The first 8 bytes of self hold the address of the owning vector. That vector is passed
@@ -555,19 +555,19 @@ internal unsafe partial class Module1
         return (CryptoPP.HuffmanDecoder.CodeInfo*)(((long)((_Pos * 12))) + *(long*)(self));
     }
 
-    internal static NativeLayouts.CodeInfoConstIterator* CopyCodeInfoIterator(NativeLayouts.CodeInfoVector* self, NativeLayouts.CodeInfoConstIterator* result)
+    internal static NativeLayouts.CodeInfoConstIterator* CodeInfoVectorBegin(NativeLayouts.CodeInfoVector* self, NativeLayouts.CodeInfoConstIterator* result)
     {
         *(long*)(result) = *(long*)(self);
         return result;
     }
 
-    internal static NativeLayouts.CodeInfoIterator* CopyCodeInfoIterator(NativeLayouts.CodeInfoVector* self, NativeLayouts.CodeInfoIterator* result)
+    internal static NativeLayouts.CodeInfoIterator* CodeInfoVectorBegin(NativeLayouts.CodeInfoVector* self, NativeLayouts.CodeInfoIterator* result)
     {
         *(long*)(result) = *(long*)(self);
         return result;
     }
 
-    internal static CryptoPP.HuffmanDecoder.CodeInfo* FillCodeInfoEntries(std.CodeInfoFiller* self, CryptoPP.HuffmanDecoder.CodeInfo* _Dest,
+    internal static CryptoPP.HuffmanDecoder.CodeInfo* FillCodeInfoEntriesFromProxy(std.CodeInfoFiller* self, CryptoPP.HuffmanDecoder.CodeInfo* _Dest,
         ulong _Count)
     {
         // The first 8 bytes of self hold the address of the owning vector. That vector is passed
@@ -587,7 +587,7 @@ internal unsafe partial class Module1
         return (CryptoPP.HuffmanDecoder*)(*(long*)(self));
     }
 
-    internal static CryptoPP.HuffmanDecoder.LookupEntry* FillLookupEntriesAlt(NativeLayouts.LookupEntryVector* self, CryptoPP.HuffmanDecoder.LookupEntry* _Dest,
+    internal static CryptoPP.HuffmanDecoder.LookupEntry* FillLookupEntriesFromVector(NativeLayouts.LookupEntryVector* self, CryptoPP.HuffmanDecoder.LookupEntry* _Dest,
         ulong _Count)
     {
         return ValueConstructLookupEntries(_Dest, _Count, ((CryptoPP.LookupEntryAllocator*)(self)));
@@ -603,19 +603,19 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static NativeLayouts.CodeInfoConstIterator* SetCodeInfoIteratorFromPointer(NativeLayouts.CodeInfoConstIterator* self, CryptoPP.HuffmanDecoder.CodeInfo* _Parg, NativeLayouts._Container_base0* _Pvector)
+    internal static NativeLayouts.CodeInfoConstIterator* SetCodeInfoConstIteratorFromPointer(NativeLayouts.CodeInfoConstIterator* self, CryptoPP.HuffmanDecoder.CodeInfo* _Parg, NativeLayouts._Container_base0* _Pvector)
     {
         *(long*)(self) = (long)_Parg;
         return self;
     }
 
-    internal static NativeLayouts.CodeInfoIterator* SetCodeInfoConstIteratorFromPointer(NativeLayouts.CodeInfoIterator* self, CryptoPP.HuffmanDecoder.CodeInfo* _Parg, NativeLayouts._Container_base0* _Pvector)
+    internal static NativeLayouts.CodeInfoIterator* SetCodeInfoIteratorFromPointer(NativeLayouts.CodeInfoIterator* self, CryptoPP.HuffmanDecoder.CodeInfo* _Parg, NativeLayouts._Container_base0* _Pvector)
     {
         *(long*)(self) = (long)_Parg;
         return self;
     }
 
-    internal static CryptoPP.HuffmanDecoder.CodeInfo* FillCodeInfoEntriesAlt(NativeLayouts.CodeInfoVector* self, CryptoPP.HuffmanDecoder.CodeInfo* _Dest,
+    internal static CryptoPP.HuffmanDecoder.CodeInfo* FillCodeInfoEntriesFromVector(NativeLayouts.CodeInfoVector* self, CryptoPP.HuffmanDecoder.CodeInfo* _Dest,
         ulong _Count)
     {
         return ValueConstructCodeInfos(_Dest, _Count, ((CryptoPP.CodeInfoAllocator*)(self)));
@@ -640,11 +640,11 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void SkipCodeInfoIterator(NativeLayouts.CodeInfoConstIterator* self, long _Off)
+    internal static void VerifyCodeInfoConstIteratorOffset(NativeLayouts.CodeInfoConstIterator* self, long _Off)
     {
     }
 
-    internal static void ClearCodeInfoRange(NativeLayouts.CodeInfoIterator _First, NativeLayouts.CodeInfoIterator _Last)
+    internal static void SortCodeInfoRange(NativeLayouts.CodeInfoIterator _First, NativeLayouts.CodeInfoIterator _Last)
     {
         NativeLayouts.ComparisonTag tag = new NativeLayouts.ComparisonTag();
         SortCodeInfos(_First, _Last, tag);
@@ -690,7 +690,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void ClearLookupEntries(NativeLayouts.LookupEntryVector* self, CryptoPP.HuffmanDecoder.LookupEntry* first, CryptoPP.HuffmanDecoder.LookupEntry* last)
+    internal static void OrphanLookupEntryRange(NativeLayouts.LookupEntryVector* self, CryptoPP.HuffmanDecoder.LookupEntry* first, CryptoPP.HuffmanDecoder.LookupEntry* last)
     {
     }
 
@@ -733,7 +733,7 @@ internal unsafe partial class Module1
         return (CryptoPP.HuffmanDecoder.CodeInfo*)(*(long*)(self));
     }
 
-    internal static void ClearCodeInfoRangeAlt(NativeLayouts.CodeInfoVector* self, CryptoPP.HuffmanDecoder.CodeInfo* first, CryptoPP.HuffmanDecoder.CodeInfo* last)
+    internal static void OrphanCodeInfoRange(NativeLayouts.CodeInfoVector* self, CryptoPP.HuffmanDecoder.CodeInfo* first, CryptoPP.HuffmanDecoder.CodeInfo* last)
     {
     }
 
@@ -771,7 +771,7 @@ internal unsafe partial class Module1
         return ((CryptoPP.HuffmanDecoder.CodeInfo*)(UnalignedAllocate((n * 12))));
     }
 
-    internal static ulong LookupEntryMaxSizeAlt(CryptoPP.LookupEntryAllocator* _Al)
+    internal static ulong LookupEntryAllocatorMaxSize(CryptoPP.LookupEntryAllocator* _Al)
     {
         return 768614336404564650u;
     }
@@ -787,7 +787,7 @@ internal unsafe partial class Module1
         UninitializedCopyLookupEntries(_First, _Last, _Dest, ((CryptoPP.LookupEntryAllocator*)(self)));
     }
 
-    internal static ulong CodeInfoMaxSizeAlt(CryptoPP.CodeInfoAllocator* _Al)
+    internal static ulong CodeInfoAllocatorMaxSize(CryptoPP.CodeInfoAllocator* _Al)
     {
         return 1537228672809129301u;
     }
@@ -833,12 +833,12 @@ internal unsafe partial class Module1
         return 1537228672809129301u;
     }
 
-    internal static CryptoPP.HuffmanDecoder.CodeInfo* DereferenceCodeInfoConstIterator(NativeLayouts.CodeInfoIterator* _It)
+    internal static CryptoPP.HuffmanDecoder.CodeInfo* DereferenceCodeInfoIterator(NativeLayouts.CodeInfoIterator* _It)
     {
         return (CryptoPP.HuffmanDecoder.CodeInfo*)(*(long*)(_It));
     }
 
-    internal static void ClearCodeInfoIteratorRange(NativeLayouts.CodeInfoConstIterator* _First, NativeLayouts.CodeInfoConstIterator* _Last)
+    internal static void VerifyCodeInfoConstIteratorRange(NativeLayouts.CodeInfoConstIterator* _First, NativeLayouts.CodeInfoConstIterator* _Last)
     {
     }
 
@@ -847,7 +847,7 @@ internal unsafe partial class Module1
         *(long*)(_It) = *(long*)(_UIt);
     }
 
-    internal static void ClearCodeInfoPointerRange(CryptoPP.HuffmanDecoder.CodeInfo** _First, CryptoPP.HuffmanDecoder.CodeInfo** _Last)
+    internal static void VerifyCodeInfoPointerRange(CryptoPP.HuffmanDecoder.CodeInfo** _First, CryptoPP.HuffmanDecoder.CodeInfo** _Last)
     {
     }
 
@@ -897,16 +897,16 @@ internal unsafe partial class Module1
         return _Ptr;
     }
 
-    internal static CryptoPP.HuffmanDecoder.CodeInfo* DereferenceCodeInfoConstIteratorAlt(NativeLayouts.CodeInfoIterator* self)
+    internal static CryptoPP.HuffmanDecoder.CodeInfo* DereferenceCodeInfoIteratorAlt(NativeLayouts.CodeInfoIterator* self)
     {
         return (CryptoPP.HuffmanDecoder.CodeInfo*)(*(long*)(self));
     }
 
-    internal static void ClearCodeInfoConstIteratorRange(NativeLayouts.CodeInfoIterator* _First, NativeLayouts.CodeInfoIterator* _Last)
+    internal static void VerifyCodeInfoIteratorRange(NativeLayouts.CodeInfoIterator* _First, NativeLayouts.CodeInfoIterator* _Last)
     {
     }
 
-    internal static void ClearCodeInfoIteratorRangeTagged(NativeLayouts.CodeInfoConstIterator* first, NativeLayouts.CodeInfoConstIterator* last, NativeLayouts.AlgorithmTag tag)
+    internal static void VerifyCodeInfoConstIteratorRangeTagged(NativeLayouts.CodeInfoConstIterator* first, NativeLayouts.CodeInfoConstIterator* last, NativeLayouts.AlgorithmTag tag)
     {
     }
 
@@ -918,7 +918,7 @@ internal unsafe partial class Module1
         *(long*)(_Where) = (*(long*)(_Where) + (_Off * 12));
     }
 
-    internal static void ClearCodeInfoPointerRangeTagged(CryptoPP.HuffmanDecoder.CodeInfo** first, CryptoPP.HuffmanDecoder.CodeInfo** last, NativeLayouts.AlgorithmTag tag)
+    internal static void VerifyCodeInfoPointerRangeTagged(CryptoPP.HuffmanDecoder.CodeInfo** first, CryptoPP.HuffmanDecoder.CodeInfo** last, NativeLayouts.AlgorithmTag tag)
     {
     }
 
@@ -933,7 +933,7 @@ internal unsafe partial class Module1
         return ((*(long*)(_Last) - *(long*)(_First)) / 24);
     }
 
-    internal static CryptoPP.HuffmanDecoder.LookupEntry* LookupEntryOffset(CryptoPP.HuffmanDecoder.LookupEntry* _Src, long offset)
+    internal static CryptoPP.HuffmanDecoder.LookupEntry* UnwrapLookupEntryPointerWithCount(CryptoPP.HuffmanDecoder.LookupEntry* _Src, long offset)
     {
         return _Src;
     }
@@ -959,7 +959,7 @@ internal unsafe partial class Module1
         return ((*(long*)(_Last) - *(long*)(_First)) / 12);
     }
 
-    internal static CryptoPP.HuffmanDecoder.CodeInfo* CodeInfoOffset(CryptoPP.HuffmanDecoder.CodeInfo* _Src, long offset)
+    internal static CryptoPP.HuffmanDecoder.CodeInfo* UnwrapCodeInfoPointerWithCount(CryptoPP.HuffmanDecoder.CodeInfo* _Src, long offset)
     {
         return _Src;
     }
@@ -985,7 +985,7 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static void ClearCodeInfoConstIteratorRangeTagged(NativeLayouts.CodeInfoIterator* first, NativeLayouts.CodeInfoIterator* last, NativeLayouts.AlgorithmTag tag)
+    internal static void VerifyCodeInfoIteratorRangeTagged(NativeLayouts.CodeInfoIterator* first, NativeLayouts.CodeInfoIterator* last, NativeLayouts.AlgorithmTag tag)
     {
     }
 
@@ -1161,11 +1161,11 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static void ClearProxySocketPointerRange(NativeLayouts.ProxySocketVector* self, ProxySocket** first, ProxySocket** last)
+    internal static void OrphanProxySocketRange(NativeLayouts.ProxySocketVector* self, ProxySocket** first, ProxySocket** last)
     {
     }
 
-    internal static void ClearProxySocketRange(NativeLayouts.ProxySocketVector* self, ProxySocket** _First, ProxySocket** _Last)
+    internal static void DestroyProxySocketRange(NativeLayouts.ProxySocketVector* self, ProxySocket** _First, ProxySocket** _Last)
     {
     }
 

@@ -66,7 +66,7 @@ internal partial class Module1
 	/// The CameraManager destructor: destroys and frees each Camera, then frees the pointer array.
 	/// The caller frees the manager's own 24 bytes.
 	/// </summary>
-	internal static unsafe void ClearCameraBuffer(CameraManager* manager)
+	internal static unsafe void DestructCameraManager(CameraManager* manager)
 	{
 		long count = CameraRangeCount((Camera***)manager, (Camera***)((byte*)manager + 8));
 		for (long i = 0; i < count; i++)
@@ -104,7 +104,7 @@ internal partial class Module1
 		return (Camera**)((long)(index * 8UL) + *(long*)vector);
 	}
 
-	internal static unsafe void SetCameraSlot(NativeLayouts.CameraVectorBase* vector, Camera** value)
+	internal static unsafe void AppendCamera(NativeLayouts.CameraVectorBase* vector, Camera** value)
 	{
 		PushBackCamera(vector, value);
 	}
@@ -181,7 +181,7 @@ internal partial class Module1
 		*(long*)target = *(long*)source;
 	}
 
-	internal static unsafe void DeallocateCameraRange(Camera** first, Camera** last, NativeLayouts.CameraAllocator* allocator)
+	internal static unsafe void DestroyCameraPointers(Camera** first, Camera** last, NativeLayouts.CameraAllocator* allocator)
 	{
 	}
 
@@ -257,7 +257,7 @@ internal partial class Module1
 		return (NativeLayouts.CameraAllocator*)allocatorBase;
 	}
 
-	internal static unsafe void UninitCameraRangeTagged(Camera** first, Camera** last, NativeLayouts.CameraAllocator* allocator, NativeLayouts.AllocatorTag tag)
+	internal static unsafe void DestroyCameraPointersTagged(Camera** first, Camera** last, NativeLayouts.CameraAllocator* allocator, NativeLayouts.AllocatorTag tag)
 	{
 	}
 
@@ -281,7 +281,7 @@ internal partial class Module1
 		return *(long*)last - *(long*)first >> 3;
 	}
 
-	internal static unsafe Camera** AdvanceCameraPtr(Camera** source, long offset)
+	internal static unsafe Camera** UnwrapCameraPointerWithCount(Camera** source, long offset)
 	{
 		return source;
 	}
@@ -350,7 +350,7 @@ internal partial class Module1
 		return (CameraSettings.ScheduleItem*)((long)(index * 16UL) + *(long*)vector);
 	}
 
-	internal static unsafe void SetScheduleItemSlot(NativeLayouts.ScheduleVector* vector, CameraSettings.ScheduleItem* value)
+	internal static unsafe void AppendScheduleItem(NativeLayouts.ScheduleVector* vector, CameraSettings.ScheduleItem* value)
 	{
 		PushBackScheduleItem(vector, value);
 	}
@@ -363,7 +363,7 @@ internal partial class Module1
 		return (CameraSettings.MotionDetectionZoneGrid*)((long)(index * 32UL) + *(long*)vector);
 	}
 
-	internal static unsafe void SetMotionZoneSlot(NativeLayouts.MotionZoneVector* vector, CameraSettings.MotionDetectionZoneGrid* value)
+	internal static unsafe void AppendMotionZone(NativeLayouts.MotionZoneVector* vector, CameraSettings.MotionDetectionZoneGrid* value)
 	{
 		PushBackMotionZone(vector, value);
 	}
@@ -380,13 +380,13 @@ internal partial class Module1
 	/// Copies the vector's first stored pointer, the address of element 0, into the iterator,
 	/// giving a begin position.
 	/// </summary>
-	internal static unsafe NativeLayouts.IntIterator* IntVectorToIterator(NativeLayouts.IntVector* vector, NativeLayouts.IntIterator* iterator)
+	internal static unsafe NativeLayouts.IntIterator* IntVectorBegin(NativeLayouts.IntVector* vector, NativeLayouts.IntIterator* iterator)
 	{
 		*(long*)iterator = *(long*)vector;
 		return iterator;
 	}
 
-	internal static unsafe void SetIntSlot(NativeLayouts.IntVector* vector, int* value)
+	internal static unsafe void AppendInt(NativeLayouts.IntVector* vector, int* value)
 	{
 		PushBackInt(vector, value);
 	}
@@ -422,7 +422,7 @@ internal partial class Module1
 		*right = temp;
 	}
 
-	internal static void SortIntIterators(NativeLayouts.IntIterator first, NativeLayouts.IntIterator last)
+	internal static void SortIntRange(NativeLayouts.IntIterator first, NativeLayouts.IntIterator last)
 	{
 		NativeLayouts.ComparisonTag predicate = default(NativeLayouts.ComparisonTag);
 		SortInts(first, last, predicate);
@@ -692,7 +692,7 @@ internal partial class Module1
 		return *(long*)last - *(long*)first >> 2;
 	}
 
-	internal static unsafe int* MoveIntRangeDirect(NativeLayouts.IntVector* vector, int* first, int* last, int* dest)
+	internal static unsafe int* CopyIntRange(NativeLayouts.IntVector* vector, int* first, int* last, int* dest)
 	{
 		return UninitializedCopyInts(first, last, dest, (NativeLayouts.IntAllocator*)vector);
 	}
@@ -702,7 +702,7 @@ internal partial class Module1
 		return (int*)*(long*)iterator;
 	}
 
-	internal static unsafe void UninitIntIteratorRange(NativeLayouts.IntIterator* first, NativeLayouts.IntIterator* last)
+	internal static unsafe void VerifyIntRange(NativeLayouts.IntIterator* first, NativeLayouts.IntIterator* last)
 	{
 	}
 
@@ -716,7 +716,7 @@ internal partial class Module1
 		return *(long*)last - *(long*)first >> 4;
 	}
 
-	internal static unsafe CameraSettings.ScheduleItem* AdvanceScheduleItem(CameraSettings.ScheduleItem* source, long offset)
+	internal static unsafe CameraSettings.ScheduleItem* UnwrapScheduleItemPointerWithCount(CameraSettings.ScheduleItem* source, long offset)
 	{
 		return source;
 	}
@@ -741,7 +741,7 @@ internal partial class Module1
 		return *(long*)last - *(long*)first >> 5;
 	}
 
-	internal static unsafe CameraSettings.MotionDetectionZoneGrid* AdvanceMotionZone(CameraSettings.MotionDetectionZoneGrid* source, long offset)
+	internal static unsafe CameraSettings.MotionDetectionZoneGrid* UnwrapMotionZonePointerWithCount(CameraSettings.MotionDetectionZoneGrid* source, long offset)
 	{
 		return source;
 	}
@@ -756,7 +756,7 @@ internal partial class Module1
 		return *(long*)last - *(long*)first >> 2;
 	}
 
-	internal static unsafe int* AdvanceIntPtr(int* source, long offset)
+	internal static unsafe int* UnwrapIntPointerWithCount(int* source, long offset)
 	{
 		return source;
 	}
@@ -781,7 +781,7 @@ internal partial class Module1
 		return zone;
 	}
 
-	internal static unsafe void UninitIntIteratorRangeTagged(NativeLayouts.IntIterator* first, NativeLayouts.IntIterator* last, NativeLayouts.AlgorithmTag tag)
+	internal static unsafe void VerifyIntRangeTagged(NativeLayouts.IntIterator* first, NativeLayouts.IntIterator* last, NativeLayouts.AlgorithmTag tag)
 	{
 	}
 
@@ -865,7 +865,7 @@ internal partial class Module1
 		return vector;
 	}
 
-	internal static unsafe void ClearPixelBuffer(PixelBuffer* buffer)
+	internal static unsafe void DestructPixelBuffer(PixelBuffer* buffer)
 	{
 		DestructByteBuffer((ByteBuffer*)buffer);
 	}
@@ -935,7 +935,7 @@ internal partial class Module1
 		return (ChunkRange*)((long)(index * 8UL) + *(long*)vector);
 	}
 
-	internal static unsafe void SetChunkRangeSlot(NativeLayouts.ChunkRangeVector* vector, ChunkRange* value)
+	internal static unsafe void AppendChunkRange(NativeLayouts.ChunkRangeVector* vector, ChunkRange* value)
 	{
 		PushBackChunkRange(vector, value);
 	}
@@ -1026,7 +1026,7 @@ internal partial class Module1
 		return (NativeLayouts.SocketVectorValue*)vector;
 	}
 
-	internal static unsafe NativeLayouts.SocketVectorValue* SocketVectorBaseToAllocatorCore(NativeLayouts.SocketVectorPair* store)
+	internal static unsafe NativeLayouts.SocketVectorValue* SocketVectorBaseToVectorValue(NativeLayouts.SocketVectorPair* store)
 	{
 		return (NativeLayouts.SocketVectorValue*)store;
 	}
@@ -1036,7 +1036,7 @@ internal partial class Module1
 		return (NativeLayouts.SocketVectorValue*)vector;
 	}
 
-	internal static unsafe NativeLayouts.SocketVectorValue* SocketVectorBaseToAllocatorRef(NativeLayouts.SocketVectorPair* store)
+	internal static unsafe NativeLayouts.SocketVectorValue* SocketVectorBaseToVectorValueRef(NativeLayouts.SocketVectorPair* store)
 	{
 		return (NativeLayouts.SocketVectorValue*)store;
 	}
@@ -1069,11 +1069,11 @@ internal partial class Module1
 		return vector;
 	}
 
-	internal static unsafe void DeallocateSocketRange(USocket** first, USocket** last, NativeLayouts.USocketAllocator* allocator)
+	internal static unsafe void DestroySocketPointers(USocket** first, USocket** last, NativeLayouts.USocketAllocator* allocator)
 	{
 	}
 
-	internal static unsafe void DeallocateChunkRange(ChunkRange* first, ChunkRange* last, NativeLayouts.ChunkRangeAllocatorBase* allocator)
+	internal static unsafe void DestroyChunkRanges(ChunkRange* first, ChunkRange* last, NativeLayouts.ChunkRangeAllocatorBase* allocator)
 	{
 	}
 
@@ -1150,11 +1150,11 @@ internal partial class Module1
 		return allocator;
 	}
 
-	internal static unsafe void DeallocateSocketRangeTagged(USocket** first, USocket** last, NativeLayouts.USocketAllocator* allocator, NativeLayouts.AllocatorTag tag)
+	internal static unsafe void DestroySocketPointersTagged(USocket** first, USocket** last, NativeLayouts.USocketAllocator* allocator, NativeLayouts.AllocatorTag tag)
 	{
 	}
 
-	internal static unsafe void DeallocateChunkRangeTagged(ChunkRange* first, ChunkRange* last, NativeLayouts.ChunkRangeAllocatorBase* allocator, NativeLayouts.AllocatorTag tag)
+	internal static unsafe void DestroyChunkRangesTagged(ChunkRange* first, ChunkRange* last, NativeLayouts.ChunkRangeAllocatorBase* allocator, NativeLayouts.AllocatorTag tag)
 	{
 	}
 
@@ -1181,7 +1181,7 @@ internal partial class Module1
 		return *(long*)last - *(long*)first >> 3;
 	}
 
-	internal static unsafe ChunkRange* AdvanceChunkRange(ChunkRange* source, long offset)
+	internal static unsafe ChunkRange* UnwrapChunkRangePointerWithCount(ChunkRange* source, long offset)
 	{
 		return source;
 	}
@@ -1231,7 +1231,7 @@ internal partial class Module1
 	/// <summary>
 	/// The result is the begin iterator, copied from the vector's first 8 bytes.
 	/// </summary>
-	internal static unsafe NativeLayouts.SocketIterator* SocketVectorToIterator(NativeLayouts.SocketVector* vector, NativeLayouts.SocketIterator* iterator)
+	internal static unsafe NativeLayouts.SocketIterator* SocketVectorBegin(NativeLayouts.SocketVector* vector, NativeLayouts.SocketIterator* iterator)
 	{
 		*(long*)iterator = *(long*)vector;
 		return iterator;
@@ -1248,7 +1248,7 @@ internal partial class Module1
 	/// <summary>
 	/// The result is the begin iterator, copied from the vector's first 8 bytes.
 	/// </summary>
-	internal static unsafe NativeLayouts.ClientIterator* ClientVectorToIterator(NativeLayouts.ClientVector* vector, NativeLayouts.ClientIterator* iterator)
+	internal static unsafe NativeLayouts.ClientIterator* ClientVectorBegin(NativeLayouts.ClientVector* vector, NativeLayouts.ClientIterator* iterator)
 	{
 		*(long*)iterator = *(long*)vector;
 		return iterator;
@@ -1300,12 +1300,12 @@ internal partial class Module1
 		return (ClientConnection***)vectorBase;
 	}
 
-	internal static unsafe NativeLayouts.ClientVectorValue* ClientVectorBaseToAllocator(NativeLayouts.ClientVectorBase* vectorBase)
+	internal static unsafe NativeLayouts.ClientVectorValue* ClientVectorBaseToVectorValue(NativeLayouts.ClientVectorBase* vectorBase)
 	{
 		return (NativeLayouts.ClientVectorValue*)vectorBase;
 	}
 
-	internal static unsafe NativeLayouts.ClientAllocatorBase* ClientVectorBaseToStorage(NativeLayouts.ClientVectorBase* vectorBase)
+	internal static unsafe NativeLayouts.ClientAllocatorBase* ClientVectorBaseToAllocator(NativeLayouts.ClientVectorBase* vectorBase)
 	{
 		return (NativeLayouts.ClientAllocatorBase*)vectorBase;
 	}
@@ -1333,12 +1333,12 @@ internal partial class Module1
 		return iterator;
 	}
 
-	internal static unsafe NativeLayouts.ClientVectorValue* SocketVectorCoreToAllocator(NativeLayouts.ConnectionStoreBase* store)
+	internal static unsafe NativeLayouts.ClientVectorValue* ConnectionStoreToVectorValue(NativeLayouts.ConnectionStoreBase* store)
 	{
 		return (NativeLayouts.ClientVectorValue*)store;
 	}
 
-	internal static unsafe NativeLayouts.ClientAllocatorBase* SocketVectorCoreToStorage(NativeLayouts.ConnectionStoreBase* store)
+	internal static unsafe NativeLayouts.ClientAllocatorBase* ConnectionStoreToAllocator(NativeLayouts.ConnectionStoreBase* store)
 	{
 		return (NativeLayouts.ClientAllocatorBase*)store;
 	}
@@ -1358,21 +1358,21 @@ internal partial class Module1
 		return iterator;
 	}
 
-	internal static unsafe NativeLayouts.ClientVectorValue* ClientVectorBaseToAllocatorRef(NativeLayouts.ClientVectorBase* vectorBase)
+	internal static unsafe NativeLayouts.ClientVectorValue* ClientVectorBaseToVectorValueRef(NativeLayouts.ClientVectorBase* vectorBase)
 	{
 		return (NativeLayouts.ClientVectorValue*)vectorBase;
 	}
 
-	internal static unsafe void SkipSocketIterator(NativeLayouts.SocketConstIterator* iterator, long offset)
+	internal static unsafe void VerifySocketOffset(NativeLayouts.SocketConstIterator* iterator, long offset)
 	{
 	}
 
-	internal static unsafe NativeLayouts.ClientVectorValue* SocketVectorCoreToAllocatorRef(NativeLayouts.ConnectionStoreBase* store)
+	internal static unsafe NativeLayouts.ClientVectorValue* ConnectionStoreToVectorValueRef(NativeLayouts.ConnectionStoreBase* store)
 	{
 		return (NativeLayouts.ClientVectorValue*)store;
 	}
 
-	internal static unsafe void SkipClientIterator(NativeLayouts.ClientConstIterator* iterator, long offset)
+	internal static unsafe void VerifyClientOffset(NativeLayouts.ClientConstIterator* iterator, long offset)
 	{
 	}
 }

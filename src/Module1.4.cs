@@ -6,7 +6,7 @@
 
 internal unsafe partial class Module1
 {
-    internal static NativeLayouts.SocketVectorValue* PassThroughCtcPointer(NativeLayouts.SocketVectorValue* _Val)
+    internal static NativeLayouts.SocketVectorValue* PassThroughSocketVectorValue(NativeLayouts.SocketVectorValue* _Val)
     {
         return _Val;
     }
@@ -16,11 +16,11 @@ internal unsafe partial class Module1
         return _Ptr;
     }
 
-    internal static void DestroySocketBuffer(NativeLayouts.USocketAllocator* allocator, USocket** _Ptr)
+    internal static void DestroySocketPointerAt(NativeLayouts.USocketAllocator* allocator, USocket** _Ptr)
     {
     }
 
-    internal static NativeLayouts.ClientVectorValue* PassThroughCujPointer(NativeLayouts.ClientVectorValue* _Val)
+    internal static NativeLayouts.ClientVectorValue* PassThroughClientVectorValue(NativeLayouts.ClientVectorValue* _Val)
     {
         return _Val;
     }
@@ -30,7 +30,7 @@ internal unsafe partial class Module1
         return _Ptr;
     }
 
-    internal static void DestroyConnectionBuffer(NativeLayouts.ClientAllocatorBase* allocator, ClientConnection** _Ptr)
+    internal static void DestroyConnectionPointerAt(NativeLayouts.ClientAllocatorBase* allocator, ClientConnection** _Ptr)
     {
     }
 
@@ -38,22 +38,22 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static NativeLayouts.ClientAllocatorBase* PassThroughCukAllocator(NativeLayouts.ClientAllocatorBase* self)
+    internal static NativeLayouts.ClientAllocatorBase* PassThroughClientAllocator(NativeLayouts.ClientAllocatorBase* self)
     {
         return self;
     }
 
-    internal static NativeLayouts._Really_trivial_ptr_iterator_tag* PassThroughSocketIterator(NativeLayouts._Really_trivial_ptr_iterator_tag* self, USocket*** first, USocket*** last)
+    internal static NativeLayouts._Really_trivial_ptr_iterator_tag* SelectSocketIteratorTag(NativeLayouts._Really_trivial_ptr_iterator_tag* self, USocket*** first, USocket*** last)
     {
         return self;
     }
 
-    internal static NativeLayouts._Really_trivial_ptr_iterator_tag* PassThroughConnectionIterator(NativeLayouts._Really_trivial_ptr_iterator_tag* self, ClientConnection*** first, ClientConnection*** last)
+    internal static NativeLayouts._Really_trivial_ptr_iterator_tag* SelectConnectionIteratorTag(NativeLayouts._Really_trivial_ptr_iterator_tag* self, ClientConnection*** first, ClientConnection*** last)
     {
         return self;
     }
 
-    internal static void UninitializedFillConnections(ClientConnection** first, ClientConnection** last, NativeLayouts.ClientAllocatorBase* allocator, NativeLayouts.AllocatorTag tag)
+    internal static void DestroyConnectionRangeTagged(ClientConnection** first, ClientConnection** last, NativeLayouts.ClientAllocatorBase* allocator, NativeLayouts.AllocatorTag tag)
     {
     }
 
@@ -67,7 +67,7 @@ internal unsafe partial class Module1
         return (SendPacket**)self;
     }
 
-    internal static NativeLayouts.SendPacketAllocator* CastToSendPacketBuffer(NativeLayouts.SendPacketVectorBase* self)
+    internal static NativeLayouts.SendPacketAllocator* CastToSendPacketAllocator(NativeLayouts.SendPacketVectorBase* self)
     {
         return (NativeLayouts.SendPacketAllocator*)self;
     }
@@ -76,12 +76,12 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static void AppendSendPacketRange(NativeLayouts.SendPacketQueue* self, SendPacket* _First, SendPacket* _Last)
+    internal static void DestroySendQueueRange(NativeLayouts.SendPacketQueue* self, SendPacket* _First, SendPacket* _Last)
     {
         DestroySendPacketRange(_First, _Last, (NativeLayouts.SendPacketAllocator*)self);
     }
 
-    internal static NativeLayouts.SendPacketAllocator* CastToSendPacketBufferAlt(NativeLayouts.SendPacketQueueStorage* self)
+    internal static NativeLayouts.SendPacketAllocator* CastToSendPacketAllocator(NativeLayouts.SendPacketQueueStorage* self)
     {
         return (NativeLayouts.SendPacketAllocator*)self;
     }
@@ -96,7 +96,7 @@ internal unsafe partial class Module1
         return (NativeLayouts.SendPacketVectorValue*)self;
     }
 
-    internal static NativeLayouts.SendPacketVectorValue* CastToSendPacketVectorAlt(NativeLayouts.SendPacketQueueStorage* self)
+    internal static NativeLayouts.SendPacketVectorValue* CastToSendPacketVector(NativeLayouts.SendPacketQueueStorage* self)
     {
         return (NativeLayouts.SendPacketVectorValue*)self;
     }
@@ -106,12 +106,12 @@ internal unsafe partial class Module1
         return (NativeLayouts.SendPacketVectorValue*)self;
     }
 
-    internal static NativeLayouts.SendPacketVectorValue* CastToSendPacketVectorKeyAlt(NativeLayouts.SendPacketQueueStorage* self)
+    internal static NativeLayouts.SendPacketVectorValue* CastToSendPacketVectorKey(NativeLayouts.SendPacketQueueStorage* self)
     {
         return (NativeLayouts.SendPacketVectorValue*)self;
     }
 
-    internal static NativeLayouts.SendPacketAllocator* PassThroughSendPacketBuffer(NativeLayouts.SendPacketAllocator* self)
+    internal static NativeLayouts.SendPacketAllocator* PassThroughSendPacketAllocator(NativeLayouts.SendPacketAllocator* self)
     {
         return self;
     }
@@ -171,7 +171,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void* DeleteCameraManager(CameraManager* self, uint flags)
     {
-        ClearCameraBuffer(self);
+        DestructCameraManager(self);
 
         if ((flags & 1) != 0)
         {
@@ -187,43 +187,43 @@ internal unsafe partial class Module1
     }
 
     [global::System.Runtime.CompilerServices.SpecialName]
-    internal static cv.Matx_AddOp* AddMatxOp(cv.Matx_AddOp* self, cv.Matx_AddOp* other)
+    internal static cv.Matx_AddOp* AssignMatxAddOp(cv.Matx_AddOp* self, cv.Matx_AddOp* other)
     {
         return self;
     }
 
     [global::System.Runtime.CompilerServices.SpecialName]
-    internal static cv.Matx_SubOp* SubtractMatxOp(cv.Matx_SubOp* self, cv.Matx_SubOp* other)
+    internal static cv.Matx_SubOp* AssignMatxSubOp(cv.Matx_SubOp* self, cv.Matx_SubOp* other)
     {
         return self;
     }
 
     [global::System.Runtime.CompilerServices.SpecialName]
-    internal static cv.Matx_ScaleOp* ScaleMatxOp(cv.Matx_ScaleOp* self, cv.Matx_ScaleOp* other)
+    internal static cv.Matx_ScaleOp* AssignMatxScaleOp(cv.Matx_ScaleOp* self, cv.Matx_ScaleOp* other)
     {
         return self;
     }
 
     [global::System.Runtime.CompilerServices.SpecialName]
-    internal static cv.Matx_MulOp* MultiplyMatxOp(cv.Matx_MulOp* self, cv.Matx_MulOp* other)
+    internal static cv.Matx_MulOp* AssignMatxMulOp(cv.Matx_MulOp* self, cv.Matx_MulOp* other)
     {
         return self;
     }
 
     [global::System.Runtime.CompilerServices.SpecialName]
-    internal static cv.Matx_DivOp* DivideMatxOp(cv.Matx_DivOp* self, cv.Matx_DivOp* other)
+    internal static cv.Matx_DivOp* AssignMatxDivOp(cv.Matx_DivOp* self, cv.Matx_DivOp* other)
     {
         return self;
     }
 
     [global::System.Runtime.CompilerServices.SpecialName]
-    internal static cv.Matx_MatMulOp* MatMulMatxOp(cv.Matx_MatMulOp* self, cv.Matx_MatMulOp* other)
+    internal static cv.Matx_MatMulOp* AssignMatxMatMulOp(cv.Matx_MatMulOp* self, cv.Matx_MatMulOp* other)
     {
         return self;
     }
 
     [global::System.Runtime.CompilerServices.SpecialName]
-    internal static cv.Matx_TOp* TransposeMatxOp(cv.Matx_TOp* self, cv.Matx_TOp* other)
+    internal static cv.Matx_TOp* AssignMatxTransposeOp(cv.Matx_TOp* self, cv.Matx_TOp* other)
     {
         return self;
     }
@@ -253,7 +253,7 @@ internal unsafe partial class Module1
         return *(ulong**)self + i;
     }
 
-    internal static void DestroyCykBuffer(NativeLayouts.NodeListOwner* self)
+    internal static void DestroyNodeListOwner(NativeLayouts.NodeListOwner* self)
     {
         TidyNodeList((NativeLayouts.NodeListBase*)self);
     }
@@ -263,17 +263,17 @@ internal unsafe partial class Module1
         DisposeCvException((cv.Exception*)self);
     }
 
-    internal static ulong GetDalSize(cvflann.anyimpl.StringSizePolicy* self)
+    internal static ulong GetAnyStringSize(cvflann.anyimpl.StringSizePolicy* self)
     {
         return 16;
     }
 
-    internal static void* GetCyuValue(cvflann.anyimpl.StringPolicy* self, void** src)
+    internal static void* GetAnyStringValue(cvflann.anyimpl.StringPolicy* self, void** src)
     {
         return (void*)*src;
     }
 
-    internal static void* GetCyuValueAlt(cvflann.anyimpl.StringPolicy* self, void** src)
+    internal static void* GetAnyStringValueAlt(cvflann.anyimpl.StringPolicy* self, void** src)
     {
         return (void*)*src;
     }
@@ -282,13 +282,13 @@ internal unsafe partial class Module1
     /// Both slots must already point to live strings. The destination string is disposed in place
     /// and refilled from the source, with no new allocation.
     /// </summary>
-    internal static void CopyCyuString(cvflann.anyimpl.StringPolicy* self, void** src, void** dest)
+    internal static void AssignAnyString(cvflann.anyimpl.StringPolicy* self, void** src, void** dest)
     {
         DisposeCvString((cv.String*)*dest);
         AssignCvString((cv.String*)*dest, (cv.String*)*src);
     }
 
-    internal static void CloneCyuString(cvflann.anyimpl.StringPolicy* self, void** src, void** dest)
+    internal static void CloneAnyString(cvflann.anyimpl.StringPolicy* self, void** src, void** dest)
     {
         cv.String* _New;
         _New = (cv.String*)@new(16);
@@ -323,10 +323,10 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same as CloneCyuString, except that src points straight at the source string rather than at
+    /// Same as CloneAnyString, except that src points straight at the source string rather than at
     /// a slot holding it.
     /// </summary>
-    internal static void CloneCyuStringFromPointer(cvflann.anyimpl.StringPolicy* self, void* src, void** dest)
+    internal static void CloneAnyStringFromPointer(cvflann.anyimpl.StringPolicy* self, void* src, void** dest)
     {
         cv.String* _New;
         _New = (cv.String*)@new(16);
@@ -362,7 +362,7 @@ internal unsafe partial class Module1
     /// Destructs and frees the heap string. It always leaves *x null, so a second call on the same
     /// slot does nothing.
     /// </summary>
-    internal static void DestroyCyuString(cvflann.anyimpl.StringPolicy* self, void** x)
+    internal static void DestroyAnyString(cvflann.anyimpl.StringPolicy* self, void** x)
     {
         cv.String* stringValue;
 
@@ -377,22 +377,22 @@ internal unsafe partial class Module1
         *x = null;
     }
 
-    internal static ulong GetDamSize(cvflann.anyimpl.AlgorithmSizePolicy* self)
+    internal static ulong GetAnyAlgorithmSize(cvflann.anyimpl.AlgorithmSizePolicy* self)
     {
         return 4;
     }
 
-    internal static void* GetCytValue(cvflann.anyimpl.AlgorithmPolicy* self, void** src)
+    internal static void* GetAnyAlgorithmValue(cvflann.anyimpl.AlgorithmPolicy* self, void** src)
     {
         return (void*)*src;
     }
 
-    internal static void* GetCytValueAlt(cvflann.anyimpl.AlgorithmPolicy* self, void** src)
+    internal static void* GetAnyAlgorithmValueAlt(cvflann.anyimpl.AlgorithmPolicy* self, void** src)
     {
         return (void*)*src;
     }
 
-    internal static void CloneCytAlgorithm(cvflann.anyimpl.AlgorithmPolicy* self, void* src, void** dest)
+    internal static void CloneAnyAlgorithmFromPointer(cvflann.anyimpl.AlgorithmPolicy* self, void* src, void** dest)
     {
         cvflann.flann_algorithm_t* _New;
         _New = (cvflann.flann_algorithm_t*)@new(4);
@@ -414,7 +414,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Frees the 4-byte block and clears the slot, so repeating the call is harmless.
     /// </summary>
-    internal static void DestroyCytAlgorithm(cvflann.anyimpl.AlgorithmPolicy* self, void** x)
+    internal static void DestroyAnyAlgorithm(cvflann.anyimpl.AlgorithmPolicy* self, void** x)
     {
         void* stored;
 
@@ -426,25 +426,25 @@ internal unsafe partial class Module1
         *x = null;
     }
 
-    internal static ulong GetDanSize(cvflann.anyimpl.CentersInitSizePolicy* self)
+    internal static ulong GetAnyCentersInitSize(cvflann.anyimpl.CentersInitSizePolicy* self)
     {
         return 4;
     }
 
-    internal static void* GetCysValue(cvflann.anyimpl.CentersInitPolicy* self, void** src)
+    internal static void* GetAnyCentersInitValue(cvflann.anyimpl.CentersInitPolicy* self, void** src)
     {
         return (cvflann.flann_centers_init_t*)*src;
     }
 
-    internal static void* GetCysValueAlt(cvflann.anyimpl.CentersInitPolicy* self, void** src)
+    internal static void* GetAnyCentersInitValueAlt(cvflann.anyimpl.CentersInitPolicy* self, void** src)
     {
         return (cvflann.flann_centers_init_t*)*src;
     }
 
     /// <summary>
-    /// Same clone rule as CloneCytAlgorithm, for a 4-byte value.
+    /// Same clone rule as CloneAnyAlgorithmFromPointer, for a 4-byte value.
     /// </summary>
-    internal static void CloneCysCentersInit(cvflann.anyimpl.CentersInitPolicy* self, void* src, void** dest)
+    internal static void CloneAnyCentersInitFromPointer(cvflann.anyimpl.CentersInitPolicy* self, void* src, void** dest)
     {
         cvflann.flann_centers_init_t* _New;
         _New = (cvflann.flann_centers_init_t*)@new(4);
@@ -466,7 +466,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Frees the 4-byte block and clears the slot. A null slot is left null.
     /// </summary>
-    internal static void DestroyCysCentersInit(cvflann.anyimpl.CentersInitPolicy* self, void** x)
+    internal static void DestroyAnyCentersInit(cvflann.anyimpl.CentersInitPolicy* self, void** x)
     {
         void* stored;
 
@@ -480,12 +480,12 @@ internal unsafe partial class Module1
         *x = null;
     }
 
-    internal static void ClearCzwVector(NativeLayouts.FloatVector* self)
+    internal static void DestroyFloatVector(NativeLayouts.FloatVector* self)
     {
         TidyFloatVector(self);
     }
 
-    internal static void DestroyDavNodes(NativeLayouts.NodeListBase* self)
+    internal static void DestroyNodeList(NativeLayouts.NodeListBase* self)
     {
         TidyNodeList(self);
     }
@@ -493,20 +493,20 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copies only the first pointer-sized field of the vector into the result.
     /// </summary>
-    internal static NativeLayouts.ScheduleIterator* CopyIteratorFromCli(NativeLayouts.ScheduleVector* self, NativeLayouts.ScheduleIterator* result)
+    internal static NativeLayouts.ScheduleIterator* ScheduleVectorBegin(NativeLayouts.ScheduleVector* self, NativeLayouts.ScheduleIterator* result)
     {
         *(void**)result = *(void**)self;
         return result;
     }
 
-    internal static void AssignCmqValue(NativeLayouts.IntVector* self, int* _Val)
+    internal static void AppendMovedInt(NativeLayouts.IntVector* self, int* _Val)
     {
         EmplaceIntValue(self, _Val);
     }
 
-    internal static void DestroyDbhTree(NativeLayouts.GraphEdgeListOwner* self)
+    internal static void FreeGraphEdgeListHead(NativeLayouts.GraphEdgeListOwner* self)
     {
-        DestroyDbvBuffer((NativeLayouts.GraphEdgeListBase*)self);
+        FreeGraphEdgeListHead((NativeLayouts.GraphEdgeListBase*)self);
     }
 
     /// <summary>
@@ -524,7 +524,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static NativeLayouts.CameraParamsAllocator* PassThroughDbsAllocator(NativeLayouts.CameraParamsAllocator* self, NativeLayouts.CameraParamsAllocator* _Al)
+    internal static NativeLayouts.CameraParamsAllocator* CopyConstructCameraParamsAllocator(NativeLayouts.CameraParamsAllocator* self, NativeLayouts.CameraParamsAllocator* _Al)
     {
         return self;
     }
@@ -539,7 +539,7 @@ internal unsafe partial class Module1
         return (cv.detail.CameraParams**)self;
     }
 
-    internal static NativeLayouts.CameraParamsAllocator* CastToDbsBuffer(NativeLayouts.CameraParamsVectorBase* self)
+    internal static NativeLayouts.CameraParamsAllocator* CastToCameraParamsAllocator(NativeLayouts.CameraParamsVectorBase* self)
     {
         return (NativeLayouts.CameraParamsAllocator*)self;
     }
@@ -547,12 +547,12 @@ internal unsafe partial class Module1
     /// <summary>
     /// The first field holds a single 32-byte node block, which is freed here.
     /// </summary>
-    internal static void DestroyDbvBuffer(NativeLayouts.GraphEdgeListBase* self)
+    internal static void FreeGraphEdgeListHead(NativeLayouts.GraphEdgeListBase* self)
     {
         delete(*(void**)self, 32);
     }
 
-    internal static void ReleaseDaeStorage(NativeLayouts.GraphEdgeListStorage* self)
+    internal static void ClearGraphEdgeList(NativeLayouts.GraphEdgeListStorage* self)
     {
         TidyGraphEdgeStorage(self);
     }
@@ -561,7 +561,7 @@ internal unsafe partial class Module1
     /// Elements are 16 bytes apart, so an offset of 3 moves the pointer 48 bytes. A negative offset
     /// moves it back.
     /// </summary>
-    internal static NativeLayouts.ScheduleIterator* AdvanceDbgIterator(NativeLayouts.ScheduleIterator* self, long _Off)
+    internal static NativeLayouts.ScheduleIterator* AdvanceScheduleIterator(NativeLayouts.ScheduleIterator* self, long _Off)
     {
         *(long*)self += _Off * 16;
         return self;
@@ -570,33 +570,33 @@ internal unsafe partial class Module1
     /// <summary>
     /// Only the element pointer is stored; the container argument is not read.
     /// </summary>
-    internal static NativeLayouts.ScheduleIterator* InitDbgIterator(NativeLayouts.ScheduleIterator* self, CameraSettings.ScheduleItem* _Parg, NativeLayouts._Container_base0* _Pvector)
+    internal static NativeLayouts.ScheduleIterator* InitScheduleIterator(NativeLayouts.ScheduleIterator* self, CameraSettings.ScheduleItem* _Parg, NativeLayouts._Container_base0* _Pvector)
     {
         *(CameraSettings.ScheduleItem**)self = _Parg;
         return self;
     }
 
-    internal static NativeLayouts.CameraParamsAllocator* CastDdiToDbs(NativeLayouts.CameraParamsVectorPair* self)
+    internal static NativeLayouts.CameraParamsAllocator* CastToCameraParamsAllocator(NativeLayouts.CameraParamsVectorPair* self)
     {
         return (NativeLayouts.CameraParamsAllocator*)self;
     }
 
-    internal static NativeLayouts.CameraParamsVectorValue* CastDbtToDdj(NativeLayouts.CameraParamsVectorBase* self)
+    internal static NativeLayouts.CameraParamsVectorValue* CastToCameraParamsVectorValue(NativeLayouts.CameraParamsVectorBase* self)
     {
         return (NativeLayouts.CameraParamsVectorValue*)self;
     }
 
-    internal static NativeLayouts.CameraParamsVectorValue* CastDbtToDdjAlt(NativeLayouts.CameraParamsVectorBase* self)
+    internal static NativeLayouts.CameraParamsVectorValue* CastToCameraParamsVectorValueAlt(NativeLayouts.CameraParamsVectorBase* self)
     {
         return (NativeLayouts.CameraParamsVectorValue*)self;
     }
 
-    internal static NativeLayouts.CameraParamsAllocator* CastDbtToDbs(NativeLayouts.CameraParamsVectorBase* self)
+    internal static NativeLayouts.CameraParamsAllocator* CastToCameraParamsAllocatorAlt(NativeLayouts.CameraParamsVectorBase* self)
     {
         return (NativeLayouts.CameraParamsAllocator*)self;
     }
 
-    internal static void ReleaseDbtStorage(NativeLayouts.CameraParamsVectorBase* self)
+    internal static void ReleaseCameraParamsStorage(NativeLayouts.CameraParamsVectorBase* self)
     {
     }
 
@@ -642,134 +642,134 @@ internal unsafe partial class Module1
         return (cv.detail.CameraParams*)block;
     }
 
-    internal static NativeLayouts.GraphEdgeNode** CastDbvToNodePointers(NativeLayouts.GraphEdgeListBase* self)
+    internal static NativeLayouts.GraphEdgeNode** CastToGraphEdgeNodePointers(NativeLayouts.GraphEdgeListBase* self)
     {
         return (NativeLayouts.GraphEdgeNode**)self;
     }
 
-    internal static void DeallocateDbvNode(NativeLayouts.GraphEdgeListBase* self, NativeLayouts.GraphEdgeNode* _Pnode)
+    internal static void FreeGraphEdgeNode(NativeLayouts.GraphEdgeListBase* self, NativeLayouts.GraphEdgeNode* _Pnode)
     {
         delete(_Pnode, 32);
     }
 
-    internal static float** CastDcaToFloatPointers(NativeLayouts.FloatVectorBase* self)
+    internal static float** CastToFloatPointers(NativeLayouts.FloatVectorBase* self)
     {
         return (float**)self;
     }
 
-    internal static NativeLayouts.FloatAllocator* CastDcaToDds(NativeLayouts.FloatVectorBase* self)
+    internal static NativeLayouts.FloatAllocator* CastToFloatAllocator(NativeLayouts.FloatVectorBase* self)
     {
         return (NativeLayouts.FloatAllocator*)self;
     }
 
-    internal static void ReleaseDcaStorage(NativeLayouts.FloatVectorBase* self)
+    internal static void ReleaseFloatStorage(NativeLayouts.FloatVectorBase* self)
     {
     }
 
-    internal static void ClearFloatRange(NativeLayouts.FloatVector* self, float* _First, float* _Last)
+    internal static void DestroyFloatRange(NativeLayouts.FloatVector* self, float* _First, float* _Last)
     {
     }
 
-    internal static void* CastDavToVoid(NativeLayouts.NodeListBase* self)
+    internal static void* CastNodeListToVoid(NativeLayouts.NodeListBase* self)
     {
         return self;
     }
 
     /// <summary>
-    /// Same 16-byte stride as AdvanceDbgIterator.
+    /// Same 16-byte stride as AdvanceScheduleIterator.
     /// </summary>
-    internal static NativeLayouts.ScheduleConstIterator* AdvanceCwyIterator(NativeLayouts.ScheduleConstIterator* self, long _Off)
+    internal static NativeLayouts.ScheduleConstIterator* AdvanceConstScheduleIterator(NativeLayouts.ScheduleConstIterator* self, long _Off)
     {
         *(long*)self += _Off * 16;
         return self;
     }
 
-    internal static NativeLayouts.ScheduleConstIterator* InitCwyIterator(NativeLayouts.ScheduleConstIterator* self, CameraSettings.ScheduleItem* _Parg, NativeLayouts._Container_base0* _Pvector)
+    internal static NativeLayouts.ScheduleConstIterator* InitConstScheduleIterator(NativeLayouts.ScheduleConstIterator* self, CameraSettings.ScheduleItem* _Parg, NativeLayouts._Container_base0* _Pvector)
     {
         *(CameraSettings.ScheduleItem**)self = _Parg;
         return self;
     }
 
-    internal static NativeLayouts.CameraParamsVectorValue* CastDdiToDdj(NativeLayouts.CameraParamsVectorPair* self)
+    internal static NativeLayouts.CameraParamsVectorValue* CastToCameraParamsVectorValue(NativeLayouts.CameraParamsVectorPair* self)
     {
         return (NativeLayouts.CameraParamsVectorValue*)self;
     }
 
-    internal static NativeLayouts.CameraParamsVectorValue* CastDdiToDdjAlt(NativeLayouts.CameraParamsVectorPair* self)
+    internal static NativeLayouts.CameraParamsVectorValue* CastToCameraParamsVectorValueAlt(NativeLayouts.CameraParamsVectorPair* self)
     {
         return (NativeLayouts.CameraParamsVectorValue*)self;
     }
 
-    internal static NativeLayouts.CameraParamsAllocator* CastDdiToDbsAlt(NativeLayouts.CameraParamsVectorPair* self)
+    internal static NativeLayouts.CameraParamsAllocator* CastToCameraParamsAllocatorAlt(NativeLayouts.CameraParamsVectorPair* self)
     {
         return (NativeLayouts.CameraParamsAllocator*)self;
     }
 
-    internal static ulong GetDbsMaxSize(NativeLayouts.CameraParamsAllocator* allocator)
+    internal static ulong GetCameraParamsAllocatorMaxSize(NativeLayouts.CameraParamsAllocator* allocator)
     {
         return 82351536043346212;
     }
 
-    internal static NativeLayouts.GraphEdgeListValue* CastDbvToDet(NativeLayouts.GraphEdgeListBase* self)
+    internal static NativeLayouts.GraphEdgeListValue* CastToGraphEdgeListValue(NativeLayouts.GraphEdgeListBase* self)
     {
         return (NativeLayouts.GraphEdgeListValue*)self;
     }
 
-    internal static NativeLayouts.GraphEdgeNodeAllocator* CastDbvToDeu(NativeLayouts.GraphEdgeListBase* self)
+    internal static NativeLayouts.GraphEdgeNodeAllocator* CastToGraphEdgeNodeAllocator(NativeLayouts.GraphEdgeListBase* self)
     {
         return (NativeLayouts.GraphEdgeNodeAllocator*)self;
     }
 
-    internal static NativeLayouts.GraphEdgeNode* GetDbvHead(NativeLayouts.GraphEdgeListBase* self)
+    internal static NativeLayouts.GraphEdgeNode* BuyGraphEdgeListHead(NativeLayouts.GraphEdgeListBase* self)
     {
         return BuyGraphEdgeNode(self, null, null);
     }
 
-    internal static void DeallocateDbhNode(NativeLayouts.GraphEdgeListOwner* self, NativeLayouts.GraphEdgeNode* _Pnode)
+    internal static void FreeGraphEdgeNode(NativeLayouts.GraphEdgeListOwner* self, NativeLayouts.GraphEdgeNode* _Pnode)
     {
         delete(_Pnode, 32);
     }
 
-    internal static NativeLayouts.FloatAllocator* CastDevToDds(NativeLayouts.FloatVectorPair* self)
+    internal static NativeLayouts.FloatAllocator* CastToFloatAllocator(NativeLayouts.FloatVectorPair* self)
     {
         return (NativeLayouts.FloatAllocator*)self;
     }
 
-    internal static float** CastDcaToFloatPointersAlt(NativeLayouts.FloatVectorBase* self)
+    internal static float** CastToFloatPointersAlt(NativeLayouts.FloatVectorBase* self)
     {
         return (float**)self;
     }
 
-    internal static NativeLayouts.FloatVectorValue* CastDcaToDew(NativeLayouts.FloatVectorBase* self)
+    internal static NativeLayouts.FloatVectorValue* CastToFloatVectorValue(NativeLayouts.FloatVectorBase* self)
     {
         return (NativeLayouts.FloatVectorValue*)self;
     }
 
-    internal static void* CastDavToVoidAlt(NativeLayouts.NodeListBase* self)
+    internal static void* CastNodeListToVoidAlt(NativeLayouts.NodeListBase* self)
     {
         return self;
     }
 
-    internal static void NoOpAdvanceCwy(NativeLayouts.ScheduleConstIterator* self, long _Off)
+    internal static void VerifyScheduleOffset(NativeLayouts.ScheduleConstIterator* self, long _Off)
     {
     }
 
-    internal static NativeLayouts.GraphEdgeListValue* CastDfeToDet(NativeLayouts.GraphEdgeListPair* self)
+    internal static NativeLayouts.GraphEdgeListValue* CastToGraphEdgeListValue(NativeLayouts.GraphEdgeListPair* self)
     {
         return (NativeLayouts.GraphEdgeListValue*)self;
     }
 
-    internal static NativeLayouts.GraphEdgeNodeAllocator* CastDfeToDeu(NativeLayouts.GraphEdgeListPair* self)
+    internal static NativeLayouts.GraphEdgeNodeAllocator* CastToGraphEdgeNodeAllocator(NativeLayouts.GraphEdgeListPair* self)
     {
         return (NativeLayouts.GraphEdgeNodeAllocator*)self;
     }
 
-    internal static NativeLayouts.FloatVectorValue* CastDevToDew(NativeLayouts.FloatVectorPair* self)
+    internal static NativeLayouts.FloatVectorValue* CastToFloatVectorValue(NativeLayouts.FloatVectorPair* self)
     {
         return (NativeLayouts.FloatVectorValue*)self;
     }
 
-    internal static NativeLayouts.FloatVectorValue* CastDcaToDewAlt(NativeLayouts.FloatVectorBase* self)
+    internal static NativeLayouts.FloatVectorValue* CastToFloatVectorValueAlt(NativeLayouts.FloatVectorBase* self)
     {
         return (NativeLayouts.FloatVectorValue*)self;
     }
@@ -778,7 +778,7 @@ internal unsafe partial class Module1
     /// Allocates raw storage for _Count nodes of 32 bytes each. As above, a zero count returns null
     /// and sizes of 4096 or more go to AllocateLargeBlock.
     /// </summary>
-    internal static NativeLayouts.GraphEdgeNode* AllocateDdmNodes(NativeLayouts.GraphEdgeNodeAllocator* self, ulong _Count)
+    internal static NativeLayouts.GraphEdgeNode* AllocateGraphEdgeNodes(NativeLayouts.GraphEdgeNodeAllocator* self, ulong _Count)
     {
         ulong size = _Count * 32;
         void* block;
@@ -805,7 +805,7 @@ internal unsafe partial class Module1
         return (NativeLayouts.GraphEdgeNode*)block;
     }
 
-    internal static NativeLayouts.FloatVectorValue* CastDevToDewAlt(NativeLayouts.FloatVectorPair* self)
+    internal static NativeLayouts.FloatVectorValue* CastToFloatVectorValueAlt(NativeLayouts.FloatVectorPair* self)
     {
         return (NativeLayouts.FloatVectorValue*)self;
     }
@@ -845,12 +845,12 @@ internal unsafe partial class Module1
         return size;
     }
 
-    internal static void DeallocateDdmNodes(NativeLayouts.GraphEdgeNodeAllocator* _Al, NativeLayouts.GraphEdgeNode* _Ptr)
+    internal static void DeallocateGraphEdgeNodes(NativeLayouts.GraphEdgeNodeAllocator* _Al, NativeLayouts.GraphEdgeNode* _Ptr)
     {
         delete(_Ptr, 32);
     }
 
-    internal static void ClearFloatRangeAlloc(float* _First, float* _Last, NativeLayouts.FloatAllocator* _Al)
+    internal static void DestroyFloatItems(float* _First, float* _Last, NativeLayouts.FloatAllocator* _Al)
     {
     }
 
@@ -863,32 +863,32 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static NativeLayouts.GraphEdgeNode** PassThroughDdmPointer(NativeLayouts.GraphEdgeNode** _Val)
+    internal static NativeLayouts.GraphEdgeNode** PassThroughGraphEdgeNodePointer(NativeLayouts.GraphEdgeNode** _Val)
     {
         return _Val;
     }
 
-    internal static void AssignDdmPointer(NativeLayouts.GraphEdgeNodeAllocator* allocator, NativeLayouts.GraphEdgeNode** _Ptr, NativeLayouts.GraphEdgeNode** value)
+    internal static void AssignGraphEdgeNodePointer(NativeLayouts.GraphEdgeNodeAllocator* allocator, NativeLayouts.GraphEdgeNode** _Ptr, NativeLayouts.GraphEdgeNode** value)
     {
         *_Ptr = *value;
     }
 
-    internal static ulong GetDhkSize(cvflann.anyimpl.EmptyAnySizePolicy* self)
+    internal static ulong GetEmptyAnySize(cvflann.anyimpl.EmptyAnySizePolicy* self)
     {
         return 1;
     }
 
-    internal static void* GetDhlValue(cvflann.anyimpl.EmptyAnyPolicy* self, void** src)
+    internal static void* GetEmptyAnyValue(cvflann.anyimpl.EmptyAnyPolicy* self, void** src)
     {
         return (void*)*src;
     }
 
-    internal static void* GetDhlValueAlt(cvflann.anyimpl.EmptyAnyPolicy* self, void** src)
+    internal static void* GetEmptyAnyValueAlt(cvflann.anyimpl.EmptyAnyPolicy* self, void** src)
     {
         return (void*)*src;
     }
 
-    internal static void NoOpCopyDhl(cvflann.anyimpl.EmptyAnyPolicy* self, void** src, void** dest)
+    internal static void NoOpAssignEmptyAny(cvflann.anyimpl.EmptyAnyPolicy* self, void** src, void** dest)
     {
     }
 
@@ -921,12 +921,12 @@ internal unsafe partial class Module1
         *x = null;
     }
 
-    internal static NativeLayouts.FloatAllocator* PassThroughDds(NativeLayouts.FloatAllocator* self)
+    internal static NativeLayouts.FloatAllocator* PassThroughFloatAllocator(NativeLayouts.FloatAllocator* self)
     {
         return self;
     }
 
-    internal static NativeLayouts.CameraParamsAllocator* PassThroughDbs(NativeLayouts.CameraParamsAllocator* _Arg)
+    internal static NativeLayouts.CameraParamsAllocator* PassThroughCameraParamsAllocator(NativeLayouts.CameraParamsAllocator* _Arg)
     {
         return _Arg;
     }
@@ -940,20 +940,20 @@ internal unsafe partial class Module1
         return ((long)*_Last - (long)*_First) / 224;
     }
 
-    internal static void NoOpDeuPointer(NativeLayouts.GraphEdgeNodeAllocator* allocator, NativeLayouts.GraphEdgeNode** _Ptr)
+    internal static void NoOpDestroyGraphEdgeNodePointer(NativeLayouts.GraphEdgeNodeAllocator* allocator, NativeLayouts.GraphEdgeNode** _Ptr)
     {
     }
 
-    internal static void NoOpFloatRangeAlloc(float* first, float* last, NativeLayouts.FloatAllocator* allocator, NativeLayouts.AllocatorTag tag)
+    internal static void DestroyFloatItemsTagged(float* first, float* last, NativeLayouts.FloatAllocator* allocator, NativeLayouts.AllocatorTag tag)
     {
     }
 
-    internal static NativeLayouts.GraphEdgeNode** PassThroughDdmPointerAlt(NativeLayouts.GraphEdgeNode** _Arg)
+    internal static NativeLayouts.GraphEdgeNode** PassThroughGraphEdgeNodePointerAlt(NativeLayouts.GraphEdgeNode** _Arg)
     {
         return _Arg;
     }
 
-    internal static ulong GetDidSize(cvflann.anyimpl.Int64SizePolicy* self)
+    internal static ulong GetAnyInt64Size(cvflann.anyimpl.Int64SizePolicy* self)
     {
         return 8;
     }
@@ -962,17 +962,17 @@ internal unsafe partial class Module1
     /// The 8-byte value lives in the pointer slot itself, not behind it. That is why src is read
     /// directly, and why the getters below return src rather than *src.
     /// </summary>
-    internal static void ReadDifValue(cvflann.anyimpl.Int64Policy* self, NativeLayouts.OutputStream* @out, void** src)
+    internal static void PrintAnyInt64(cvflann.anyimpl.Int64Policy* self, NativeLayouts.OutputStream* @out, void** src)
     {
         AppendStreamBufferInt64(@out, *(long*)src);
     }
 
-    internal static void* GetDifValuePointer(cvflann.anyimpl.Int64Policy* self, void** src)
+    internal static void* GetAnyInt64ValuePointer(cvflann.anyimpl.Int64Policy* self, void** src)
     {
         return src;
     }
 
-    internal static void* GetDifValuePointerAlt(cvflann.anyimpl.Int64Policy* self, void** src)
+    internal static void* GetAnyInt64ValuePointerAlt(cvflann.anyimpl.Int64Policy* self, void** src)
     {
         return src;
     }
@@ -981,12 +981,12 @@ internal unsafe partial class Module1
     /// A copy duplicates the slot's contents. No heap block is involved, so destroy has nothing to
     /// free.
     /// </summary>
-    internal static void CopyDifPointer(cvflann.anyimpl.Int64Policy* self, void** src, void** dest)
+    internal static void CopyAnyInt64Slot(cvflann.anyimpl.Int64Policy* self, void** src, void** dest)
     {
         *dest = *src;
     }
 
-    internal static void CopyDifPointerAlt(cvflann.anyimpl.Int64Policy* self, void** src, void** dest)
+    internal static void CopyAnyInt64SlotAlt(cvflann.anyimpl.Int64Policy* self, void** src, void** dest)
     {
         *dest = *src;
     }
@@ -994,53 +994,53 @@ internal unsafe partial class Module1
     /// <summary>
     /// src points at the value itself, so its 8 bytes are copied into the slot.
     /// </summary>
-    internal static void CopyDifPointerFromValue(cvflann.anyimpl.Int64Policy* self, void* src, void** dest)
+    internal static void CopyAnyInt64FromPointer(cvflann.anyimpl.Int64Policy* self, void* src, void** dest)
     {
         *dest = *(void**)src;
     }
 
-    internal static void NoOpDestroyDif(cvflann.anyimpl.Int64Policy* self, void** value)
+    internal static void NoOpDestroyAnyInt64(cvflann.anyimpl.Int64Policy* self, void** value)
     {
     }
 
-    internal static NativeLayouts.GraphEdgeNodeAllocator* CastDbvToDeuAlt(NativeLayouts.GraphEdgeListBase* self)
+    internal static NativeLayouts.GraphEdgeNodeAllocator* CastToGraphEdgeNodeAllocatorAlt(NativeLayouts.GraphEdgeListBase* self)
     {
         return (NativeLayouts.GraphEdgeNodeAllocator*)self;
     }
 
-    internal static NativeLayouts.GraphEdgeIterator* CopyDaeIterator(NativeLayouts.GraphEdgeListStorage* self, NativeLayouts.GraphEdgeIterator* result)
+    internal static NativeLayouts.GraphEdgeIterator* GetGraphEdgeListEnd(NativeLayouts.GraphEdgeListStorage* self, NativeLayouts.GraphEdgeIterator* result)
     {
         *(void**)result = *(void**)self;
         return result;
     }
 
-    internal static NativeLayouts.GraphEdgeNodeAllocator* CastDfeToDeuAlt(NativeLayouts.GraphEdgeListPair* self)
+    internal static NativeLayouts.GraphEdgeNodeAllocator* CastToGraphEdgeNodeAllocatorAlt(NativeLayouts.GraphEdgeListPair* self)
     {
         return (NativeLayouts.GraphEdgeNodeAllocator*)self;
     }
 
-    internal static NativeLayouts.GraphEdgeIterator* InitCxtIterator(NativeLayouts.GraphEdgeIterator* self, NativeLayouts.GraphEdgeNode* _Pnode, NativeLayouts.GraphEdgeListValue* _Plist)
+    internal static NativeLayouts.GraphEdgeIterator* InitGraphEdgeIterator(NativeLayouts.GraphEdgeIterator* self, NativeLayouts.GraphEdgeNode* _Pnode, NativeLayouts.GraphEdgeListValue* _Plist)
     {
         *(NativeLayouts.GraphEdgeNode**)self = _Pnode;
         return self;
     }
 
-    internal static NativeLayouts.GraphEdgeNode** CastDbvToNodePointersAlt(NativeLayouts.GraphEdgeListBase* self)
+    internal static NativeLayouts.GraphEdgeNode** CastToGraphEdgeNodePointersAlt(NativeLayouts.GraphEdgeListBase* self)
     {
         return (NativeLayouts.GraphEdgeNode**)self;
     }
 
-    internal static NativeLayouts.GraphEdgeListValue* CastDbvToDetAlt(NativeLayouts.GraphEdgeListBase* self)
+    internal static NativeLayouts.GraphEdgeListValue* CastToGraphEdgeListValueAlt(NativeLayouts.GraphEdgeListBase* self)
     {
         return (NativeLayouts.GraphEdgeListValue*)self;
     }
 
-    internal static NativeLayouts.GraphEdgeListValue* CastDfeToDetAlt(NativeLayouts.GraphEdgeListPair* self)
+    internal static NativeLayouts.GraphEdgeListValue* CastToGraphEdgeListValueAlt(NativeLayouts.GraphEdgeListPair* self)
     {
         return (NativeLayouts.GraphEdgeListValue*)self;
     }
 
-    internal static NativeLayouts.GraphEdgeConstIterator* InitCxvIterator(NativeLayouts.GraphEdgeConstIterator* self, NativeLayouts.GraphEdgeNode* _Pnode, NativeLayouts.GraphEdgeListValue* _Plist)
+    internal static NativeLayouts.GraphEdgeConstIterator* InitGraphEdgeConstIterator(NativeLayouts.GraphEdgeConstIterator* self, NativeLayouts.GraphEdgeNode* _Pnode, NativeLayouts.GraphEdgeListValue* _Plist)
     {
         *(NativeLayouts.GraphEdgeNode**)self = _Pnode;
         return self;
@@ -1056,7 +1056,7 @@ internal unsafe partial class Module1
         return ((long)*_Last - (long)*_First) / 224;
     }
 
-    internal static cv.detail.CameraParams* PassThroughCameraParamsOffset(cv.detail.CameraParams* _Src, long offset)
+    internal static cv.detail.CameraParams* UnwrapCameraParamsPointerWithCount(cv.detail.CameraParams* _Src, long offset)
     {
         return _Src;
     }
@@ -1076,7 +1076,7 @@ internal unsafe partial class Module1
         DestructCameraParams(_Ptr);
     }
 
-    internal static NativeLayouts.GraphEdgeListValue* PassThroughDet(NativeLayouts.GraphEdgeListValue* _Val)
+    internal static NativeLayouts.GraphEdgeListValue* PassThroughGraphEdgeListValue(NativeLayouts.GraphEdgeListValue* _Val)
     {
         return _Val;
     }
@@ -1096,22 +1096,22 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static ulong GetDjbSize(cvflann.anyimpl.FloatSizePolicy* self)
+    internal static ulong GetAnyFloatSize(cvflann.anyimpl.FloatSizePolicy* self)
     {
         return 4;
     }
 
-    internal static ulong GetDjcSize(cvflann.anyimpl.BoolSizePolicy* self)
+    internal static ulong GetAnyBoolSize(cvflann.anyimpl.BoolSizePolicy* self)
     {
         return 1;
     }
 
-    internal static ulong GetDjdSize(cvflann.anyimpl.UIntSizePolicy* self)
+    internal static ulong GetAnyUIntSize(cvflann.anyimpl.UIntSizePolicy* self)
     {
         return 4;
     }
 
-    internal static ulong GetDjeSize(cvflann.anyimpl.IntSizePolicy* self)
+    internal static ulong GetAnyIntSize(cvflann.anyimpl.IntSizePolicy* self)
     {
         return 4;
     }
@@ -1119,27 +1119,27 @@ internal unsafe partial class Module1
     /// <summary>
     /// Only the first byte of the slot is read, and any nonzero byte counts as true.
     /// </summary>
-    internal static void ReadDjgBool(cvflann.anyimpl.BoolPolicy* self, NativeLayouts.OutputStream* @out, void** src)
+    internal static void PrintAnyBool(cvflann.anyimpl.BoolPolicy* self, NativeLayouts.OutputStream* @out, void** src)
     {
         AppendStreamBufferBool(@out, *(byte*)src != 0);
     }
 
-    internal static void* GetDjgValuePointer(cvflann.anyimpl.BoolPolicy* self, void** src)
+    internal static void* GetAnyBoolValuePointer(cvflann.anyimpl.BoolPolicy* self, void** src)
     {
         return src;
     }
 
-    internal static void* GetDjgValuePointerAlt(cvflann.anyimpl.BoolPolicy* self, void** src)
+    internal static void* GetAnyBoolValuePointerAlt(cvflann.anyimpl.BoolPolicy* self, void** src)
     {
         return src;
     }
 
-    internal static void CopyDjgPointer(cvflann.anyimpl.BoolPolicy* self, void** src, void** dest)
+    internal static void CopyAnyBoolSlot(cvflann.anyimpl.BoolPolicy* self, void** src, void** dest)
     {
         *dest = *src;
     }
 
-    internal static void CopyDjgPointerAlt(cvflann.anyimpl.BoolPolicy* self, void** src, void** dest)
+    internal static void CopyAnyBoolSlotAlt(cvflann.anyimpl.BoolPolicy* self, void** src, void** dest)
     {
         *dest = *src;
     }
@@ -1147,36 +1147,36 @@ internal unsafe partial class Module1
     /// <summary>
     /// Writes one byte into the slot. The slot's other bytes keep whatever they held.
     /// </summary>
-    internal static void CopyDjgByte(cvflann.anyimpl.BoolPolicy* self, void* src, void** dest)
+    internal static void CopyAnyBoolFromPointer(cvflann.anyimpl.BoolPolicy* self, void* src, void** dest)
     {
         *(byte*)dest = *(byte*)src;
     }
 
-    internal static void NoOpDestroyDjg(cvflann.anyimpl.BoolPolicy* self, void** value)
+    internal static void NoOpDestroyAnyBool(cvflann.anyimpl.BoolPolicy* self, void** value)
     {
     }
 
-    internal static void ReadDjhFloat(cvflann.anyimpl.FloatPolicy* self, NativeLayouts.OutputStream* @out, void** src)
+    internal static void PrintAnyFloat(cvflann.anyimpl.FloatPolicy* self, NativeLayouts.OutputStream* @out, void** src)
     {
         AppendStreamBufferFloat(@out, *(float*)src);
     }
 
-    internal static void* GetDjhValuePointer(cvflann.anyimpl.FloatPolicy* self, void** src)
+    internal static void* GetAnyFloatValuePointer(cvflann.anyimpl.FloatPolicy* self, void** src)
     {
         return src;
     }
 
-    internal static void* GetDjhValuePointerAlt(cvflann.anyimpl.FloatPolicy* self, void** src)
+    internal static void* GetAnyFloatValuePointerAlt(cvflann.anyimpl.FloatPolicy* self, void** src)
     {
         return src;
     }
 
-    internal static void CopyDjhPointer(cvflann.anyimpl.FloatPolicy* self, void** src, void** dest)
+    internal static void CopyAnyFloatSlot(cvflann.anyimpl.FloatPolicy* self, void** src, void** dest)
     {
         *dest = *src;
     }
 
-    internal static void CopyDjhPointerAlt(cvflann.anyimpl.FloatPolicy* self, void** src, void** dest)
+    internal static void CopyAnyFloatSlotAlt(cvflann.anyimpl.FloatPolicy* self, void** src, void** dest)
     {
         *dest = *src;
     }
@@ -1184,38 +1184,38 @@ internal unsafe partial class Module1
     /// <summary>
     /// Writes 4 bytes into the slot; the upper half of the slot is untouched.
     /// </summary>
-    internal static void CopyDjhFloat(cvflann.anyimpl.FloatPolicy* self, void* src, void** dest)
+    internal static void CopyAnyFloatFromPointer(cvflann.anyimpl.FloatPolicy* self, void* src, void** dest)
     {
         *(float*)dest = *(float*)src;
     }
 
-    internal static void NoOpDestroyDjh(cvflann.anyimpl.FloatPolicy* self, void** value)
+    internal static void NoOpDestroyAnyFloat(cvflann.anyimpl.FloatPolicy* self, void** value)
     {
     }
 
-    internal static void ReadDjiUint(cvflann.anyimpl.UIntPolicy* self, NativeLayouts.OutputStream* @out, void** src)
+    internal static void PrintAnyUInt(cvflann.anyimpl.UIntPolicy* self, NativeLayouts.OutputStream* @out, void** src)
     {
         // The stored bits are reinterpreted, not converted. For example, a stored -1 is written as
         // 4294967295.
         AppendStreamBuffer(@out, (uint)*(int*)src);
     }
 
-    internal static void* GetDjiValuePointer(cvflann.anyimpl.UIntPolicy* self, void** src)
+    internal static void* GetAnyUIntValuePointer(cvflann.anyimpl.UIntPolicy* self, void** src)
     {
         return src;
     }
 
-    internal static void* GetDjiValuePointerAlt(cvflann.anyimpl.UIntPolicy* self, void** src)
+    internal static void* GetAnyUIntValuePointerAlt(cvflann.anyimpl.UIntPolicy* self, void** src)
     {
         return src;
     }
 
-    internal static void CopyDjiPointer(cvflann.anyimpl.UIntPolicy* self, void** src, void** dest)
+    internal static void CopyAnyUIntSlot(cvflann.anyimpl.UIntPolicy* self, void** src, void** dest)
     {
         *dest = *src;
     }
 
-    internal static void CopyDjiPointerAlt(cvflann.anyimpl.UIntPolicy* self, void** src, void** dest)
+    internal static void CopyAnyUIntSlotAlt(cvflann.anyimpl.UIntPolicy* self, void** src, void** dest)
     {
         *dest = *src;
     }
@@ -1223,46 +1223,46 @@ internal unsafe partial class Module1
     /// <summary>
     /// Writes the low 4 bytes of the slot only.
     /// </summary>
-    internal static void CopyDjiInt(cvflann.anyimpl.UIntPolicy* self, void* src, void** dest)
+    internal static void CopyAnyUIntFromPointer(cvflann.anyimpl.UIntPolicy* self, void* src, void** dest)
     {
         *(int*)dest = *(int*)src;
     }
 
-    internal static void NoOpDestroyDji(cvflann.anyimpl.UIntPolicy* self, void** value)
+    internal static void NoOpDestroyAnyUInt(cvflann.anyimpl.UIntPolicy* self, void** value)
     {
     }
 
-    internal static void ReadDjjInt(cvflann.anyimpl.IntPolicy* self, NativeLayouts.OutputStream* @out, void** src)
+    internal static void PrintAnyInt(cvflann.anyimpl.IntPolicy* self, NativeLayouts.OutputStream* @out, void** src)
     {
         AppendStreamBufferInt(@out, *(int*)src);
     }
 
-    internal static void* GetDjjValuePointer(cvflann.anyimpl.IntPolicy* self, void** src)
+    internal static void* GetAnyIntValuePointer(cvflann.anyimpl.IntPolicy* self, void** src)
     {
         return src;
     }
 
-    internal static void* GetDjjValuePointerAlt(cvflann.anyimpl.IntPolicy* self, void** src)
+    internal static void* GetAnyIntValuePointerAlt(cvflann.anyimpl.IntPolicy* self, void** src)
     {
         return src;
     }
 
-    internal static void CopyDjjPointer(cvflann.anyimpl.IntPolicy* self, void** src, void** dest)
+    internal static void CopyAnyIntSlot(cvflann.anyimpl.IntPolicy* self, void** src, void** dest)
     {
         *dest = *src;
     }
 
-    internal static void CopyDjjPointerAlt(cvflann.anyimpl.IntPolicy* self, void** src, void** dest)
+    internal static void CopyAnyIntSlotAlt(cvflann.anyimpl.IntPolicy* self, void** src, void** dest)
     {
         *dest = *src;
     }
 
-    internal static void CopyDjjInt(cvflann.anyimpl.IntPolicy* self, void* src, void** dest)
+    internal static void CopyAnyIntFromPointer(cvflann.anyimpl.IntPolicy* self, void* src, void** dest)
     {
         *(int*)dest = *(int*)src;
     }
 
-    internal static void NoOpDestroyDjj(cvflann.anyimpl.IntPolicy* self, void** value)
+    internal static void NoOpDestroyAnyInt(cvflann.anyimpl.IntPolicy* self, void** value)
     {
     }
 
@@ -1271,36 +1271,36 @@ internal unsafe partial class Module1
     /// done.
     /// </summary>
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool IsCxtEqual(NativeLayouts.GraphEdgeIterator* self, NativeLayouts.GraphEdgeIterator* _Right)
+    internal static bool IsGraphEdgeIteratorEqual(NativeLayouts.GraphEdgeIterator* self, NativeLayouts.GraphEdgeIterator* _Right)
     {
         return *(void**)self == *(void**)_Right;
     }
 
-    internal static NativeLayouts.GraphEdgeUncheckedIterator* InitCxuIterator(NativeLayouts.GraphEdgeUncheckedIterator* self, NativeLayouts.GraphEdgeNode* _Pnode, NativeLayouts.GraphEdgeListValue* _Plist)
+    internal static NativeLayouts.GraphEdgeUncheckedIterator* InitGraphEdgeUncheckedIterator(NativeLayouts.GraphEdgeUncheckedIterator* self, NativeLayouts.GraphEdgeNode* _Pnode, NativeLayouts.GraphEdgeListValue* _Plist)
     {
         *(NativeLayouts.GraphEdgeNode**)self = _Pnode;
         return self;
     }
 
-    internal static NativeLayouts.GraphEdgeListValue* PassThroughDetAlt(NativeLayouts.GraphEdgeListValue* _Val)
+    internal static NativeLayouts.GraphEdgeListValue* PassThroughGraphEdgeListValueAlt(NativeLayouts.GraphEdgeListValue* _Val)
     {
         return _Val;
     }
 
-    internal static NativeLayouts.GraphEdgeNodeAllocator* PassThroughDeuAllocator(NativeLayouts.GraphEdgeNodeAllocator* self, NativeLayouts.GraphEdgeNodeAllocator* _Al)
+    internal static NativeLayouts.GraphEdgeNodeAllocator* CopyConstructGraphEdgeNodeAllocator(NativeLayouts.GraphEdgeNodeAllocator* self, NativeLayouts.GraphEdgeNodeAllocator* _Al)
     {
         return self;
     }
 
     /// <summary>
-    /// Limit of the 32-byte node count. It matches the overflow check in AllocateDdmNodes.
+    /// Limit of the 32-byte node count. It matches the overflow check in AllocateGraphEdgeNodes.
     /// </summary>
-    internal static ulong GetDaeMaxSize(NativeLayouts.GraphEdgeListStorage* self)
+    internal static ulong GetGraphEdgeListMaxSize(NativeLayouts.GraphEdgeListStorage* self)
     {
         return 576460752303423487;
     }
 
-    internal static ulong GetDeuMaxSize(NativeLayouts.GraphEdgeNodeAllocator* allocator)
+    internal static ulong GetGraphEdgeNodeAllocatorMaxSize(NativeLayouts.GraphEdgeNodeAllocator* allocator)
     {
         return 576460752303423487;
     }
@@ -1320,25 +1320,25 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static NativeLayouts.GraphEdgeConstIterator* CopyCxtToCxv(NativeLayouts.GraphEdgeIterator* self, NativeLayouts.GraphEdgeConstIterator* result)
+    internal static NativeLayouts.GraphEdgeConstIterator* ConvertToGraphEdgeConstIterator(NativeLayouts.GraphEdgeIterator* self, NativeLayouts.GraphEdgeConstIterator* result)
     {
         *(void**)result = *(void**)self;
         return result;
     }
 
-    internal static NativeLayouts.GraphEdgeNodeAllocator* PassThroughDeuArg(NativeLayouts.GraphEdgeNodeAllocator* _Arg)
+    internal static NativeLayouts.GraphEdgeNodeAllocator* PassThroughGraphEdgeNodeAllocator(NativeLayouts.GraphEdgeNodeAllocator* _Arg)
     {
         return _Arg;
     }
 
-    internal static NativeLayouts.GraphEdgeConstIterator* AssignCxvFromCxt(NativeLayouts.GraphEdgeConstIterator* self, NativeLayouts.GraphEdgeIterator* _It)
+    internal static NativeLayouts.GraphEdgeConstIterator* AssignGraphEdgeConstIterator(NativeLayouts.GraphEdgeConstIterator* self, NativeLayouts.GraphEdgeIterator* _It)
     {
         *(void**)self = *(void**)_It;
         return self;
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool IsCxvNotEqual(NativeLayouts.GraphEdgeConstIterator* self, NativeLayouts.GraphEdgeConstIterator* _Right)
+    internal static bool IsGraphEdgeConstIteratorNotEqual(NativeLayouts.GraphEdgeConstIterator* self, NativeLayouts.GraphEdgeConstIterator* _Right)
     {
         return *(void**)self != *(void**)_Right;
     }
@@ -1347,22 +1347,22 @@ internal unsafe partial class Module1
     /// The edge value sits 16 bytes into the current node. The iterator must point at a real node,
     /// not an end sentinel.
     /// </summary>
-    internal static cv.detail.GraphEdge* GetCxvNextGraphEdge(NativeLayouts.GraphEdgeConstIterator* self)
+    internal static cv.detail.GraphEdge* DereferenceGraphEdgeConstIterator(NativeLayouts.GraphEdgeConstIterator* self)
     {
         return (cv.detail.GraphEdge*)(*(byte**)self + 16);
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool IsCxvEqual(NativeLayouts.GraphEdgeConstIterator* self, NativeLayouts.GraphEdgeConstIterator* _Right)
+    internal static bool IsGraphEdgeConstIteratorEqual(NativeLayouts.GraphEdgeConstIterator* self, NativeLayouts.GraphEdgeConstIterator* _Right)
     {
         return *(void**)self == *(void**)_Right;
     }
 
-    internal static void NoOpCxtRange(NativeLayouts.GraphEdgeIterator* _First, NativeLayouts.GraphEdgeIterator* _Last)
+    internal static void VerifyGraphEdgeRange(NativeLayouts.GraphEdgeIterator* _First, NativeLayouts.GraphEdgeIterator* _Last)
     {
     }
 
-    internal static void NoOpCxtRangeAlloc(NativeLayouts.GraphEdgeIterator* first, NativeLayouts.GraphEdgeIterator* last, NativeLayouts.AlgorithmTag tag)
+    internal static void VerifyGraphEdgeRangeTagged(NativeLayouts.GraphEdgeIterator* first, NativeLayouts.GraphEdgeIterator* last, NativeLayouts.AlgorithmTag tag)
     {
     }
 

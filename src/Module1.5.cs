@@ -59,7 +59,7 @@ internal partial class Module1
         return 2305843009213693951UL;
     }
 
-    internal unsafe static NativeLayouts.USocketAllocator* CastToSocketStoreHandle(NativeLayouts.SocketVectorBase* a)
+    internal unsafe static NativeLayouts.USocketAllocator* CastToUSocketAllocator(NativeLayouts.SocketVectorBase* a)
     {
         return (NativeLayouts.USocketAllocator*)a;
     }
@@ -69,12 +69,12 @@ internal partial class Module1
         UninitializedMoveSockets(_First, _Last, _Dest, (NativeLayouts.USocketAllocator*)a);
     }
 
-    internal unsafe static ulong MaxSocketAllocatorCount(NativeLayouts.ClientAllocatorBase* A_0)
+    internal unsafe static ulong MaxConnectionAllocatorCount(NativeLayouts.ClientAllocatorBase* A_0)
     {
         return 2305843009213693951UL;
     }
 
-    internal unsafe static NativeLayouts.ClientAllocatorBase* CastToSocketAllocatorHandle(NativeLayouts.ClientVectorBase* a)
+    internal unsafe static NativeLayouts.ClientAllocatorBase* CastToConnectionAllocator(NativeLayouts.ClientVectorBase* a)
     {
         return (NativeLayouts.ClientAllocatorBase*)a;
     }
@@ -84,17 +84,17 @@ internal partial class Module1
         UninitializedMoveClients(_First, _Last, _Dest, (NativeLayouts.ClientAllocatorBase*)a);
     }
 
-    internal unsafe static NativeLayouts.USocketAllocator* CastToSocketStoreAlias(NativeLayouts.SocketVectorPair* a)
+    internal unsafe static NativeLayouts.USocketAllocator* CastToUSocketAllocatorFromPair(NativeLayouts.SocketVectorPair* a)
     {
         return (NativeLayouts.USocketAllocator*)a;
     }
 
-    internal unsafe static NativeLayouts.ClientAllocatorBase* CastToConnectionStoreBase(NativeLayouts.ConnectionStoreBase* a)
+    internal unsafe static NativeLayouts.ClientAllocatorBase* CastToConnectionAllocatorFromStore(NativeLayouts.ConnectionStoreBase* a)
     {
         return (NativeLayouts.ClientAllocatorBase*)a;
     }
 
-    internal unsafe static void ResetHosts(Host* A_0, Host* A_1, NativeLayouts.HostAllocator* A_2, NativeLayouts.AllocatorTag A_3)
+    internal unsafe static void DestroyHostsWithTag(Host* A_0, Host* A_1, NativeLayouts.HostAllocator* A_2, NativeLayouts.AllocatorTag A_3)
     {
     }
 
@@ -120,7 +120,7 @@ internal partial class Module1
         return (long)*_Last - (long)*_First >> 3;
     }
 
-    internal unsafe static USocket** AdvanceSocketPointer(USocket** _Src, long __unnamed001)
+    internal unsafe static USocket** UnwrapSocketPointerWithCount(USocket** _Src, long __unnamed001)
     {
         return _Src;
     }
@@ -140,7 +140,7 @@ internal partial class Module1
         return (long)*_Last - (long)*_First >> 3;
     }
 
-    internal unsafe static ClientConnection** AdvanceConnectionPointer(ClientConnection** _Src, long __unnamed001)
+    internal unsafe static ClientConnection** UnwrapConnectionPointerWithCount(ClientConnection** _Src, long __unnamed001)
     {
         return _Src;
     }
@@ -178,7 +178,7 @@ internal partial class Module1
         return num;
     }
 
-    internal unsafe static void ResetAllocator(NativeLayouts.IntVectorBase* a, NativeLayouts.IntAllocator* _Al)
+    internal unsafe static void ResetIntAllocator(NativeLayouts.IntVectorBase* a, NativeLayouts.IntAllocator* _Al)
     {
     }
 
@@ -189,12 +189,12 @@ internal partial class Module1
         return BinarySearchInt(_First, _Last, _Val, comparison);
     }
 
-    internal unsafe static NativeLayouts.IntVector* ValueIdentity(NativeLayouts.IntVector* _Val)
+    internal unsafe static NativeLayouts.IntVector* IntVectorIdentity(NativeLayouts.IntVector* _Val)
     {
         return _Val;
     }
 
-    internal unsafe static void SortRange(NativeLayouts.IntVector* a, int* _First, int* _Last)
+    internal unsafe static void AssignIntRange(NativeLayouts.IntVector* a, int* _First, int* _Last)
     {
         NativeLayouts.forward_iterator_tag forward_iterator_tag;
         AssignIntVectorRange(a, _First, _Last, forward_iterator_tag);
@@ -286,7 +286,7 @@ internal partial class Module1
         return (void**)pp;
     }
 
-    internal unsafe static void ConstructObjectResult(NativeLayouts.ObjectResultVector* a, ObjectResult* _Val)
+    internal unsafe static void AppendObjectResult(NativeLayouts.ObjectResultVector* a, ObjectResult* _Val)
     {
         PushBackObjectResult(a, _Val);
     }
@@ -309,12 +309,12 @@ internal partial class Module1
         CopyConstructObjectResult(_Ptr, a);
     }
 
-    internal unsafe static NativeLayouts.ObjectResultAllocator* AllocatorBaseIdentity(NativeLayouts.ObjectResultAllocator* _Arg)
+    internal unsafe static NativeLayouts.ObjectResultAllocator* ObjectResultAllocatorIdentity(NativeLayouts.ObjectResultAllocator* _Arg)
     {
         return _Arg;
     }
 
-    internal unsafe static NativeLayouts.ObjectResultVector* AllocatorIdentity(NativeLayouts.ObjectResultVector* _Arg)
+    internal unsafe static NativeLayouts.ObjectResultVector* ObjectResultVectorIdentity(NativeLayouts.ObjectResultVector* _Arg)
     {
         return _Arg;
     }
@@ -364,17 +364,17 @@ internal partial class Module1
         return (ObjectResult*)result;
     }
 
-    internal unsafe static NativeLayouts.ObjectResultAllocator* ObjectResultBaseIdentity(NativeLayouts.ObjectResultAllocator* a)
+    internal unsafe static NativeLayouts.ObjectResultAllocator* ObjectResultAllocatorRef(NativeLayouts.ObjectResultAllocator* a)
     {
         return a;
     }
 
-    internal unsafe static ulong MaxObjectResultBaseCount(NativeLayouts.ObjectResultAllocator* A_0)
+    internal unsafe static ulong MaxObjectResultAllocatorCount(NativeLayouts.ObjectResultAllocator* A_0)
     {
         return 329406144173384850UL;
     }
 
-    internal unsafe static NativeLayouts.ObjectResultAllocator* CastToObjectResultBase(NativeLayouts.ObjectResultVectorBase* a)
+    internal unsafe static NativeLayouts.ObjectResultAllocator* CastToObjectResultAllocator(NativeLayouts.ObjectResultVectorBase* a)
     {
         return (NativeLayouts.ObjectResultAllocator*)a;
     }
@@ -384,12 +384,12 @@ internal partial class Module1
         UninitializedMoveObjectResults(_First, _Last, _Dest, (NativeLayouts.ObjectResultAllocator*)a);
     }
 
-    internal unsafe static NativeLayouts.ObjectResultAllocator* CastToObjectResultBaseFromDmi(NativeLayouts.ObjectResultAllocatorHandle* a)
+    internal unsafe static NativeLayouts.ObjectResultAllocator* CastToObjectResultAllocatorFromHandle(NativeLayouts.ObjectResultAllocatorHandle* a)
     {
         return (NativeLayouts.ObjectResultAllocator*)a;
     }
 
-    internal unsafe static NativeLayouts.ObjectResultAllocator* ObjectResultBaseIdentityRef(NativeLayouts.ObjectResultAllocator* _Arg)
+    internal unsafe static NativeLayouts.ObjectResultAllocator* ObjectResultAllocatorIdentityArg(NativeLayouts.ObjectResultAllocator* _Arg)
     {
         return _Arg;
     }
@@ -411,7 +411,7 @@ internal partial class Module1
         return ((long)*_Last - (long)*_First) / 56L;
     }
 
-    internal unsafe static ObjectResult* AdvanceObjectResultPointer(ObjectResult* _Src, long __unnamed001)
+    internal unsafe static ObjectResult* UnwrapObjectResultPointerWithCount(ObjectResult* _Src, long __unnamed001)
     {
         return _Src;
     }
@@ -521,13 +521,13 @@ internal partial class Module1
         return (Source*)((long)(_Pos * 112UL) + *(long*)a);
     }
 
-    internal unsafe static NativeLayouts.SourceIterator* CopySourceIterator(NativeLayouts.SourceVector* a, NativeLayouts.SourceIterator* b)
+    internal unsafe static NativeLayouts.SourceIterator* SourceVectorBegin(NativeLayouts.SourceVector* a, NativeLayouts.SourceIterator* b)
     {
         *(long*)b = *(long*)a;
         return b;
     }
 
-    internal unsafe static void SetSourceValue(NativeLayouts.SourceVector* a, Source* _Val)
+    internal unsafe static void AppendSource(NativeLayouts.SourceVector* a, Source* _Val)
     {
         PushBackSource(a, _Val);
     }
@@ -537,7 +537,7 @@ internal partial class Module1
         TidySourceVector(a);
     }
 
-    internal unsafe static void SetProxyValue(NativeLayouts.ProxyVector* a, Proxy* _Val)
+    internal unsafe static void AppendProxy(NativeLayouts.ProxyVector* a, Proxy* _Val)
     {
         PushBackProxy(a, _Val);
     }
@@ -591,7 +591,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static NativeLayouts.ProxyAllocatorBase* SourceAllocatorIdentity(NativeLayouts.ProxyAllocatorBase* a, NativeLayouts.ProxyAllocatorBase* _Al)
+    internal unsafe static NativeLayouts.ProxyAllocatorBase* CopyProxyAllocator(NativeLayouts.ProxyAllocatorBase* a, NativeLayouts.ProxyAllocatorBase* _Al)
     {
         return a;
     }
@@ -830,7 +830,7 @@ internal partial class Module1
         return ((long)*_Last - (long)*_First) / 112L;
     }
 
-    internal unsafe static Source* AdvanceSourcePointer(Source* _Src, long __unnamed001)
+    internal unsafe static Source* UnwrapSourcePointerWithCount(Source* _Src, long __unnamed001)
     {
         return _Src;
     }
@@ -937,7 +937,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static void* ReleaseBlsBuffer(NativeLayouts.GuContainer* a, uint A_0)
+    internal unsafe static void* DeleteGuContainer(NativeLayouts.GuContainer* a, uint A_0)
     {
         // TidyGuEntryVector always runs first. Bit 0 of A_0 then decides whether the 24-byte block itself is
         // released. When it is, the returned pointer refers to freed memory and must not be used.
@@ -957,12 +957,12 @@ internal partial class Module1
         PostMessageW(cameraIndexWindow, 32885U, (ulong)camera_index, camera_index);
     }
 
-    internal unsafe static void AssignLanSource(NativeLayouts.LanSourceVector* a, LANSource* _Val)
+    internal unsafe static void AppendLanSource(NativeLayouts.LanSourceVector* a, LANSource* _Val)
     {
         PushBackLanSource(a, _Val);
     }
 
-    internal unsafe static void AssignHost(NativeLayouts.HostVector* a, Host* _Val)
+    internal unsafe static void AppendHost(NativeLayouts.HostVector* a, Host* _Val)
     {
         PushBackHost(a, _Val);
     }
@@ -1290,7 +1290,7 @@ internal partial class Module1
     /// Despite the name, this returns a byte size, not a count: _Count × 136, saturating at
     /// ulong.MaxValue. For example, 3 gives 408.
     /// </summary>
-    internal static ulong MaxLanSourceCount(ulong _Count)
+    internal static ulong LanSourceByteCount(ulong _Count)
     {
         ulong num = _Count * 136UL;
         ulong result;
@@ -1349,7 +1349,7 @@ internal partial class Module1
         return ((long)*_Last - (long)*_First) / 136L;
     }
 
-    internal unsafe static LANSource* AdvanceLanSourcePointer(LANSource* _Src, long __unnamed001)
+    internal unsafe static LANSource* UnwrapLanSourcePointerWithCount(LANSource* _Src, long __unnamed001)
     {
         return _Src;
     }

@@ -32,7 +32,7 @@ internal unsafe partial class Module1
 
     }
 
-    internal static uint LookupEntryMaxCount(CryptoPP.HuffmanDecoder.LookupEntry* dummy) =>
+    internal static uint LookupEntryAlignment(CryptoPP.HuffmanDecoder.LookupEntry* dummy) =>
       8;
 
     internal static void DestroyCodeInfosTagged(CryptoPP.HuffmanDecoder.CodeInfo* _First, CryptoPP.HuffmanDecoder.CodeInfo* _Last, CryptoPP.CodeInfoAllocator* _Al, NativeLayouts.AlgorithmTag tag)
@@ -40,7 +40,7 @@ internal unsafe partial class Module1
 
     }
 
-    internal static uint CodeInfoMaxCount(CryptoPP.HuffmanDecoder.CodeInfo* dummy) =>
+    internal static uint CodeInfoAlignment(CryptoPP.HuffmanDecoder.CodeInfo* dummy) =>
       1;
 
     internal static CryptoPP.HuffmanDecoder.LookupEntry* ToLookupEntryPointer(CryptoPP.HuffmanDecoder.LookupEntry* _Ptr) => _Ptr;
@@ -71,7 +71,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static uint GetTimerBaseResolution(CryptoPP.TimerBase* self) => (uint) ElapsedTimeAsDouble(self);
+    internal static uint GetTimerElapsedTime(CryptoPP.TimerBase* self) => (uint) ElapsedTimeAsDouble(self);
 
     /// <summary>
     /// 10,000,000 ticks per second means one tick is 100 ns.
@@ -158,14 +158,14 @@ internal unsafe partial class Module1
       return (CryptoPP.ByteQueue*) (*(byte**) self + _Pos * 80UL);
     }
 
-    internal static void SetByteQueueElement(NativeLayouts.ByteQueueContainer* self, CryptoPP.ByteQueue* _Val) => PushBackByteQueue(self, _Val);
+    internal static void AppendByteQueue(NativeLayouts.ByteQueueContainer* self, CryptoPP.ByteQueue* _Val) => PushBackByteQueue(self, _Val);
 
     /// <summary>
     /// This uses a 32-byte stride, so position 2 starts at byte 64. _Pos is not checked.
     /// </summary>
     internal static NativeLayouts.GuEntry* GetGuAt(NativeLayouts.GuContainer* self, ulong _Pos) => (NativeLayouts.GuEntry*) (*(byte**) self + _Pos * 32UL);
 
-    internal static void SetGuAt(NativeLayouts.GuContainer* self, NativeLayouts.GuEntry* _Val) => PushBackGuEntry(self, _Val);
+    internal static void AppendGuEntry(NativeLayouts.GuContainer* self, NativeLayouts.GuEntry* _Val) => PushBackGuEntry(self, _Val);
 
     /// <summary>
     /// This uses a 192-byte stride, so position 1 starts at byte 192. It computes the same address
@@ -175,9 +175,9 @@ internal unsafe partial class Module1
 
     internal static CryptoPP.MessageQueue* GetMessageQueueSlot(NativeLayouts.MessageQueueContainer* self, ulong _Pos) => (CryptoPP.MessageQueue*) (*(byte**) self + _Pos * 192UL);
 
-    internal static void SetMessageQueueAt(NativeLayouts.MessageQueueContainer* self, CryptoPP.MessageQueue* _Val) => PushBackMessageQueue(self, _Val);
+    internal static void AppendMessageQueue(NativeLayouts.MessageQueueContainer* self, CryptoPP.MessageQueue* _Val) => PushBackMessageQueue(self, _Val);
 
-    internal static void ResetMessageQueueList(NativeLayouts.MessageQueueContainer* self) => TidyMessageQueueVector(self);
+    internal static void TidyMessageQueueContainer(NativeLayouts.MessageQueueContainer* self) => TidyMessageQueueVector(self);
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsIteratorNotEqual(NativeLayouts.NodeIterator* self, NativeLayouts.NodeIterator* _Right) => *(long*) self != *(long*) _Right;
@@ -188,10 +188,10 @@ internal unsafe partial class Module1
     /// <summary>
     /// The node value starts 28 bytes into the node the iterator points at, which leaves bytes 28
     /// to 39 of a 40-byte node. ReinterpretNodeAsUint reads the uint key from the start of this
-    /// value. The offset must agree with GetNodeHandleValue, GetIteratorNodeHead and
-    /// GetNodeHandleHead.
+    /// value. The offset must agree with GetNodeHandleValue, GetIteratorValueAlt and
+    /// GetNodeHandleValueAlt.
     /// </summary>
-    internal static NativeLayouts.NodeValue* GetIteratorHeadNode(NativeLayouts.NodeIterator* self) => (NativeLayouts.NodeValue*) (*(byte**) self + 28);
+    internal static NativeLayouts.NodeValue* GetIteratorValue(NativeLayouts.NodeIterator* self) => (NativeLayouts.NodeValue*) (*(byte**) self + 28);
 
     internal static NativeLayouts.NodeHandle* ClearNodeHandle(NativeLayouts.NodeHandle* self)
     {
@@ -221,11 +221,11 @@ internal unsafe partial class Module1
 
     internal static CryptoPP.QueueEntry** ReinterpretAsQueueEntryPtrAlt(NativeLayouts.QueueEntryVectorBase* self) => (CryptoPP.QueueEntry**) self;
 
-    internal static void ResetQueueEntryPointer(NativeLayouts.QueueEntryVectorBase* self)
+    internal static void ResetQueueEntryStorage(NativeLayouts.QueueEntryVectorBase* self)
     {
     }
 
-    internal static void ConstructQueueEntryRange(
+    internal static void DestroyQueueEntryRange(
       NativeLayouts.QueueEntryContainer* self,
       CryptoPP.QueueEntry* _First,
       CryptoPP.QueueEntry* _Last)
@@ -260,7 +260,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static void ConstructGuRange(NativeLayouts.GuContainer* self, NativeLayouts.GuEntry* _First, NativeLayouts.GuEntry* _Last)
+    internal static void DestroyGuRange(NativeLayouts.GuContainer* self, NativeLayouts.GuEntry* _First, NativeLayouts.GuEntry* _Last)
     {
       DestroyGuEntries(_First, _Last, (NativeLayouts.GuAllocator*) self);
     }
@@ -294,7 +294,7 @@ internal unsafe partial class Module1
       return self;
     }
 
-    internal static NativeLayouts.NodeValue* GetIteratorNodeHead(NativeLayouts.NodeIterator* self) => (NativeLayouts.NodeValue*) (*(byte**) self + 28);
+    internal static NativeLayouts.NodeValue* GetIteratorValueAlt(NativeLayouts.NodeIterator* self) => (NativeLayouts.NodeValue*) (*(byte**) self + 28);
 
     /// <summary>
     /// _Plist is not stored. Only the node pointer is kept, so the iterator carries no link back to
@@ -306,7 +306,7 @@ internal unsafe partial class Module1
       return self;
     }
 
-    internal static NativeLayouts.NodeValue* GetNodeHandleHead(NativeLayouts.NodeHandle* self) => (NativeLayouts.NodeValue*) (*(byte**) self + 28);
+    internal static NativeLayouts.NodeValue* GetNodeHandleValueAlt(NativeLayouts.NodeHandle* self) => (NativeLayouts.NodeValue*) (*(byte**) self + 28);
 
     internal static NativeLayouts.NodeHandle* InitNodeHandle(NativeLayouts.NodeHandle* self, NativeLayouts.TreeNode* _Pnode, NativeLayouts.ListHead* _Plist)
     {
@@ -316,13 +316,13 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// The list slots lie at byte offsets 0, 8 and 16 of the node the head points to.
-    /// GetListFirstSlot uses offset 0 and GetListLinkSlot uses offset 8.
+    /// GetTreeLeftmostSlot uses offset 0 and GetTreeRootSlot uses offset 8.
     /// </summary>
-    internal static NativeLayouts.TreeNode** GetListTailSlot(NativeLayouts.ListHead* self) => (NativeLayouts.TreeNode**) (*(byte**) self + 16);
+    internal static NativeLayouts.TreeNode** GetTreeRightmostSlot(NativeLayouts.ListHead* self) => (NativeLayouts.TreeNode**) (*(byte**) self + 16);
 
-    internal static NativeLayouts.TreeNode** GetListFirstSlot(NativeLayouts.ListHead* self) => *(NativeLayouts.TreeNode***) self;
+    internal static NativeLayouts.TreeNode** GetTreeLeftmostSlot(NativeLayouts.ListHead* self) => *(NativeLayouts.TreeNode***) self;
 
-    internal static NativeLayouts.TreeNode** GetListLinkSlot(NativeLayouts.ListHead* self) => (NativeLayouts.TreeNode**) (*(byte**) self + 8);
+    internal static NativeLayouts.TreeNode** GetTreeRootSlot(NativeLayouts.ListHead* self) => (NativeLayouts.TreeNode**) (*(byte**) self + 8);
 
     internal static NativeLayouts.ListHead* ReinterpretAsListHead(NativeLayouts.ListNodeStorage* self) => (NativeLayouts.ListHead*) self;
 
@@ -349,23 +349,23 @@ internal unsafe partial class Module1
 
     internal static uint* GetSequenceBeginPointer(NativeLayouts.SequenceBase* self) => DequeFrontUInt((NativeLayouts.DequeBase*) self);
 
-    internal static NativeLayouts.UintAllocator* ReinterpretAsJxPointer(NativeLayouts.UintPointerStorage* self) => (NativeLayouts.UintAllocator*) self;
+    internal static NativeLayouts.UintAllocator* ReinterpretAsUintAllocator(NativeLayouts.UintPointerStorage* self) => (NativeLayouts.UintAllocator*) self;
 
     internal static void ResetUintPointerStorage(NativeLayouts.UintPointerStorage* self)
     {
     }
 
-    internal static void ReleaseUintPointerStorage(NativeLayouts.UintPointerStorage* self) => FreeUintPointerStorage(self);
+    internal static void ReleaseUintPointerStorageProxy(NativeLayouts.UintPointerStorage* self) => FreeUintPointerStorageProxy(self);
 
     internal static ulong* GetUlongDequeData(NativeLayouts.UlongDequeBase* self) => DequeFrontUlong((NativeLayouts.UlongDeque*) self);
 
-    internal static NativeLayouts.UlongAllocator* ReinterpretAsAucPointer(NativeLayouts.UlongPointerStorage* self) => (NativeLayouts.UlongAllocator*) self;
+    internal static NativeLayouts.UlongAllocator* ReinterpretAsUlongAllocator(NativeLayouts.UlongPointerStorage* self) => (NativeLayouts.UlongAllocator*) self;
 
     internal static void ResetUlongPointerStorage(NativeLayouts.UlongPointerStorage* self)
     {
     }
 
-    internal static void ReleaseUlongPointerStorage(NativeLayouts.UlongPointerStorage* self) => FreeUlongPointerStorage(self);
+    internal static void ReleaseUlongPointerStorageProxy(NativeLayouts.UlongPointerStorage* self) => FreeUlongPointerStorageProxy(self);
 
     internal static ulong* AllocateUlongBuffer(NativeLayouts.UlongAllocator* self, ulong _Count)
     {
@@ -390,27 +390,27 @@ internal unsafe partial class Module1
       return (ulong*) heapPtr;
     }
 
-    internal static NativeLayouts.QueueEntryVectorValue* ReinterpretAsBmkPointer(NativeLayouts.QueueEntryVectorBase* self) => (NativeLayouts.QueueEntryVectorValue*) self;
+    internal static NativeLayouts.QueueEntryVectorValue* ReinterpretAsQueueEntryVectorValue(NativeLayouts.QueueEntryVectorBase* self) => (NativeLayouts.QueueEntryVectorValue*) self;
 
-    internal static NativeLayouts.QueueEntryVectorValue* ReinterpretAsBmkPointerAlt(NativeLayouts.QueueEntryVectorBase* self) => (NativeLayouts.QueueEntryVectorValue*) self;
+    internal static NativeLayouts.QueueEntryVectorValue* ReinterpretAsQueueEntryVectorValueAlt(NativeLayouts.QueueEntryVectorBase* self) => (NativeLayouts.QueueEntryVectorValue*) self;
 
-    internal static NativeLayouts.QueueEntryAllocator* ReinterpretAsBmlPointer(NativeLayouts.QueueEntryVectorBase* self) => (NativeLayouts.QueueEntryAllocator*) self;
+    internal static NativeLayouts.QueueEntryAllocator* ReinterpretAsQueueEntryAllocator(NativeLayouts.QueueEntryVectorBase* self) => (NativeLayouts.QueueEntryAllocator*) self;
 
-    internal static NativeLayouts.ByteQueueAllocator* ReinterpretAsBmmAllocator(NativeLayouts.ByteQueueVectorPair* self) => (NativeLayouts.ByteQueueAllocator*) self;
+    internal static NativeLayouts.ByteQueueAllocator* ReinterpretAsByteQueueAllocatorFromPair(NativeLayouts.ByteQueueVectorPair* self) => (NativeLayouts.ByteQueueAllocator*) self;
 
-    internal static NativeLayouts.ByteQueueVectorValue* ReinterpretAsByteQueueNode(NativeLayouts.ByteQueueVectorBase* self) => (NativeLayouts.ByteQueueVectorValue*) self;
+    internal static NativeLayouts.ByteQueueVectorValue* ReinterpretAsByteQueueVectorValue(NativeLayouts.ByteQueueVectorBase* self) => (NativeLayouts.ByteQueueVectorValue*) self;
 
-    internal static NativeLayouts.GuAllocator* ReinterpretAsBmoAllocator(NativeLayouts.GuEntryVectorPair* self) => (NativeLayouts.GuAllocator*) self;
+    internal static NativeLayouts.GuAllocator* ReinterpretAsGuAllocatorFromPair(NativeLayouts.GuEntryVectorPair* self) => (NativeLayouts.GuAllocator*) self;
 
-    internal static NativeLayouts.GuEntryVectorValue* ReinterpretAsGuNodeAllocator(NativeLayouts.GuEntryVectorBase* self) => (NativeLayouts.GuEntryVectorValue*) self;
+    internal static NativeLayouts.GuEntryVectorValue* ReinterpretAsGuEntryVectorValue(NativeLayouts.GuEntryVectorBase* self) => (NativeLayouts.GuEntryVectorValue*) self;
 
-    internal static NativeLayouts.MessageQueueAllocator* ReinterpretAsMessageQueueAllocatorAlt(NativeLayouts.MessageQueueVectorPair* self) => (NativeLayouts.MessageQueueAllocator*) self;
+    internal static NativeLayouts.MessageQueueAllocator* ReinterpretAsMessageQueueAllocatorFromPair(NativeLayouts.MessageQueueVectorPair* self) => (NativeLayouts.MessageQueueAllocator*) self;
 
-    internal static ulong GetBmfMaxCount(NativeLayouts.MessageQueueAllocator* allocator) => 96076792050570581;
+    internal static ulong GetMessageQueueAllocatorMaxCount(NativeLayouts.MessageQueueAllocator* allocator) => 96076792050570581;
 
-    internal static NativeLayouts.MessageQueueVectorValue* ReinterpretAsMessageQueueNode(NativeLayouts.MessageQueueVectorBase* self) => (NativeLayouts.MessageQueueVectorValue*) self;
+    internal static NativeLayouts.MessageQueueVectorValue* ReinterpretAsMessageQueueVectorValue(NativeLayouts.MessageQueueVectorBase* self) => (NativeLayouts.MessageQueueVectorValue*) self;
 
-    internal static NativeLayouts.MessageQueueVectorValue* ReinterpretAsMessageQueueNodeAlt(NativeLayouts.MessageQueueVectorBase* self) => (NativeLayouts.MessageQueueVectorValue*) self;
+    internal static NativeLayouts.MessageQueueVectorValue* ReinterpretAsMessageQueueVectorValueAlt(NativeLayouts.MessageQueueVectorBase* self) => (NativeLayouts.MessageQueueVectorValue*) self;
 
     internal static NativeLayouts.MessageQueueAllocator* ReinterpretAsMessageQueueAllocatorCopy(NativeLayouts.MessageQueueVectorBase* self) => (NativeLayouts.MessageQueueAllocator*) self;
 
@@ -432,7 +432,7 @@ internal unsafe partial class Module1
       ulong sz = _Count * 192UL;
       void* heapPtr;
       // 96076792050570581 is (2^64 - 1) / 192 rounded down: the most 192-byte MessageQueue slots
-      // whose total size fits in a ulong. GetMessageQueueMaxCount, GetBmfMaxCount and
+      // whose total size fits in a ulong. GetMessageQueueMaxCount, GetMessageQueueAllocatorMaxCount and
       // ComputeMessageQueueBytes use the same value, so all must change together with the element
       // size.
       if (96076792050570581UL >= _Count)
@@ -465,11 +465,11 @@ internal unsafe partial class Module1
       return self;
     }
 
-    internal static NativeLayouts.TreeNodeAllocator* ReinterpretAsBmxStorage(NativeLayouts.ListNodeStorage* self) => (NativeLayouts.TreeNodeAllocator*) self;
+    internal static NativeLayouts.TreeNodeAllocator* ReinterpretAsTreeNodeAllocator(NativeLayouts.ListNodeStorage* self) => (NativeLayouts.TreeNodeAllocator*) self;
 
     internal static uint* ReinterpretNodeAsUintPointer(NativeLayouts.TreeHead* self, NativeLayouts.NodeValue* _Val) => (uint*) _Val;
 
-    internal static NativeLayouts.UintAllocator* ReinterpretAsJxFromVector(NativeLayouts.UintPointerVector* self) => (NativeLayouts.UintAllocator*) self;
+    internal static NativeLayouts.UintAllocator* ReinterpretAsUintAllocatorFromVector(NativeLayouts.UintPointerVector* self) => (NativeLayouts.UintAllocator*) self;
 
     internal static uint** AllocateUintPointerArray(NativeLayouts.UintPointerAllocator* self, ulong _Count)
     {
@@ -491,7 +491,7 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.DequeState* ReinterpretAsDequeStateAlt(NativeLayouts.UintPointerStorage* self) => (NativeLayouts.DequeState*) self;
 
-    internal static void FreeUintPointerStorage(NativeLayouts.UintPointerStorage* self)
+    internal static void FreeUintPointerStorageProxy(NativeLayouts.UintPointerStorage* self)
     {
       // This frees the 16-byte block held in the first field, the same size FreeContainerProxy
       // uses. It then zeroes the field so the field never keeps pointing at freed memory.
@@ -504,7 +504,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static ulong GetQuadMaxCount(NativeLayouts.QuadAllocator* self) => 4611686018427387903;
 
-    internal static NativeLayouts.UlongAllocator* ReinterpretAsAucFromVector(NativeLayouts.UlongVectorStorage* self) => (NativeLayouts.UlongAllocator*) self;
+    internal static NativeLayouts.UlongAllocator* ReinterpretAsUlongAllocatorFromVector(NativeLayouts.UlongVectorStorage* self) => (NativeLayouts.UlongAllocator*) self;
 
     internal static ulong** AllocateUlongPointerArray(NativeLayouts.UlongPointerAllocator* self, ulong _Count)
     {
@@ -526,7 +526,7 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.DequeNode* ReinterpretAsDequeNodeAlt(NativeLayouts.UlongPointerStorage* self) => (NativeLayouts.DequeNode*) self;
 
-    internal static void FreeUlongPointerStorage(NativeLayouts.UlongPointerStorage* self)
+    internal static void FreeUlongPointerStorageProxy(NativeLayouts.UlongPointerStorage* self)
     {
       // This frees the 16-byte block held in the first field, then zeroes the field so it never
       // keeps pointing at freed memory.
@@ -535,34 +535,34 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// 2305843009213693951 is 2^61 - 1, the count limit for 8-byte elements. GetAucMaxCount and the
+    /// 2305843009213693951 is 2^61 - 1, the count limit for 8-byte elements. GetUlongAllocatorMaxCount and the
     /// 8-byte allocators use the same value.
     /// </summary>
     internal static ulong GetDoubleMaxCount(NativeLayouts.DoubleAllocator* self) => 2305843009213693951;
 
-    internal static NativeLayouts.QueueEntryVectorValue* ReinterpretAsBmkFromBmy(NativeLayouts.QueueEntryVectorPair* self) => (NativeLayouts.QueueEntryVectorValue*) self;
+    internal static NativeLayouts.QueueEntryVectorValue* ReinterpretAsQueueEntryVectorValueFromPair(NativeLayouts.QueueEntryVectorPair* self) => (NativeLayouts.QueueEntryVectorValue*) self;
 
-    internal static NativeLayouts.QueueEntryVectorValue* ReinterpretAsBmkFromBmyAlt(NativeLayouts.QueueEntryVectorPair* self) => (NativeLayouts.QueueEntryVectorValue*) self;
+    internal static NativeLayouts.QueueEntryVectorValue* ReinterpretAsQueueEntryVectorValueFromPairAlt(NativeLayouts.QueueEntryVectorPair* self) => (NativeLayouts.QueueEntryVectorValue*) self;
 
-    internal static NativeLayouts.QueueEntryAllocator* ReinterpretAsBmlFromBmy(NativeLayouts.QueueEntryVectorPair* self) => (NativeLayouts.QueueEntryAllocator*) self;
+    internal static NativeLayouts.QueueEntryAllocator* ReinterpretAsQueueEntryAllocatorFromPair(NativeLayouts.QueueEntryVectorPair* self) => (NativeLayouts.QueueEntryAllocator*) self;
 
-    internal static NativeLayouts.ByteQueueVectorValue* ReinterpretAsBmnFromBmm(NativeLayouts.ByteQueueVectorPair* self) => (NativeLayouts.ByteQueueVectorValue*) self;
+    internal static NativeLayouts.ByteQueueVectorValue* ReinterpretAsByteQueueVectorValueFromPair(NativeLayouts.ByteQueueVectorPair* self) => (NativeLayouts.ByteQueueVectorValue*) self;
 
     internal static CryptoPP.ByteQueue** ReinterpretAsByteQueuePtrCopy(NativeLayouts.ByteQueueVectorBase* self) => (CryptoPP.ByteQueue**) self;
 
-    internal static NativeLayouts.ByteQueueVectorValue* ReinterpretAsBmaNodeAlt(NativeLayouts.ByteQueueVectorBase* self) => (NativeLayouts.ByteQueueVectorValue*) self;
+    internal static NativeLayouts.ByteQueueVectorValue* ReinterpretAsByteQueueVectorValueAlt(NativeLayouts.ByteQueueVectorBase* self) => (NativeLayouts.ByteQueueVectorValue*) self;
 
-    internal static NativeLayouts.GuEntryVectorValue* ReinterpretAsBmqFromBmo(NativeLayouts.GuEntryVectorPair* self) => (NativeLayouts.GuEntryVectorValue*) self;
+    internal static NativeLayouts.GuEntryVectorValue* ReinterpretAsGuEntryVectorValueFromPair(NativeLayouts.GuEntryVectorPair* self) => (NativeLayouts.GuEntryVectorValue*) self;
 
     internal static NativeLayouts.GuEntry** ReinterpretAsGuPtrAlt(NativeLayouts.GuEntryVectorBase* self) => (NativeLayouts.GuEntry**) self;
 
-    internal static NativeLayouts.GuEntryVectorValue* ReinterpretAsBmqFromBmc(NativeLayouts.GuEntryVectorBase* self) => (NativeLayouts.GuEntryVectorValue*) self;
+    internal static NativeLayouts.GuEntryVectorValue* ReinterpretAsGuEntryVectorValueAlt(NativeLayouts.GuEntryVectorBase* self) => (NativeLayouts.GuEntryVectorValue*) self;
 
-    internal static NativeLayouts.MessageQueueVectorValue* ReinterpretAsBmtFromBmr(NativeLayouts.MessageQueueVectorPair* self) => (NativeLayouts.MessageQueueVectorValue*) self;
+    internal static NativeLayouts.MessageQueueVectorValue* ReinterpretAsMessageQueueVectorValueFromPair(NativeLayouts.MessageQueueVectorPair* self) => (NativeLayouts.MessageQueueVectorValue*) self;
 
-    internal static NativeLayouts.MessageQueueVectorValue* ReinterpretAsBmtFromBmrAlt(NativeLayouts.MessageQueueVectorPair* self) => (NativeLayouts.MessageQueueVectorValue*) self;
+    internal static NativeLayouts.MessageQueueVectorValue* ReinterpretAsMessageQueueVectorValueFromPairAlt(NativeLayouts.MessageQueueVectorPair* self) => (NativeLayouts.MessageQueueVectorValue*) self;
 
-    internal static NativeLayouts.MessageQueueAllocator* ReinterpretAsBmfFromBmr(NativeLayouts.MessageQueueVectorPair* self) => (NativeLayouts.MessageQueueAllocator*) self;
+    internal static NativeLayouts.MessageQueueAllocator* ReinterpretAsMessageQueueAllocatorFromPairAlt(NativeLayouts.MessageQueueVectorPair* self) => (NativeLayouts.MessageQueueAllocator*) self;
 
     internal static void MoveMessageQueueRangeTagged(
       NativeLayouts.MessageQueueContainer* self,
@@ -575,11 +575,11 @@ internal unsafe partial class Module1
       RelocateMessageQueues(_First, _Last, _Dest, (NativeLayouts.MessageQueueAllocator*) self);
     }
 
-    internal static NativeLayouts.TreeNodeAllocator* ReinterpretAsBmxFromNode(NativeLayouts.ListNode* self) => (NativeLayouts.TreeNodeAllocator*) self;
+    internal static NativeLayouts.TreeNodeAllocator* ReinterpretAsTreeNodeAllocatorFromNode(NativeLayouts.ListNode* self) => (NativeLayouts.TreeNodeAllocator*) self;
 
-    internal static NativeLayouts.DequeState* ReinterpretAsAutFromVector(NativeLayouts.UintPointerVector* self) => (NativeLayouts.DequeState*) self;
+    internal static NativeLayouts.DequeState* ReinterpretAsDequeStateFromVector(NativeLayouts.UintPointerVector* self) => (NativeLayouts.DequeState*) self;
 
-    internal static NativeLayouts.DequeState* ReinterpretAsAutFromVectorAlt(NativeLayouts.UintPointerVector* self) => (NativeLayouts.DequeState*) self;
+    internal static NativeLayouts.DequeState* ReinterpretAsDequeStateFromVectorAlt(NativeLayouts.UintPointerVector* self) => (NativeLayouts.DequeState*) self;
 
     internal static void AssignDequeFromState(NativeLayouts.DequeBase* self, NativeLayouts.DequeState* _Pdeque)
     {
@@ -593,13 +593,13 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static NativeLayouts.UintAllocator* ReinterpretAsJxFromStorage(NativeLayouts.UintPointerStorage* self) => (NativeLayouts.UintAllocator*) self;
+    internal static NativeLayouts.UintAllocator* ReinterpretAsUintAllocatorAlt(NativeLayouts.UintPointerStorage* self) => (NativeLayouts.UintAllocator*) self;
 
     internal static NativeLayouts._Container_proxy** ReinterpretAsContainerProxyPtr(NativeLayouts.UintPointerStorage* self) => (NativeLayouts._Container_proxy**) self;
 
-    internal static NativeLayouts.DequeNode* ReinterpretAsAuwFromVector(NativeLayouts.UlongVectorStorage* self) => (NativeLayouts.DequeNode*) self;
+    internal static NativeLayouts.DequeNode* ReinterpretAsDequeNodeFromVector(NativeLayouts.UlongVectorStorage* self) => (NativeLayouts.DequeNode*) self;
 
-    internal static NativeLayouts.DequeNode* ReinterpretAsAuwFromVectorAlt(NativeLayouts.UlongVectorStorage* self) => (NativeLayouts.DequeNode*) self;
+    internal static NativeLayouts.DequeNode* ReinterpretAsDequeNodeFromVectorAlt(NativeLayouts.UlongVectorStorage* self) => (NativeLayouts.DequeNode*) self;
 
     internal static void AssignUlongDequeFromNode(NativeLayouts.UlongDeque* self, NativeLayouts.DequeNode* _Pdeque)
     {
@@ -613,11 +613,11 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static ulong GetAucMaxCount(NativeLayouts.UlongAllocator* allocator) => 2305843009213693951;
+    internal static ulong GetUlongAllocatorMaxCount(NativeLayouts.UlongAllocator* allocator) => 2305843009213693951;
 
-    internal static NativeLayouts.UlongAllocator* ReinterpretAsAucFromStorage(NativeLayouts.UlongPointerStorage* self) => (NativeLayouts.UlongAllocator*) self;
+    internal static NativeLayouts.UlongAllocator* ReinterpretAsUlongAllocatorAlt(NativeLayouts.UlongPointerStorage* self) => (NativeLayouts.UlongAllocator*) self;
 
-    internal static NativeLayouts._Container_proxy** ReinterpretAsContainerProxyPtrAlt(NativeLayouts.UlongPointerStorage* self) => (NativeLayouts._Container_proxy**) self;
+    internal static NativeLayouts._Container_proxy** ReinterpretAsContainerProxyPtrFromUlongStorage(NativeLayouts.UlongPointerStorage* self) => (NativeLayouts._Container_proxy**) self;
 
     internal static NativeLayouts._Container_proxy* AllocateContainerProxyArray(NativeLayouts.ContainerProxyAllocator* self, ulong _Count)
     {
@@ -637,20 +637,20 @@ internal unsafe partial class Module1
       return (NativeLayouts._Container_proxy*) heapPtr;
     }
 
-    internal static NativeLayouts.ByteQueueVectorValue* ReinterpretAsBmnFromBmmAlt(NativeLayouts.ByteQueueVectorPair* self) => (NativeLayouts.ByteQueueVectorValue*) self;
+    internal static NativeLayouts.ByteQueueVectorValue* ReinterpretAsByteQueueVectorValueFromPairAlt(NativeLayouts.ByteQueueVectorPair* self) => (NativeLayouts.ByteQueueVectorValue*) self;
 
-    internal static NativeLayouts.GuEntryVectorValue* ReinterpretAsBmqFromBmoAlt(NativeLayouts.GuEntryVectorPair* self) => (NativeLayouts.GuEntryVectorValue*) self;
+    internal static NativeLayouts.GuEntryVectorValue* ReinterpretAsGuEntryVectorValueFromPairAlt(NativeLayouts.GuEntryVectorPair* self) => (NativeLayouts.GuEntryVectorValue*) self;
 
-    internal static NativeLayouts.UintAllocator* ReinterpretAsJxFromVectorAlt(NativeLayouts.UintPointerVector* self) => (NativeLayouts.UintAllocator*) self;
+    internal static NativeLayouts.UintAllocator* ReinterpretAsUintAllocatorFromVectorAlt(NativeLayouts.UintPointerVector* self) => (NativeLayouts.UintAllocator*) self;
 
-    internal static NativeLayouts.UlongAllocator* ReinterpretAsAucFromVectorAlt(NativeLayouts.UlongVectorStorage* self) => (NativeLayouts.UlongAllocator*) self;
+    internal static NativeLayouts.UlongAllocator* ReinterpretAsUlongAllocatorFromVectorAlt(NativeLayouts.UlongVectorStorage* self) => (NativeLayouts.UlongAllocator*) self;
 
-    internal static NativeLayouts.TreeNode* AllocateBmgArray(NativeLayouts.TreeNodeAllocator* self, ulong _Count)
+    internal static NativeLayouts.TreeNode* AllocateTreeNodes(NativeLayouts.TreeNodeAllocator* self, ulong _Count)
     {
       ulong sz = _Count * 40UL;
       void* heapPtr;
       // 461168601842738790 is (2^64 - 1) / 40 rounded down. The 40-byte element size must stay
-      // equal to the size FreeBmgNode passes to delete.
+      // equal to the size FreeTreeNode passes to delete.
       if (461168601842738790UL >= _Count)
       {
         heapPtr = sz < 4096UL ? (sz != 0UL ? @new(sz) : null) : AllocateLargeBlock(sz);
@@ -663,7 +663,7 @@ internal unsafe partial class Module1
       return (NativeLayouts.TreeNode*) heapPtr;
     }
 
-    internal static NativeLayouts.NodeBuilder* ConstructBmzNode(NativeLayouts.TreeHead* self, NativeLayouts.NodeBuilder* result, NativeLayouts.NodeValue* _Val)
+    internal static NativeLayouts.NodeBuilder* InsertMapEntry(NativeLayouts.TreeHead* self, NativeLayouts.NodeBuilder* result, NativeLayouts.NodeValue* _Val)
     {
       NativeLayouts._Not_a_node_tag notANodeTag = default(NativeLayouts._Not_a_node_tag);
       // false and a default _Not_a_node_tag are passed to TreeInsertNode as they are. result is returned so
@@ -705,9 +705,9 @@ internal unsafe partial class Module1
       CopyConstructGuEntry(_Ptr, source);
     }
 
-    internal static NativeLayouts.NodeRecord24* ForwardJw(NativeLayouts.NodeRecord24* _Val) => _Val;
+    internal static NativeLayouts.NodeRecord24* ForwardNodeRecord(NativeLayouts.NodeRecord24* _Val) => _Val;
 
-    internal static void SwapJx(NativeLayouts.UintAllocator* _Left, NativeLayouts.UintAllocator* _Right)
+    internal static void SwapUintAllocators(NativeLayouts.UintAllocator* _Left, NativeLayouts.UintAllocator* _Right)
     {
     }
 
@@ -720,9 +720,9 @@ internal unsafe partial class Module1
       *_Right = numPtr;
     }
 
-    internal static NativeLayouts.MessageQueueContainer* ForwardMessageQueueList(NativeLayouts.MessageQueueContainer* _Val) => _Val;
+    internal static NativeLayouts.MessageQueueContainer* ForwardMessageQueueContainer(NativeLayouts.MessageQueueContainer* _Val) => _Val;
 
-    internal static void SwapBmf(NativeLayouts.MessageQueueAllocator* _Left, NativeLayouts.MessageQueueAllocator* _Right)
+    internal static void SwapMessageQueueAllocators(NativeLayouts.MessageQueueAllocator* _Left, NativeLayouts.MessageQueueAllocator* _Right)
     {
     }
 
@@ -763,20 +763,20 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.NodeValue* ForwardNodeValueCopy(NativeLayouts.NodeValue* _Val) => _Val;
 
-    internal static void DestroyBmxNode(NativeLayouts.TreeNodeAllocator* allocator, NativeLayouts.NodeValue* _Ptr)
+    internal static void DestroyTreeNodeValue(NativeLayouts.TreeNodeAllocator* allocator, NativeLayouts.NodeValue* _Ptr)
     {
     }
 
-    internal static void FreeBmgNode(NativeLayouts.TreeNodeAllocator* _Al, NativeLayouts.TreeNode* _Ptr)
+    internal static void FreeTreeNode(NativeLayouts.TreeNodeAllocator* _Al, NativeLayouts.TreeNode* _Ptr)
     {
       ulong sz = 40;
       void* ptr = (void*) _Ptr;
-      // The 40 bytes must match the per-node size AllocateBmgArray multiplies by, because the free
+      // The 40 bytes must match the per-node size AllocateTreeNodes multiplies by, because the free
       // is sized.
       delete(ptr, sz);
     }
 
-    internal static NativeLayouts.UintPointerAllocator* ForwardUuAllocator(NativeLayouts.UintPointerAllocator* self, NativeLayouts.UintAllocator* other) => self;
+    internal static NativeLayouts.UintPointerAllocator* InitUintPointerAllocator(NativeLayouts.UintPointerAllocator* self, NativeLayouts.UintAllocator* other) => self;
 
     internal static uint** PassThroughUintPointerRef(uint** _Val) => _Val;
 
@@ -798,11 +798,11 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.DequeState* PassThroughDequeState(NativeLayouts.DequeState* _Val) => _Val;
 
-    internal static NativeLayouts.UlongPointerAllocator* ForwardAuxAllocator(NativeLayouts.UlongPointerAllocator* self, NativeLayouts.UlongAllocator* other) => self;
+    internal static NativeLayouts.UlongPointerAllocator* InitUlongPointerAllocator(NativeLayouts.UlongPointerAllocator* self, NativeLayouts.UlongAllocator* other) => self;
 
     internal static ulong** PassThroughUlongPointerRef(ulong** _Val) => _Val;
 
-    internal static void DestroyAuxAt(NativeLayouts.UlongPointerAllocator* allocator, ulong** _Ptr)
+    internal static void DestroyUlongPointerAt(NativeLayouts.UlongPointerAllocator* allocator, ulong** _Ptr)
     {
     }
 
@@ -830,9 +830,9 @@ internal unsafe partial class Module1
 
     internal static uint* ReinterpretNodeAsUint(NativeLayouts.NodeValue* _Val) => (uint*) _Val;
 
-    internal static NativeLayouts.ContainerProxyAllocator* ForwardQwAllocator(NativeLayouts.ContainerProxyAllocator* self, NativeLayouts.UintAllocator* other) => self;
+    internal static NativeLayouts.ContainerProxyAllocator* InitContainerProxyAllocatorFromUintAllocator(NativeLayouts.ContainerProxyAllocator* self, NativeLayouts.UintAllocator* other) => self;
 
-    internal static void DestroyQwProxy(NativeLayouts.ContainerProxyAllocator* allocator, NativeLayouts._Container_proxy* _Ptr)
+    internal static void DestroyContainerProxy(NativeLayouts.ContainerProxyAllocator* allocator, NativeLayouts._Container_proxy* _Ptr)
     {
     }
 
@@ -848,7 +848,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static NativeLayouts.ContainerProxyAllocator* PassThroughQwAllocator(NativeLayouts.ContainerProxyAllocator* self, NativeLayouts.UlongAllocator* other) => self;
+    internal static NativeLayouts.ContainerProxyAllocator* InitContainerProxyAllocatorFromUlongAllocator(NativeLayouts.ContainerProxyAllocator* self, NativeLayouts.UlongAllocator* other) => self;
 
     internal static void DestroyUlongAt(NativeLayouts.UlongAllocator* allocator, ulong* _Ptr)
     {
@@ -867,17 +867,17 @@ internal unsafe partial class Module1
     /// </summary>
     internal static long CountMessageQueueRange(CryptoPP.MessageQueue** _First, CryptoPP.MessageQueue** _Last) => ((long) *_Last - (long) *_First) / 192L;
 
-    internal static NativeLayouts.TreeNode** PassThroughBmgPointerRef(NativeLayouts.TreeNode** _Val) => _Val;
+    internal static NativeLayouts.TreeNode** PassThroughTreeNodePointerRef(NativeLayouts.TreeNode** _Val) => _Val;
 
-    internal static void AssignBmgPointer(NativeLayouts.TreeNodeAllocator* allocator, NativeLayouts.TreeNode** _Ptr, NativeLayouts.TreeNode** source)
+    internal static void AssignTreeNodePointer(NativeLayouts.TreeNodeAllocator* allocator, NativeLayouts.TreeNode** _Ptr, NativeLayouts.TreeNode** source)
     {
       *_Ptr = *source;
     }
 
-    internal static CryptoPP.Algorithm* ForwardAlgorithm(CryptoPP.Algorithm* self, CryptoPP.Algorithm* other) => self;
+    internal static CryptoPP.Algorithm* CopyAlgorithm(CryptoPP.Algorithm* self, CryptoPP.Algorithm* other) => self;
 
     [SpecialName]
-    internal static CryptoPP.Waitable* ForwardWaitable(
+    internal static CryptoPP.Waitable* AssignWaitable(
       CryptoPP.Waitable* self,
       CryptoPP.Waitable* other)
     {

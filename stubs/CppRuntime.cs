@@ -35,7 +35,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static NativeLayouts.GraphEdgeNode* BuyGraphEdgeNode(NativeLayouts.GraphEdgeListBase* self, NativeLayouts.GraphEdgeNode* next, NativeLayouts.GraphEdgeNode* prev)
     {
-        NativeLayouts.GraphEdgeNode* node = AllocateDdmNodes((NativeLayouts.GraphEdgeNodeAllocator*) self, 1);
+        NativeLayouts.GraphEdgeNode* node = AllocateGraphEdgeNodes((NativeLayouts.GraphEdgeNodeAllocator*) self, 1);
         if (next == null)
             next = prev = node;
         *(NativeLayouts.GraphEdgeNode**) node = next;

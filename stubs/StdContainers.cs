@@ -180,7 +180,7 @@ internal unsafe partial class Module1
             {
                 for (byte* s = f; s != l; s += 32, d += 32)
                     AssignGuAt((NativeLayouts.GuAllocator*) self, (NativeLayouts.GuEntry*) d, (NativeLayouts.GuEntry*) s);
-                ConstructGuRange(self, (NativeLayouts.GuEntry*) f, (NativeLayouts.GuEntry*) l);
+                DestroyGuRange(self, (NativeLayouts.GuEntry*) f, (NativeLayouts.GuEntry*) l);
             },
             (d, s) => AssignGuAt((NativeLayouts.GuAllocator*) self, (NativeLayouts.GuEntry*) d, (NativeLayouts.GuEntry*) s));
 
@@ -190,7 +190,7 @@ internal unsafe partial class Module1
 
     // assign(first, last)
     internal static void AssignIntVectorRange(NativeLayouts.IntVector* a, int* _First, int* _Last, NativeLayouts.forward_iterator_tag tag) =>
-        AssignRange(a, _First, _Last, 4, IntMaxSize(a), n => AllocateIntArray((NativeLayouts.IntAllocator*) a, n), (f, l, d) => MoveIntRangeDirect(a, (int*) f, (int*) l, (int*) d));
+        AssignRange(a, _First, _Last, 4, IntMaxSize(a), n => AllocateIntArray((NativeLayouts.IntAllocator*) a, n), (f, l, d) => CopyIntRange(a, (int*) f, (int*) l, (int*) d));
 
     internal static void AssignSourceVectorRange(NativeLayouts.SourceVector* a, Source* _First, Source* _Last, NativeLayouts.forward_iterator_tag tag) =>
         AssignRange(a, _First, _Last, 112, MaxSourceCount(a), n => AllocateSources((NativeLayouts.SourceAllocatorBase*) a, n), (f, l, d) => CopySourcesTo(a, (Source*) f, (Source*) l, (Source*) d));
@@ -229,13 +229,13 @@ internal unsafe partial class Module1
 
     internal static void TidySendQueue(NativeLayouts.SendPacketQueue* self)
     {
-        AppendSendPacketRange(self, *(SendPacket**) self, *((SendPacket**) self + 1));
+        DestroySendQueueRange(self, *(SendPacket**) self, *((SendPacket**) self + 1));
         Tidy(self);
     }
 
     internal static void TidyGuEntryVector(NativeLayouts.GuContainer* a)
     {
-        ConstructGuRange(a, *(NativeLayouts.GuEntry**) a, *((NativeLayouts.GuEntry**) a + 1));
+        DestroyGuRange(a, *(NativeLayouts.GuEntry**) a, *((NativeLayouts.GuEntry**) a + 1));
         Tidy(a);
     }
 
@@ -249,7 +249,7 @@ internal unsafe partial class Module1
         for (byte* node = *(byte**) head; node != head;)
         {
             byte* next = *(byte**) node;
-            DeallocateDdmNodes((NativeLayouts.GraphEdgeNodeAllocator*) self, (NativeLayouts.GraphEdgeNode*) node);
+            DeallocateGraphEdgeNodes((NativeLayouts.GraphEdgeNodeAllocator*) self, (NativeLayouts.GraphEdgeNode*) node);
             node = next;
         }
         *(byte**) head = *(byte**) (head + 8) = head;
@@ -516,7 +516,7 @@ internal unsafe partial class Module1
                 return result;
             }
         }
-        byte* added = (byte*) AllocateBmgArray((NativeLayouts.TreeNodeAllocator*) self, 1);
+        byte* added = (byte*) AllocateTreeNodes((NativeLayouts.TreeNodeAllocator*) self, 1);
         *(byte**) added = *(byte**) (added + 16) = head;
         *(byte**) (added + 8) = parent;
         added[24] = added[25] = 0;

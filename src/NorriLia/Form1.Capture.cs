@@ -37,13 +37,13 @@ namespace NorriLia
 					Camera* camera = Module1.CreateCamera(i);
 					if (camera == null)
 					{
-						Module1.ClearCameraBuffer(manager);
+						Module1.DestructCameraManager(manager);
 						Module1.delete(manager, 24uL);
 						StartCamFailed();
 						MessageBox.Show("Camera \"" + cameraListbox.Items[i] + "\" could not be started. Please check its settings.", "Error");
 						return;
 					}
-					Module1.SetCameraSlot((NativeLayouts.CameraVectorBase*)manager, &camera);
+					Module1.AppendCamera((NativeLayouts.CameraVectorBase*)manager, &camera);
 				}
 				m_camera_manager = manager;
 				Module1.runningCameraManager = manager;
@@ -70,7 +70,7 @@ namespace NorriLia
 			{
 				m_timer.Dispose();
 				m_timer = null;
-				Module1.ClearCameraBuffer(m_camera_manager);
+				Module1.DestructCameraManager(m_camera_manager);
 				Module1.delete(m_camera_manager, 24uL);
 				m_camera_manager = null;
 

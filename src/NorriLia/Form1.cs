@@ -417,7 +417,7 @@ public partial class Form1 : Form
         {
             // Called while the pointer is still valid. It has to come before delete, because after
             // delete the memory may no longer be used.
-            Module1.ClearCameraBuffer(camera_manager);
+            Module1.DestructCameraManager(camera_manager);
             // Frees the manager's memory, passing 24 as the size in bytes along with the pointer.
             Module1.delete(camera_manager, 24uL);
             // The window can be disposed more than once (closing disposes it too), so the freed

@@ -24,7 +24,7 @@ namespace NorriLia.Tests
         }
 
         [Fact]
-        public void SetCameraSlot_GrowsByHalfKeepsEveryCameraAndResetFreesIt()
+        public void AppendCamera_GrowsByHalfKeepsEveryCameraAndResetFreesIt()
         {
             long* v = stackalloc long[3] { 0, 0, 0 };
             var vector = (NativeLayouts.CameraVectorBase*) v;
@@ -33,7 +33,7 @@ namespace NorriLia.Tests
             {
                 // Stand-in addresses: the vector stores them and never follows them.
                 var camera = (Camera*) (i * 32);
-                Module1.SetCameraSlot(vector, &camera);
+                Module1.AppendCamera(vector, &camera);
                 capacities.Add((v[2] - v[0]) / 8);
             }
             Assert.Equal(new long[] { 1, 2, 3, 4, 6, 6, 9 }, capacities);
@@ -44,13 +44,13 @@ namespace NorriLia.Tests
         }
 
         [Fact]
-        public void SortIntIterators_SortsSignedAndContainsValueFindsOnlyPresentValues()
+        public void SortIntRange_SortsSignedAndContainsValueFindsOnlyPresentValues()
         {
             int* values = stackalloc int[] { 5, -3, 9, 0, -3 };
             NativeLayouts.IntIterator first, last;
             *(int**) &first = values;
             *(int**) &last = values + 5;
-            Module1.SortIntIterators(first, last);
+            Module1.SortIntRange(first, last);
             Assert.Equal(new[] { -3, -3, 0, 5, 9 }, new[] { values[0], values[1], values[2], values[3], values[4] });
             foreach (var (probe, present) in new[] { (-3, true), (9, true), (-4, false), (4, false), (10, false) })
             {
@@ -60,7 +60,7 @@ namespace NorriLia.Tests
         }
 
         [Fact]
-        public void ConstructBmzNode_KeepsKeysUniqueAndLowerBoundFindsTheNextKey()
+        public void InsertMapEntry_KeepsKeysUniqueAndLowerBoundFindsTheNextKey()
         {
             // The map's head is its nil node: linked to itself and marked isnil.
             byte* head = (byte*) Module1.@new(40);
@@ -74,7 +74,7 @@ namespace NorriLia.Tests
             {
                 pair[0] = key;
                 pair[1] = value;
-                Module1.ConstructBmzNode(map, (NativeLayouts.NodeBuilder*) built, (NativeLayouts.NodeValue*) pair);
+                Module1.InsertMapEntry(map, (NativeLayouts.NodeBuilder*) built, (NativeLayouts.NodeValue*) pair);
                 Assert.Equal(inserted, ((byte*) built)[8] != 0);
                 Assert.Equal(key, *(uint*) ((byte*) built[0] + 28));
             }
