@@ -223,7 +223,7 @@ internal unsafe partial class Module1
     // destructor to run per element.
     internal static void TidyMessageQueueVector(NativeLayouts.MessageQueueContainer* self) => Tidy(self);
 
-    // The "dav" container's kind is not visible; it is taken to be a plain {first, last, end}
+    // The node list's kind is not visible; it is taken to be a plain {first, last, end}
     // vector of elements that own nothing.
     internal static void TidyNodeList(NativeLayouts.NodeListBase* self) => Tidy(self);
 
