@@ -108,7 +108,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// In GF(2^32) the zero and one elements are 0 and 1 for every modulus, so self is not read.
     /// </summary>
-    internal static uint GetGF2_32Zero(CryptoPP.GF2_32* self) => (uint) 0;
+    internal static uint GetGF2_32Zero(CryptoPP.GF2_32* self) => 0;
 
     /// <summary>
     /// Addition in a field of characteristic 2 is XOR and does not depend on the modulus, so field
@@ -125,7 +125,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static uint XorGF2_32(CryptoPP.GF2_32* field, uint left, uint right) => left ^ right;
 
-    internal static uint GetGF2_32One(CryptoPP.GF2_32* self) => (uint) 1;
+    internal static uint GetGF2_32One(CryptoPP.GF2_32* self) => 1;
 
     internal static byte* GetStoredPointer(NativeLayouts.StoredPointer* self) => *(byte**) self;
 
@@ -665,10 +665,9 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.NodeBuilder* InsertMapEntry(NativeLayouts.TreeHead* self, NativeLayouts.NodeBuilder* result, NativeLayouts.NodeValue* _Val)
     {
-      NativeLayouts._Not_a_node_tag notANodeTag = default(NativeLayouts._Not_a_node_tag);
       // false and a default _Not_a_node_tag are passed to TreeInsertNode as they are. result is returned so
       // the caller can use it directly.
-      TreeInsertNode(self, result, false, _Val, notANodeTag);
+      TreeInsertNode(self, result, false, _Val, default(NativeLayouts._Not_a_node_tag));
       return result;
     }
 
@@ -769,11 +768,9 @@ internal unsafe partial class Module1
 
     internal static void FreeTreeNode(NativeLayouts.TreeNodeAllocator* _Al, NativeLayouts.TreeNode* _Ptr)
     {
-      ulong sz = 40;
-      void* ptr = (void*) _Ptr;
       // The 40 bytes must match the per-node size AllocateTreeNodes multiplies by, because the free
       // is sized.
-      delete(ptr, sz);
+      delete(_Ptr, 40UL);
     }
 
     internal static NativeLayouts.UintPointerAllocator* InitUintPointerAllocator(NativeLayouts.UintPointerAllocator* self, NativeLayouts.UintAllocator* other) => self;
@@ -838,10 +835,8 @@ internal unsafe partial class Module1
 
     internal static void FreeContainerProxy(NativeLayouts.ContainerProxyAllocator* _Al, NativeLayouts._Container_proxy* _Ptr)
     {
-      ulong sz = 16;
-      void* ptr = (void*) _Ptr;
       // The 16 bytes match the element size in AllocateContainerProxyArray.
-      delete(ptr, sz);
+      delete(_Ptr, 16UL);
     }
 
     internal static void DestroyUintAt(NativeLayouts.UintAllocator* allocator, uint* _Ptr)
