@@ -47,7 +47,7 @@ internal unsafe partial class Module1
         CheckEncodedMatchAllocatorSize(n);
         if ((n == 0))
         {
-            return ((CryptoPP.Deflator.EncodedMatch*)(0));
+            return null;
         }
         return ((CryptoPP.Deflator.EncodedMatch*)(UnalignedAllocate((n * 4))));
     }
@@ -77,7 +77,7 @@ internal unsafe partial class Module1
         CheckCodeAllocatorSize(n);
         if ((n == 0))
         {
-            return ((CryptoPP.HuffmanEncoder.Code*)(0));
+            return null;
         }
         return ((CryptoPP.HuffmanEncoder.Code*)(UnalignedAllocate((n * 8))));
     }
@@ -131,7 +131,7 @@ internal unsafe partial class Module1
         CheckHuffmanNodeAllocatorSize(n);
         if ((n == 0))
         {
-            return ((CryptoPP.HuffmanNode*)(0));
+            return null;
         }
         return ((CryptoPP.HuffmanNode*)(UnalignedAllocate((n * 16))));
     }
@@ -152,11 +152,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static ushort SaturatingSubtractUShort(ushort* value, uint* amount)
     {
-        uint subtrahend;
         ushort current = *(value);
-        // The amount is read as int and converted to uint. A negative amount such as -1 becomes
-        // 0xFFFFFFFF and clamps the result to 0.
-        subtrahend = ((uint)(*(int*)(amount)));
+        // An amount such as 0xFFFFFFFF (an int -1) clamps the result to 0.
+        uint subtrahend = *amount;
         uint result;
         if ((current > subtrahend))
             result = ((uint)current - subtrahend);
@@ -237,13 +235,7 @@ internal unsafe partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool UIntEqual(NativeLayouts.UIntEqualityComparer* self, uint* _Left, uint* _Right)
     {
-        int result;
-        if (((*(int*)(_Left) == *(int*)(_Right))))
-            result = 1;
-        else
-            result = 0;
-
-        return ((byte)(result) != 0);
+        return (*_Left == *_Right);
     }
 
     internal static void VerifyUShortRangeTagged(ushort** first, ushort** last, NativeLayouts.AlgorithmTag tag)
@@ -301,9 +293,8 @@ internal unsafe partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IteratorsDiffer(NativeLayouts.UIntIterator* _Left, NativeLayouts.UIntIterator* _Right)
     {
-        // True when the stored addresses differ. The inner test yields 1 for equal addresses and
-        // the outer test flips it.
-        return ((byte)((((byte)(((*(long*)(_Left) == *(long*)(_Right)) ? 1 : 0)) == 0) ? 1 : 0)) != 0);
+        // True when the stored addresses differ.
+        return (*(long*)(_Left) != *(long*)(_Right));
     }
 
     internal static uint HuffmanNodeAlignment(CryptoPP.HuffmanNode* dummy)
@@ -368,7 +359,7 @@ internal unsafe partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IteratorsEqual(NativeLayouts.UIntIterator* _Left, NativeLayouts.UIntIterator* _Right)
     {
-        return ((byte)(((*(long*)(_Left) == *(long*)(_Right)) ? 1 : 0)) != 0);
+        return (*(long*)(_Left) == *(long*)(_Right));
     }
 
     internal static void SetByteIteratorValue(stdext.ByteIterator* self, byte* _It)
@@ -397,7 +388,7 @@ internal unsafe partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool BytesEqual(NativeLayouts.ByteEqualityComparer* self, byte* _Left, byte* _Right)
     {
-        return ((byte)((((*_Left == *_Right)) ? 1 : 0)) != 0);
+        return (*_Left == *_Right);
     }
 
     internal static stdext.ByteIterator* PassThroughByteIterator(stdext.ByteIterator* _Arg)
@@ -440,7 +431,7 @@ internal unsafe partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool CodeInfoLessThan(CryptoPP.HuffmanDecoder.CodeInfo* self, CryptoPP.HuffmanDecoder.CodeInfo* rhs)
     {
-        return ((byte)((((uint)(*(int*)(self)) < (uint)(*(int*)(rhs))) ? 1 : 0)) != 0);
+        return ((uint)(*(int*)(self)) < (uint)(*(int*)(rhs)));
     }
 
     internal static uint GetInflatorHeaderSize(CryptoPP.Inflator* self)
@@ -467,7 +458,7 @@ internal unsafe partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool CodeLessThanValue(CryptoPP.CodeLessThan* self, uint lhs, CryptoPP.HuffmanDecoder.CodeInfo* rhs)
     {
-        return ((byte)(((lhs < (uint)(*(int*)(rhs))) ? 1 : 0)) != 0);
+        return (lhs < (uint)(*(int*)(rhs)));
     }
 
     /// <summary>
@@ -501,8 +492,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static CryptoPP.HuffmanDecoder* ReleaseHuffmanDecoder(NativeLayouts.DecoderPointerHolder* self)
     {
-        long decoder;
-        decoder = *(long*)(self);
+        long decoder = *(long*)(self);
         *(long*)(self) = 0;
         return (CryptoPP.HuffmanDecoder*)decoder;
     }
@@ -663,9 +653,8 @@ internal unsafe partial class Module1
     internal static ushort MinUShort(ushort* value, ulong* limit)
     {
         ushort result;
-        ulong bound;
         ushort current = *(value);
-        bound = ((ulong)(*(long*)(limit)));
+        ulong bound = *limit;
         if ((bound < (uint)(current)))
             result = ((ushort)(bound));
         else
@@ -723,7 +712,7 @@ internal unsafe partial class Module1
         CheckLookupEntryAllocatorSize(n);
         if ((n == 0))
         {
-            return ((CryptoPP.HuffmanDecoder.LookupEntry*)(0));
+            return null;
         }
         return ((CryptoPP.HuffmanDecoder.LookupEntry*)(UnalignedAllocate((n * 24))));
     }
@@ -766,7 +755,7 @@ internal unsafe partial class Module1
         CheckCodeInfoAllocatorSize(n);
         if ((n == 0))
         {
-            return ((CryptoPP.HuffmanDecoder.CodeInfo*)(0));
+            return null;
         }
         return ((CryptoPP.HuffmanDecoder.CodeInfo*)(UnalignedAllocate((n * 12))));
     }
@@ -1000,7 +989,7 @@ internal unsafe partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool CodeInfoLessThanTagged(NativeLayouts.ComparisonTag* self, CryptoPP.HuffmanDecoder.CodeInfo* _Left, CryptoPP.HuffmanDecoder.CodeInfo* _Right)
     {
-        return ((byte)((((uint)(*(int*)(_Left)) < (uint)(*(int*)(_Right))) ? 1 : 0)) != 0);
+        return ((uint)(*(int*)(_Left)) < (uint)(*(int*)(_Right)));
     }
 
     internal static CryptoPP.HuffmanDecoder.LookupEntry* PassThroughLookupEntryPtr(CryptoPP.HuffmanDecoder.LookupEntry* _Arg)
@@ -1062,13 +1051,8 @@ internal unsafe partial class Module1
     internal static int RoundDownToMultiple(int* n, int* m)
     {
         int multiple = *(m);
-        int isPowerOfTwo;
-        if ((((multiple > 0) && ((((multiple - 1) & multiple) == 0)))))
-            isPowerOfTwo = 1;
-        else
-            isPowerOfTwo = 0;
-
-        if (((byte)(isPowerOfTwo) != 0))
+        bool isPowerOfTwo = ((multiple > 0) && (((multiple - 1) & multiple) == 0));
+        if (isPowerOfTwo)
         {
             int value = *(n);
             return (value - ((multiple - 1) & value));
@@ -1087,13 +1071,7 @@ internal unsafe partial class Module1
     internal static bool IsPowerOfTwo(int* n)
     {
         int value = *(n);
-        int result;
-        if ((((value > 0) && ((((value - 1) & value) == 0)))))
-            result = 1;
-        else
-            result = 0;
-
-        return ((byte)(result) != 0);
+        return ((value > 0) && (((value - 1) & value) == 0));
     }
 
     /// <summary>
