@@ -314,13 +314,11 @@ internal partial class Module1
 	internal static void RemoveCameraAt(int index)
 	{
 		using RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\MIREZA, LLC\\iCamPro\\Cameras");
-		int keyIndex = index;
 		// Creating the subkey first makes sure it exists, so the DeleteSubKeyTree below does not
 		// throw ArgumentException for an index with no entry. An index past the end is created and
 		// deleted again, and the renumbering loop then does nothing.
-		registryKey.CreateSubKey(keyIndex.ToString()).Close();
-		keyIndex = index;
-		registryKey.DeleteSubKeyTree(keyIndex.ToString());
+		registryKey.CreateSubKey(index.ToString()).Close();
+		registryKey.DeleteSubKeyTree(index.ToString());
 		// After the delete, SubKeyCount is one less than before, so the old last index equals it.
 		// Example: with entries 0 to 4, removing 2 leaves a count of 4. The loop renames 3 to 2
 		// and 4 to 3, then stops at current 5.
@@ -332,9 +330,7 @@ internal partial class Module1
 			// would stop at a different index.
 			do
 			{
-				int newIndex = current - 1;
-				keyIndex = current;
-				RegistryUtilities.RenameSubKey(registryKey, keyIndex.ToString(), newIndex.ToString());
+				RegistryUtilities.RenameSubKey(registryKey, current.ToString(), (current - 1).ToString());
 				current++;
 			}
 			while (current <= registryKey.SubKeyCount);
@@ -424,8 +420,7 @@ internal partial class Module1
 
 	internal static void SortIntRange(NativeLayouts.IntIterator first, NativeLayouts.IntIterator last)
 	{
-		NativeLayouts.ComparisonTag predicate = default(NativeLayouts.ComparisonTag);
-		SortInts(first, last, predicate);
+		SortInts(first, last, default(NativeLayouts.ComparisonTag));
 	}
 
 	internal static unsafe CameraSettings.ScheduleItem* IdentityScheduleItem(CameraSettings.ScheduleItem* item)
@@ -796,7 +791,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsLessInt(NativeLayouts.ComparisonTag* predicate, int* left, int* right)
 	{
-		return (byte)((*left < *right) ? 1 : 0) != 0;
+		return *left < *right;
 	}
 
 	internal static unsafe void SwapIntValues(int* left, int* right)
@@ -825,27 +820,25 @@ internal partial class Module1
 		int midValue = *mid;
 		int firstValue = *first;
 		// After this step the first two are in order.
-		if ((byte)((midValue < firstValue) ? 1 : 0) != 0)
+		if (midValue < firstValue)
 		{
-			int swapped = midValue;
 			*mid = firstValue;
-			*first = swapped;
+			*first = midValue;
 		}
 		int lastValue = *last;
 		int currentMid = *mid;
 		// When the last value is below the middle one, the two change places. The value that moved
 		// to the middle must then be checked against first. Example: 2, 4, 1 becomes 2, 1, 4 and
 		// then 1, 2, 4.
-		if ((byte)((lastValue < currentMid) ? 1 : 0) != 0)
+		if (lastValue < currentMid)
 		{
-			int moved = lastValue;
 			*last = currentMid;
-			*mid = moved;
+			*mid = lastValue;
 			int currentFirst = *first;
-			if ((byte)((lastValue < currentFirst) ? 1 : 0) != 0)
+			if (lastValue < currentFirst)
 			{
 				*mid = currentFirst;
-				*first = moved;
+				*first = lastValue;
 			}
 		}
 	}
@@ -913,9 +906,7 @@ internal partial class Module1
 	internal static unsafe uint ClampChunkLength(ClientConnection* connection, uint length, uint chunk)
 	{
 		uint remaining = length - chunk * 1024;
-		uint clamped = ((remaining <= 1024) ? remaining : 1024u);
-		remaining = clamped;
-		return remaining;
+		return ((remaining <= 1024) ? remaining : 1024u);
 	}
 
 	internal static unsafe void ResetClientConnection(ClientConnection* connection)
@@ -1160,9 +1151,7 @@ internal partial class Module1
 
 	internal static unsafe ChunkRange* MoveChunkRangeDirect(ChunkRange* first, ChunkRange* last, ChunkRange* dest, NativeLayouts.ChunkRangeAllocatorBase* allocator)
 	{
-		NativeLayouts._Unused_parameter unused = default(NativeLayouts._Unused_parameter);
-		NativeLayouts._General_ptr_iterator_tag iteratorTag = default(NativeLayouts._General_ptr_iterator_tag);
-		return UninitializedMoveChunkRanges(first, last, dest, allocator, iteratorTag, unused);
+		return UninitializedMoveChunkRanges(first, last, dest, allocator, default(NativeLayouts._General_ptr_iterator_tag), default(NativeLayouts._Unused_parameter));
 	}
 
 	internal static unsafe long ChunkIteratorDistance(ChunkRange** first, ChunkRange** last)
