@@ -270,12 +270,12 @@ internal unsafe partial class Module1
 
     internal static void* GetAnyStringValue(cvflann.anyimpl.StringPolicy* self, void** src)
     {
-        return (void*)*src;
+        return *src;
     }
 
     internal static void* GetAnyStringValueAlt(cvflann.anyimpl.StringPolicy* self, void** src)
     {
-        return (void*)*src;
+        return *src;
     }
 
     /// <summary>
@@ -290,10 +290,8 @@ internal unsafe partial class Module1
 
     internal static void CloneAnyString(cvflann.anyimpl.StringPolicy* self, void** src, void** dest)
     {
-        cv.String* _New;
-        _New = (cv.String*)@new(16);
-        bool constructed;
-        constructed = false;
+        cv.String* _New = (cv.String*)@new(16);
+        bool constructed = false;
 
         cv.String* result;
         try
@@ -328,10 +326,8 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void CloneAnyStringFromPointer(cvflann.anyimpl.StringPolicy* self, void* src, void** dest)
     {
-        cv.String* _New;
-        _New = (cv.String*)@new(16);
-        bool constructed;
-        constructed = false;
+        cv.String* _New = (cv.String*)@new(16);
+        bool constructed = false;
 
         cv.String* result;
         try
@@ -364,13 +360,10 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void DestroyAnyString(cvflann.anyimpl.StringPolicy* self, void** x)
     {
-        cv.String* stringValue;
-
-        void* stored;
-        stored = *x;
+        void* stored = *x;
         if (stored != null)
         {
-            stringValue = (cv.String*)stored;
+            cv.String* stringValue = (cv.String*)stored;
             DisposeCvString(stringValue);
             delete(stringValue, 16);
         }
@@ -384,31 +377,24 @@ internal unsafe partial class Module1
 
     internal static void* GetAnyAlgorithmValue(cvflann.anyimpl.AlgorithmPolicy* self, void** src)
     {
-        return (void*)*src;
+        return *src;
     }
 
     internal static void* GetAnyAlgorithmValueAlt(cvflann.anyimpl.AlgorithmPolicy* self, void** src)
     {
-        return (void*)*src;
+        return *src;
     }
 
     internal static void CloneAnyAlgorithmFromPointer(cvflann.anyimpl.AlgorithmPolicy* self, void* src, void** dest)
     {
-        cvflann.flann_algorithm_t* _New;
-        _New = (cvflann.flann_algorithm_t*)@new(4);
+        cvflann.flann_algorithm_t* _New = (cvflann.flann_algorithm_t*)@new(4);
 
-        cvflann.flann_algorithm_t* result;
         if (_New != null)
         {
             *_New = *(cvflann.flann_algorithm_t*)src;
-            result = _New;
-        }
-        else
-        {
-            result = null;
         }
 
-        *dest = result;
+        *dest = _New;
     }
 
     /// <summary>
@@ -416,9 +402,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void DestroyAnyAlgorithm(cvflann.anyimpl.AlgorithmPolicy* self, void** x)
     {
-        void* stored;
-
-        stored = *x;
+        void* stored = *x;
         if (stored != null)
         {
             delete(stored, 4);
@@ -433,12 +417,12 @@ internal unsafe partial class Module1
 
     internal static void* GetAnyCentersInitValue(cvflann.anyimpl.CentersInitPolicy* self, void** src)
     {
-        return (cvflann.flann_centers_init_t*)*src;
+        return *src;
     }
 
     internal static void* GetAnyCentersInitValueAlt(cvflann.anyimpl.CentersInitPolicy* self, void** src)
     {
-        return (cvflann.flann_centers_init_t*)*src;
+        return *src;
     }
 
     /// <summary>
@@ -446,21 +430,14 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void CloneAnyCentersInitFromPointer(cvflann.anyimpl.CentersInitPolicy* self, void* src, void** dest)
     {
-        cvflann.flann_centers_init_t* _New;
-        _New = (cvflann.flann_centers_init_t*)@new(4);
+        cvflann.flann_centers_init_t* _New = (cvflann.flann_centers_init_t*)@new(4);
 
-        cvflann.flann_centers_init_t* result;
         if (_New != null)
         {
             *_New = *(cvflann.flann_centers_init_t*)src;
-            result = _New;
         }
-        else
-        {
-            result = null;
-        }
-        
-        *dest = result;
+
+        *dest = _New;
     }
 
     /// <summary>
@@ -468,9 +445,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void DestroyAnyCentersInit(cvflann.anyimpl.CentersInitPolicy* self, void** x)
     {
-        void* stored;
-
-        stored = *x;
+        void* stored = *x;
 
         if (stored != null)
         {
@@ -880,12 +855,12 @@ internal unsafe partial class Module1
 
     internal static void* GetEmptyAnyValue(cvflann.anyimpl.EmptyAnyPolicy* self, void** src)
     {
-        return (void*)*src;
+        return *src;
     }
 
     internal static void* GetEmptyAnyValueAlt(cvflann.anyimpl.EmptyAnyPolicy* self, void** src)
     {
-        return (void*)*src;
+        return *src;
     }
 
     internal static void NoOpAssignEmptyAny(cvflann.anyimpl.EmptyAnyPolicy* self, void** src, void** dest)
@@ -898,12 +873,12 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void CloneEmptyAny(cvflann.anyimpl.EmptyAnyPolicy* self, void** src, void** dest)
     {
-        *dest = (cvflann.anyimpl.empty_any*)@new(1);
+        *dest = @new(1);
     }
 
     internal static void CloneEmptyAnyFromPointer(cvflann.anyimpl.EmptyAnyPolicy* self, void* src, void** dest)
     {
-        *dest = (cvflann.anyimpl.empty_any*)@new(1);
+        *dest = @new(1);
     }
 
     /// <summary>
@@ -911,9 +886,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void DestroyEmptyAny(cvflann.anyimpl.EmptyAnyPolicy* self, void** x)
     {
-        void* stored;
-
-        stored = *x;
+        void* stored = *x;
         if (stored != null)
         {
             delete(stored, 1);
