@@ -54,7 +54,7 @@ internal partial class Module1
         return (ClientConnection**)result;
     }
 
-    internal unsafe static ulong MaxSocketStoreCount(NativeLayouts.USocketAllocator* A_0)
+    internal unsafe static ulong MaxSocketStoreCount(NativeLayouts.USocketAllocator* allocator)
     {
         return 2305843009213693951UL;
     }
@@ -64,12 +64,12 @@ internal partial class Module1
         return (NativeLayouts.USocketAllocator*)a;
     }
 
-    internal unsafe static void MoveSockets(NativeLayouts.SocketVector* a, USocket** _First, USocket** _Last, USocket** _Dest, NativeLayouts.AllocatorTag __unnamed003)
+    internal unsafe static void MoveSockets(NativeLayouts.SocketVector* a, USocket** _First, USocket** _Last, USocket** _Dest, NativeLayouts.AllocatorTag tag)
     {
         UninitializedMoveSockets(_First, _Last, _Dest, (NativeLayouts.USocketAllocator*)a);
     }
 
-    internal unsafe static ulong MaxConnectionAllocatorCount(NativeLayouts.ClientAllocatorBase* A_0)
+    internal unsafe static ulong MaxConnectionAllocatorCount(NativeLayouts.ClientAllocatorBase* allocator)
     {
         return 2305843009213693951UL;
     }
@@ -79,7 +79,7 @@ internal partial class Module1
         return (NativeLayouts.ClientAllocatorBase*)a;
     }
 
-    internal unsafe static void MoveConnectionsWithTag(NativeLayouts.ClientVector* a, ClientConnection** _First, ClientConnection** _Last, ClientConnection** _Dest, NativeLayouts.AllocatorTag __unnamed003)
+    internal unsafe static void MoveConnectionsWithTag(NativeLayouts.ClientVector* a, ClientConnection** _First, ClientConnection** _Last, ClientConnection** _Dest, NativeLayouts.AllocatorTag tag)
     {
         UninitializedMoveClients(_First, _Last, _Dest, (NativeLayouts.ClientAllocatorBase*)a);
     }
@@ -94,7 +94,7 @@ internal partial class Module1
         return (NativeLayouts.ClientAllocatorBase*)a;
     }
 
-    internal unsafe static void DestroyHostsWithTag(Host* A_0, Host* A_1, NativeLayouts.HostAllocator* A_2, NativeLayouts.AllocatorTag A_3)
+    internal unsafe static void DestroyHostsWithTag(Host* first, Host* last, NativeLayouts.HostAllocator* allocator, NativeLayouts.AllocatorTag tag)
     {
     }
 
@@ -115,12 +115,12 @@ internal partial class Module1
         return _Ptr;
     }
 
-    internal unsafe static long SocketDistanceTagged(USocket*** _First, USocket*** _Last, NativeLayouts.random_access_iterator_tag __unnamed002)
+    internal unsafe static long SocketDistanceTagged(USocket*** _First, USocket*** _Last, NativeLayouts.random_access_iterator_tag tag)
     {
         return (long)*_Last - (long)*_First >> 3;
     }
 
-    internal unsafe static USocket** UnwrapSocketPointerWithCount(USocket** _Src, long __unnamed001)
+    internal unsafe static USocket** UnwrapSocketPointerWithCount(USocket** _Src, long count)
     {
         return _Src;
     }
@@ -135,12 +135,12 @@ internal partial class Module1
         return _Ptr;
     }
 
-    internal unsafe static long ConnectionDistanceTagged(ClientConnection*** _First, ClientConnection*** _Last, NativeLayouts.random_access_iterator_tag __unnamed002)
+    internal unsafe static long ConnectionDistanceTagged(ClientConnection*** _First, ClientConnection*** _Last, NativeLayouts.random_access_iterator_tag tag)
     {
         return (long)*_Last - (long)*_First >> 3;
     }
 
-    internal unsafe static ClientConnection** UnwrapConnectionPointerWithCount(ClientConnection** _Src, long __unnamed001)
+    internal unsafe static ClientConnection** UnwrapConnectionPointerWithCount(ClientConnection** _Src, long count)
     {
         return _Src;
     }
@@ -204,7 +204,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static void SwapIntAllocators(NativeLayouts.IntAllocator* A_0, NativeLayouts.IntAllocator* A_1, NativeLayouts.AlgorithmTag A_2)
+    internal unsafe static void SwapIntAllocators(NativeLayouts.IntAllocator* left, NativeLayouts.IntAllocator* right, NativeLayouts.AlgorithmTag tag)
     {
     }
 
@@ -229,7 +229,7 @@ internal partial class Module1
         *(long*)_Where += _Off * 4L;
     }
 
-    internal unsafe static void AdvanceIntPointerTagged(int** _Where, long _Off, NativeLayouts.random_access_iterator_tag __unnamed002)
+    internal unsafe static void AdvanceIntPointerTagged(int** _Where, long _Off, NativeLayouts.random_access_iterator_tag tag)
     {
         *(long*)_Where += _Off * 4L;
     }
@@ -267,13 +267,13 @@ internal partial class Module1
         *punLow = (uint)unPacked;
     }
 
-    internal unsafe static int OnMediaEvent(SourceReaderCB* a, uint A_0, IMFMediaEvent* A_1)
+    internal unsafe static int OnMediaEvent(SourceReaderCB* a, uint streamIndex, IMFMediaEvent* mediaEvent)
     {
         // 0 is S_OK, so media events are accepted and otherwise ignored.
         return 0;
     }
 
-    internal unsafe static int OnFlush(SourceReaderCB* a, uint A_0)
+    internal unsafe static int OnFlush(SourceReaderCB* a, uint streamIndex)
     {
         // Also S_OK, so a flush completes with no extra work.
         return 0;
@@ -291,7 +291,7 @@ internal partial class Module1
         PushBackObjectResult(a, _Val);
     }
 
-    internal unsafe static void FillObjectResults(NativeLayouts.ObjectResultVector* a, ObjectResult* A_0, ObjectResult* A_1)
+    internal unsafe static void FillObjectResults(NativeLayouts.ObjectResultVector* a, ObjectResult* first, ObjectResult* last)
     {
     }
 
@@ -304,7 +304,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static void ConstructObjectResultAt(NativeLayouts.ObjectResultAllocator* __unnamed000, ObjectResult* _Ptr, ObjectResult* a)
+    internal unsafe static void ConstructObjectResultAt(NativeLayouts.ObjectResultAllocator* allocator, ObjectResult* _Ptr, ObjectResult* a)
     {
         CopyConstructObjectResult(_Ptr, a);
     }
@@ -369,7 +369,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static ulong MaxObjectResultAllocatorCount(NativeLayouts.ObjectResultAllocator* A_0)
+    internal unsafe static ulong MaxObjectResultAllocatorCount(NativeLayouts.ObjectResultAllocator* allocator)
     {
         return 329406144173384850UL;
     }
@@ -379,7 +379,7 @@ internal partial class Module1
         return (NativeLayouts.ObjectResultAllocator*)a;
     }
 
-    internal unsafe static void MoveObjectResultsWithTag(NativeLayouts.ObjectResultVector* a, ObjectResult* _First, ObjectResult* _Last, ObjectResult* _Dest, NativeLayouts.AllocatorTag __unnamed003)
+    internal unsafe static void MoveObjectResultsWithTag(NativeLayouts.ObjectResultVector* a, ObjectResult* _First, ObjectResult* _Last, ObjectResult* _Dest, NativeLayouts.AllocatorTag tag)
     {
         UninitializedMoveObjectResults(_First, _Last, _Dest, (NativeLayouts.ObjectResultAllocator*)a);
     }
@@ -406,12 +406,12 @@ internal partial class Module1
         return _Ptr;
     }
 
-    internal unsafe static long ObjectResultDistanceTagged(ObjectResult** _First, ObjectResult** _Last, NativeLayouts.random_access_iterator_tag __unnamed002)
+    internal unsafe static long ObjectResultDistanceTagged(ObjectResult** _First, ObjectResult** _Last, NativeLayouts.random_access_iterator_tag tag)
     {
         return ((long)*_Last - (long)*_First) / 56L;
     }
 
-    internal unsafe static ObjectResult* UnwrapObjectResultPointerWithCount(ObjectResult* _Src, long __unnamed001)
+    internal unsafe static ObjectResult* UnwrapObjectResultPointerWithCount(ObjectResult* _Src, long count)
     {
         return _Src;
     }
@@ -431,7 +431,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static void ConstructObjectResultFromPointer(NativeLayouts.ObjectResultAllocator* __unnamed000, ObjectResult* _Ptr, ObjectResult* a)
+    internal unsafe static void ConstructObjectResultFromPointer(NativeLayouts.ObjectResultAllocator* allocator, ObjectResult* _Ptr, ObjectResult* a)
     {
         MoveConstructObjectResult(_Ptr, a);
     }
@@ -587,7 +587,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static void ConstructSources(NativeLayouts.SourceVector* a, Source* A_0, Source* A_1)
+    internal unsafe static void ConstructSources(NativeLayouts.SourceVector* a, Source* first, Source* last)
     {
     }
 
@@ -596,7 +596,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static void ConstructProxies(NativeLayouts.ProxyVector* a, Proxy* A_0, Proxy* A_1)
+    internal unsafe static void ConstructProxies(NativeLayouts.ProxyVector* a, Proxy* first, Proxy* last)
     {
     }
 
@@ -659,7 +659,7 @@ internal partial class Module1
         return _Ptr;
     }
 
-    internal unsafe static void DestroySource(NativeLayouts.SourceAllocatorBase* __unnamed000, Source* _Ptr)
+    internal unsafe static void DestroySource(NativeLayouts.SourceAllocatorBase* allocator, Source* _Ptr)
     {
     }
 
@@ -753,17 +753,17 @@ internal partial class Module1
         return UninitializedCopyProxies(_First, _Last, _Dest, (NativeLayouts.ProxyAllocatorBase*)a);
     }
 
-    internal unsafe static ulong MaxSourceAllocatorCount(NativeLayouts.SourceAllocatorBase* A_0)
+    internal unsafe static ulong MaxSourceAllocatorCount(NativeLayouts.SourceAllocatorBase* allocator)
     {
         return 164703072086692425UL;
     }
 
-    internal unsafe static void MoveSourcesWithTag(NativeLayouts.SourceVector* a, Source* _First, Source* _Last, Source* _Dest, NativeLayouts.AlgorithmTag __unnamed003)
+    internal unsafe static void MoveSourcesWithTag(NativeLayouts.SourceVector* a, Source* _First, Source* _Last, Source* _Dest, NativeLayouts.AlgorithmTag tag)
     {
         UninitializedMoveSources(_First, _Last, _Dest, (NativeLayouts.SourceAllocatorBase*)a);
     }
 
-    internal unsafe static void MoveProxiesWithTag(NativeLayouts.ProxyVector* a, Proxy* _First, Proxy* _Last, Proxy* _Dest, NativeLayouts.AlgorithmTag __unnamed003)
+    internal unsafe static void MoveProxiesWithTag(NativeLayouts.ProxyVector* a, Proxy* _First, Proxy* _Last, Proxy* _Dest, NativeLayouts.AlgorithmTag tag)
     {
         UninitializedMoveProxies(_First, _Last, _Dest, (NativeLayouts.ProxyAllocatorBase*)a);
     }
@@ -782,11 +782,11 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static void SwapSourceAllocators(NativeLayouts.SourceAllocatorBase* A_0, NativeLayouts.SourceAllocatorBase* A_1, NativeLayouts.AlgorithmTag A_2)
+    internal unsafe static void SwapSourceAllocators(NativeLayouts.SourceAllocatorBase* left, NativeLayouts.SourceAllocatorBase* right, NativeLayouts.AlgorithmTag tag)
     {
     }
 
-    internal unsafe static void DestroySourcesWithTag(Source* A_0, Source* A_1, NativeLayouts.SourceAllocatorBase* A_2, NativeLayouts.AllocatorTag A_3)
+    internal unsafe static void DestroySourcesWithTag(Source* first, Source* last, NativeLayouts.SourceAllocatorBase* allocator, NativeLayouts.AllocatorTag tag)
     {
     }
 
@@ -816,7 +816,7 @@ internal partial class Module1
         return num;
     }
 
-    internal unsafe static void VerifySourceRangeTagged(Source** A_0, Source** A_1, NativeLayouts.AlgorithmTag A_2)
+    internal unsafe static void VerifySourceRangeTagged(Source** first, Source** last, NativeLayouts.AlgorithmTag tag)
     {
     }
 
@@ -825,12 +825,12 @@ internal partial class Module1
         return UninitializedMoveSources(_First, _Last, _Dest, (NativeLayouts.SourceAllocatorBase*)a);
     }
 
-    internal unsafe static long SourceDistanceTagged(Source** _First, Source** _Last, NativeLayouts.random_access_iterator_tag __unnamed002)
+    internal unsafe static long SourceDistanceTagged(Source** _First, Source** _Last, NativeLayouts.random_access_iterator_tag tag)
     {
         return ((long)*_Last - (long)*_First) / 112L;
     }
 
-    internal unsafe static Source* UnwrapSourcePointerWithCount(Source* _Src, long __unnamed001)
+    internal unsafe static Source* UnwrapSourcePointerWithCount(Source* _Src, long count)
     {
         return _Src;
     }
@@ -849,7 +849,7 @@ internal partial class Module1
         *(long*)_Where += _Off * 112L;
     }
 
-    internal unsafe static void AdvanceSourceWhereTagged(Source** _Where, long _Off, NativeLayouts.random_access_iterator_tag __unnamed002)
+    internal unsafe static void AdvanceSourceWhereTagged(Source** _Where, long _Off, NativeLayouts.random_access_iterator_tag tag)
     {
         *(long*)_Where += _Off * 112L;
     }
@@ -937,12 +937,12 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static void* DeleteGuContainer(NativeLayouts.GuContainer* a, uint A_0)
+    internal unsafe static void* DeleteGuContainer(NativeLayouts.GuContainer* a, uint flags)
     {
-        // TidyGuEntryVector always runs first. Bit 0 of A_0 then decides whether the 24-byte block itself is
+        // TidyGuEntryVector always runs first. Bit 0 of flags then decides whether the 24-byte block itself is
         // released. When it is, the returned pointer refers to freed memory and must not be used.
         TidyGuEntryVector(a);
-        if ((A_0 & 1U) != 0U)
+        if ((flags & 1U) != 0U)
         {
             delete(a, 24UL);
         }
@@ -967,7 +967,7 @@ internal partial class Module1
         PushBackHost(a, _Val);
     }
 
-    internal unsafe static void ConstructLanSources(NativeLayouts.LanSourceVector* a, LANSource* A_0, LANSource* A_1)
+    internal unsafe static void ConstructLanSources(NativeLayouts.LanSourceVector* a, LANSource* first, LANSource* last)
     {
     }
 
@@ -980,7 +980,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static void ConstructHosts(NativeLayouts.HostVector* a, Host* A_0, Host* A_1)
+    internal unsafe static void ConstructHosts(NativeLayouts.HostVector* a, Host* first, Host* last)
     {
     }
 
@@ -1014,7 +1014,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static void ConstructLanSourceAt(NativeLayouts.LanSourceAllocatorBase* __unnamed000, LANSource* _Ptr, LANSource* a)
+    internal unsafe static void ConstructLanSourceAt(NativeLayouts.LanSourceAllocatorBase* allocator, LANSource* _Ptr, LANSource* a)
     {
         CopyConstructLanSource(_Ptr, a);
     }
@@ -1050,7 +1050,7 @@ internal partial class Module1
         return _Ptr;
     }
 
-    internal unsafe static void ConstructHostAt(NativeLayouts.HostAllocator* __unnamed000, Host* _Ptr, Host* a)
+    internal unsafe static void ConstructHostAt(NativeLayouts.HostAllocator* allocator, Host* _Ptr, Host* a)
     {
         CopyConstructHost(_Ptr, a);
     }
@@ -1206,7 +1206,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static ulong MaxLanSourceAllocatorCount(NativeLayouts.LanSourceAllocatorBase* A_0)
+    internal unsafe static ulong MaxLanSourceAllocatorCount(NativeLayouts.LanSourceAllocatorBase* allocator)
     {
         return 135637824071393761UL;
     }
@@ -1216,17 +1216,17 @@ internal partial class Module1
         return (NativeLayouts.LanSourceAllocatorBase*)a;
     }
 
-    internal unsafe static void MoveLanSourcesWithTag(NativeLayouts.LanSourceVector* a, LANSource* _First, LANSource* _Last, LANSource* _Dest, NativeLayouts.AlgorithmTag __unnamed003)
+    internal unsafe static void MoveLanSourcesWithTag(NativeLayouts.LanSourceVector* a, LANSource* _First, LANSource* _Last, LANSource* _Dest, NativeLayouts.AlgorithmTag tag)
     {
         RelocateLanSources(_First, _Last, _Dest, (NativeLayouts.LanSourceAllocatorBase*)a);
     }
 
-    internal unsafe static ulong MaxHostAllocatorCount(NativeLayouts.HostAllocator* A_0)
+    internal unsafe static ulong MaxHostAllocatorCount(NativeLayouts.HostAllocator* allocator)
     {
         return 192153584101141162UL;
     }
 
-    internal unsafe static void MoveHostsWithTag(NativeLayouts.HostVector* a, Host* _First, Host* _Last, Host* _Dest, NativeLayouts.AlgorithmTag __unnamed003)
+    internal unsafe static void MoveHostsWithTag(NativeLayouts.HostVector* a, Host* _First, Host* _Last, Host* _Dest, NativeLayouts.AlgorithmTag tag)
     {
         UninitializedMoveHosts(_First, _Last, _Dest, (NativeLayouts.HostAllocator*)a);
     }
@@ -1268,15 +1268,15 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static void SwapHostAllocators(NativeLayouts.HostAllocator* A_0, NativeLayouts.HostAllocator* A_1, NativeLayouts.AlgorithmTag A_2)
+    internal unsafe static void SwapHostAllocators(NativeLayouts.HostAllocator* left, NativeLayouts.HostAllocator* right, NativeLayouts.AlgorithmTag tag)
     {
     }
 
-    internal unsafe static void SwapEventAllocators(NativeLayouts.EventRecordAllocator* A_0, NativeLayouts.EventRecordAllocator* A_1, NativeLayouts.AlgorithmTag A_2)
+    internal unsafe static void SwapEventAllocators(NativeLayouts.EventRecordAllocator* left, NativeLayouts.EventRecordAllocator* right, NativeLayouts.AlgorithmTag tag)
     {
     }
 
-    internal unsafe static void SwapAudioAllocators(NativeLayouts.AudioByteBufferAllocator* A_0, NativeLayouts.AudioByteBufferAllocator* A_1, NativeLayouts.AlgorithmTag A_2)
+    internal unsafe static void SwapAudioAllocators(NativeLayouts.AudioByteBufferAllocator* left, NativeLayouts.AudioByteBufferAllocator* right, NativeLayouts.AlgorithmTag tag)
     {
     }
 
@@ -1312,7 +1312,7 @@ internal partial class Module1
         return ((long)*_Last - (long)*_First) / 96L;
     }
 
-    internal unsafe static void VerifyHostRangeTagged(Host** A_0, Host** A_1, NativeLayouts.AlgorithmTag A_2)
+    internal unsafe static void VerifyHostRangeTagged(Host** first, Host** last, NativeLayouts.AlgorithmTag tag)
     {
     }
 
@@ -1321,7 +1321,7 @@ internal partial class Module1
         return UninitializedMoveHosts(_First, _Last, _Dest, (NativeLayouts.HostAllocator*)a);
     }
 
-    internal unsafe static void VerifyEventRangeTagged(EventRecorderData** A_0, EventRecorderData** A_1, NativeLayouts.AlgorithmTag A_2)
+    internal unsafe static void VerifyEventRangeTagged(EventRecorderData** first, EventRecorderData** last, NativeLayouts.AlgorithmTag tag)
     {
     }
 
@@ -1330,7 +1330,7 @@ internal partial class Module1
         return UninitializedCopyEventRecords(_First, _Last, _Dest, (NativeLayouts.EventRecordAllocator*)a);
     }
 
-    internal unsafe static void VerifyAudioRangeTagged(AudioByteBuffer** A_0, AudioByteBuffer** A_1, NativeLayouts.AlgorithmTag A_2)
+    internal unsafe static void VerifyAudioRangeTagged(AudioByteBuffer** first, AudioByteBuffer** last, NativeLayouts.AlgorithmTag tag)
     {
     }
 
@@ -1344,12 +1344,12 @@ internal partial class Module1
         return _Ptr;
     }
 
-    internal unsafe static long LanSourceDistanceTagged(LANSource** _First, LANSource** _Last, NativeLayouts.random_access_iterator_tag __unnamed002)
+    internal unsafe static long LanSourceDistanceTagged(LANSource** _First, LANSource** _Last, NativeLayouts.random_access_iterator_tag tag)
     {
         return ((long)*_Last - (long)*_First) / 136L;
     }
 
-    internal unsafe static LANSource* UnwrapLanSourcePointerWithCount(LANSource* _Src, long __unnamed001)
+    internal unsafe static LANSource* UnwrapLanSourcePointerWithCount(LANSource* _Src, long count)
     {
         return _Src;
     }
