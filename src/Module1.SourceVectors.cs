@@ -802,18 +802,16 @@ internal partial class Module1
     /// </summary>
     internal static ulong SourceByteCount(ulong _Count)
     {
-        ulong num = _Count * 112UL;
         ulong result;
         if (164703072086692425UL >= _Count)
         {
-            result = num;
+            result = _Count * 112UL;
         }
         else
         {
             result = ulong.MaxValue;
         }
-        num = result;
-        return num;
+        return result;
     }
 
     internal unsafe static void VerifySourceRangeTagged(Source** first, Source** last, NativeLayouts.AlgorithmTag tag)
@@ -897,8 +895,7 @@ internal partial class Module1
     {
         // The first 8 bytes of a hold a GCHandle as an IntPtr. After FreeSoapManagerHandle has
         // zeroed it, this conversion throws InvalidOperationException.
-        IntPtr ptr = new IntPtr(*(long*)a);
-        GCHandle gchandle = (GCHandle)ptr;
+        GCHandle gchandle = (GCHandle)new IntPtr(*(long*)a);
         return (SOAPManager)gchandle.Target;
     }
 
@@ -906,8 +903,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static SoapManagerHandle* SetSoapManager(SoapManagerHandle* a, SOAPManager t)
     {
-        IntPtr ptr = new IntPtr(*(long*)a);
-        GCHandle gchandle = (GCHandle)ptr;
+        GCHandle gchandle = (GCHandle)new IntPtr(*(long*)a);
         // Replaces the target in place, so the stored handle value stays the same and no new
         // handle is allocated.
         gchandle.Target = t;
@@ -918,8 +914,7 @@ internal partial class Module1
     [SecurityCritical]
     internal unsafe static void FreeSoapManagerHandle(SoapManagerHandle* a)
     {
-        IntPtr ptr = new IntPtr(*(long*)a);
-        GCHandle gchandle = (GCHandle)ptr;
+        GCHandle gchandle = (GCHandle)new IntPtr(*(long*)a);
         // Free and then zero the slot, so the freed handle value isn't converted again. A second
         // call throws on the zero handle.
         gchandle.Free();
@@ -1292,18 +1287,16 @@ internal partial class Module1
     /// </summary>
     internal static ulong LanSourceByteCount(ulong _Count)
     {
-        ulong num = _Count * 136UL;
         ulong result;
         if (135637824071393761UL >= _Count)
         {
-            result = num;
+            result = _Count * 136UL;
         }
         else
         {
             result = ulong.MaxValue;
         }
-        num = result;
-        return num;
+        return result;
     }
 
     internal unsafe static long HostDistance(Host** _First, Host** _Last)
