@@ -1282,8 +1282,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Despite the name, this returns a byte size, not a count: _Count × 136, saturating at
-    /// ulong.MaxValue. For example, 3 gives 408.
+    /// The byte size of _Count LANSources: _Count × 136, saturating at ulong.MaxValue. For
+    /// example, 3 gives 408.
     /// </summary>
     internal static ulong LanSourceByteCount(ulong _Count)
     {
